@@ -1,0 +1,76 @@
+/// <summary>
+/// Every capability test answers false by default. Subclasses override only the ones that apply to
+/// them.
+/// </summary>
+public class FeatureFlags : FieldVisibility
+{
+    public virtual bool IsArray()
+    {
+        return false;
+    }
+
+    public virtual bool IsReadOnly()
+    {
+        return false;
+    }
+
+    public virtual bool IsFixedSize()
+    {
+        return false;
+    }
+
+    public virtual bool IsInteger()
+    {
+        return false;
+    }
+
+    public virtual bool IsUnsigned()
+    {
+        return false;
+    }
+
+    public virtual bool IsSigned()
+    {
+        return false;
+    }
+
+    public virtual bool IsFloatingPoint()
+    {
+        return false;
+    }
+
+    public virtual bool IsDateTime()
+    {
+        return false;
+    }
+
+    public virtual bool IsBoolean()
+    {
+        return false;
+    }
+
+    public virtual bool IsString()
+    {
+        return false;
+    }
+
+    public virtual bool IsCollection()
+    {
+        return false;
+    }
+
+    public virtual bool IsNullable()
+    {
+        return false;
+    }
+
+    public virtual bool IsEnum()
+    {
+        return false;
+    }
+
+    public virtual bool IsDefault()
+    {
+        return false;
+    }
+}

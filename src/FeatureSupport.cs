@@ -1,0 +1,23 @@
+// ReSharper disable once CheckNamespace
+
+public class FeatureSupport {
+    /// <summary>
+    /// Base implementation reports every feature as unsupported; subclasses override only the ones
+    /// they provide.
+    /// </summary>
+    public virtual bool IsFeatureOneSupported() {
+        return false;
+    }
+
+    public virtual bool IsFeatureTwoSupported() {
+        return false;
+    }
+
+    public virtual bool IsFeatureThreeSupported() {
+        return false;
+    }
+
+    public virtual bool IsFeatureFourSupported() {
+        return false;
+    }
+}

@@ -1,0 +1,52 @@
+internal sealed class FieldValueHolder : UnsupportedValue {
+  private object value;
+  private System.Reflection.FieldInfo field;
+
+  public object GetValue() {
+    return value;
+  }
+  public void SetValue(object value) {
+    this.value = value;
+  }
+  public System.Reflection.FieldInfo GetField() {
+    return field;
+  }
+  public void SetField(System.Reflection.FieldInfo value) {
+    field = value;
+  }
+  [System.Runtime.CompilerServices.SpecialName]
+  public override ItemKind GetKind() {
+    return ItemKind.Field;
+  }
+  /// <summary>
+  /// Tag is copied before the kind check, so a non-field source still overwrites this node's tag
+  /// before the exception is thrown.
+  /// </summary>
+  public override ValueNode CopyFrom(ValueNode g) {
+    this.SetTag(g.GetTag());
+    switch (g.GetKind()) {
+      case ItemKind.Field: {
+        // The cast relies on Field kind meaning a FieldValueHolder; another type reporting Field
+        // would throw InvalidCastException.
+        FieldValueHolder f = (FieldValueHolder) g;
+        this.SetValue(f.GetValue());
+        this.SetField(f.GetField());
+        break;
+      }
+      default: {
+        throw new System.ArgumentOutOfRangeException();
+      }
+    }
+    return this;
+  }
+  /// <summary>
+  /// Shallow: the clone shares the same value object and FieldInfo.
+  /// </summary>
+  public override ValueNode Clone() {
+    FieldValueHolder d = new FieldValueHolder();
+    d.SetValue(value);
+    d.SetField(field);
+    d.SetTag(this.GetTag());
+    return d;
+  }
+}

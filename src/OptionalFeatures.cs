@@ -1,0 +1,18 @@
+// ReSharper disable once CheckNamespace
+
+public class OptionalFeatures {
+    /// <summary>
+    /// Every optional feature is off unless a subclass overrides its check.
+    /// </summary>
+    public virtual bool IsExtraFeatureOneSupported() {
+        return false;
+    }
+
+    public virtual bool IsExtraFeatureTwoSupported() {
+        return false;
+    }
+
+    public virtual bool IsExtraFeatureThreeSupported() {
+        return false;
+    }
+}

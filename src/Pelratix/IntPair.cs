@@ -1,0 +1,32 @@
+namespace Pelratix
+{
+	/// <summary>
+	/// A mutable pair of ints, both starting at zero.
+	/// </summary>
+	public sealed class IntPair
+	{
+		public int First()
+		{
+			return this.first;
+		}
+
+		public void First(int value)
+		{
+			this.first = value;
+		}
+
+		public int Second()
+		{
+			return this.second;
+		}
+
+		public void Second(int value)
+		{
+			this.second = value;
+		}
+
+		private int first;
+
+		private int second;
+	}
+}

@@ -1,0 +1,405 @@
+using System;
+using System.Xml;
+using Pelratix.App.BaseClass.Datas;
+
+internal sealed partial class ProjectImporter
+{
+    private static bool ReadTouchCallSettings(ref XmlDocument doc, ButtonSettingsData buttons, FeatureSupport support, GeometryOptions options, byte oks)
+    {
+        // Any exception aborts the section part-way and returns false. Setters that already ran
+        // are not rolled back, so the button data can be left half updated.
+        try
+        {
+            XmlNode Servicesnode = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
+            XmlNode node = Servicesnode.SelectSingleNode(StringDecoder.GetString(1914268632));
+            if (node == null) return true;
+            XmlNode groupNode = null;
+            XmlNode itemNode = null;
+            // If the section exists but has no marker element, att is null and reading InnerText
+            // throws. The catch then turns this into a false return.
+            XmlElement att = node[StringDecoder.GetString(1914267235)];
+            string atts = att.InnerText;
+            // The marker must equal the byte's decimal text exactly, with an ordinal comparison:
+            // oks = 3 gives "3", so "03" or " 3" do not match. On a mismatch the whole section is
+            // skipped but the method still reports success, leaving every existing button value as
+            // it was.
+            if (!oks.ToString().Equals(atts)) return true;
+            string value = null;
+
+            if (support.IsFeatureTwoSupported())
+            {
+                value = GetChildText(node, StringDecoder.GetString(1914268661));
+                // Convert.ToInt32 returns 0 for a null string but throws FormatException for an
+                // empty or non-numeric one.
+                buttons.SetMainGroup(Convert.ToInt32(value));
+            }
+            if (options.GetMainOption().IsEnabled())
+            {
+                groupNode = node.SelectSingleNode(StringDecoder.GetString(1914268653));
+                value = GetChildText(groupNode, StringDecoder.GetString(1914268568));
+                buttons.GetMainGroup().SetFirstValue(Convert.ToInt32(value));
+                // The second value is read only inside the enabled branch, so HasSecondValue has
+                // no effect when the option itself is off.
+                if (options.GetMainOption().HasSecondValue())
+                {
+                    value = GetChildText(groupNode, StringDecoder.GetString(1914268553));
+                    buttons.GetMainGroup().SetSecondValue(Convert.ToInt32(value));
+                }
+            }
+
+            // This group node is fetched whether or not any option is enabled. A missing node only
+            // causes a failure once an enabled option tries to read from it.
+            groupNode = node.SelectSingleNode(StringDecoder.GetString(1914268601));
+            if (options.GetFirstOption().IsEnabled())
+            {
+                itemNode = groupNode.SelectSingleNode(StringDecoder.GetString(1914268591));
+                value = GetChildText(itemNode, StringDecoder.GetString(1914268568));
+                // Slots 0 to 4 correspond in order to the first to fifth options. The XML item
+                // read for each slot is named independently of the index.
+                buttons.GetMainGroup()[0].SetFirstValue(Convert.ToInt32(value));
+                if (options.GetFirstOption().HasSecondValue())
+                {
+                    value = GetChildText(itemNode, StringDecoder.GetString(1914268553));
+                    buttons.GetMainGroup()[0].SetSecondValue(Convert.ToInt32(value));
+                }
+            }
+
+            if (options.GetSecondOption().IsEnabled())
+            {
+                itemNode = groupNode.SelectSingleNode(StringDecoder.GetString(1914268509));
+                value = GetChildText(itemNode, StringDecoder.GetString(1914268568));
+                buttons.GetMainGroup()[1].SetFirstValue(Convert.ToInt32(value));
+                if (options.GetSecondOption().HasSecondValue())
+                {
+                    value = GetChildText(itemNode, StringDecoder.GetString(1914268553));
+                    buttons.GetMainGroup()[1].SetSecondValue(Convert.ToInt32(value));
+                }
+            }
+
+            if (options.GetThirdOption().IsEnabled())
+            {
+                itemNode = groupNode.SelectSingleNode(StringDecoder.GetString(1914268483));
+                value = GetChildText(itemNode, StringDecoder.GetString(1914268568));
+                buttons.GetMainGroup()[2].SetFirstValue(Convert.ToInt32(value));
+                if (options.GetThirdOption().HasSecondValue())
+                {
+                    value = GetChildText(itemNode, StringDecoder.GetString(1914268553));
+                    buttons.GetMainGroup()[2].SetSecondValue(Convert.ToInt32(value));
+                }
+            }
+
+            if (options.GetFourthOption().IsEnabled())
+            {
+                itemNode = groupNode.SelectSingleNode(StringDecoder.GetString(1914268529));
+                value = GetChildText(itemNode, StringDecoder.GetString(1914268568));
+                buttons.GetMainGroup()[3].SetFirstValue(Convert.ToInt32(value));
+                if (options.GetFourthOption().HasSecondValue())
+                {
+                    value = GetChildText(itemNode, StringDecoder.GetString(1914268553));
+                    buttons.GetMainGroup()[3].SetSecondValue(Convert.ToInt32(value));
+                }
+            }
+
+            if (options.GetFifthOption().IsEnabled())
+            {
+                itemNode = groupNode.SelectSingleNode(StringDecoder.GetString(1914268519));
+                value = GetChildText(itemNode, StringDecoder.GetString(1914268568));
+                buttons.GetMainGroup()[4].SetFirstValue(Convert.ToInt32(value));
+                if (options.GetFifthOption().HasSecondValue())
+                {
+                    value = GetChildText(itemNode, StringDecoder.GetString(1914268553));
+                    buttons.GetMainGroup()[4].SetSecondValue(Convert.ToInt32(value));
+                }
+            }
+
+            // The alternate group node and all of its options are touched only when feature three
+            // is supported. Files without that group then load cleanly on devices lacking it.
+            if (support.IsFeatureThreeSupported())
+            {
+                if (options.GetAltMainOption().IsEnabled())
+                {
+                    groupNode = node.SelectSingleNode(StringDecoder.GetString(1914268437));
+                    value = GetChildText(groupNode, StringDecoder.GetString(1914268568));
+                    buttons.GetAltGroup().SetFirstValue(Convert.ToInt32(value));
+                    if (options.GetAltMainOption().HasSecondValue())
+                    {
+                        value = GetChildText(groupNode, StringDecoder.GetString(1914268553));
+                        buttons.GetAltGroup().SetSecondValue(Convert.ToInt32(value));
+                    }
+                }
+
+                // The alternate group reuses the same item tag ids as the main group. Each tag
+                // only resolves against the group node selected here.
+                groupNode = node.SelectSingleNode(StringDecoder.GetString(1914268418));
+                if (options.GetAltFirstOption().IsEnabled())
+                {
+                    itemNode = groupNode.SelectSingleNode(StringDecoder.GetString(1914268591));
+                    value = GetChildText(itemNode, StringDecoder.GetString(1914268568));
+                    buttons.GetAltGroup()[0].SetFirstValue(Convert.ToInt32(value));
+                    if (options.GetAltFirstOption().HasSecondValue())
+                    {
+                        value = GetChildText(itemNode, StringDecoder.GetString(1914268553));
+                        buttons.GetAltGroup()[0].SetSecondValue(Convert.ToInt32(value));
+                    }
+                }
+                if (options.GetAltSecondOption().IsEnabled())
+                {
+                    itemNode = groupNode.SelectSingleNode(StringDecoder.GetString(1914268509));
+                    value = GetChildText(itemNode, StringDecoder.GetString(1914268568));
+                    buttons.GetAltGroup()[1].SetFirstValue(Convert.ToInt32(value));
+                    if (options.GetAltSecondOption().HasSecondValue())
+                    {
+                        value = GetChildText(itemNode, StringDecoder.GetString(1914268553));
+                        buttons.GetAltGroup()[1].SetSecondValue(Convert.ToInt32(value));
+                    }
+                }
+                if (options.GetAltThirdOption().IsEnabled())
+                {
+                    itemNode = groupNode.SelectSingleNode(StringDecoder.GetString(1914268483));
+                    value = GetChildText(itemNode, StringDecoder.GetString(1914268568));
+                    buttons.GetAltGroup()[2].SetFirstValue(Convert.ToInt32(value));
+                    if (options.GetAltThirdOption().HasSecondValue())
+                    {
+                        value = GetChildText(itemNode, StringDecoder.GetString(1914268553));
+                        buttons.GetAltGroup()[2].SetSecondValue(Convert.ToInt32(value));
+                    }
+                }
+            }
+
+            // The one-touch list is read only when feature four is supported. If the list node is
+            // absent, SelectNodes on null throws and the method returns false.
+            if (support.IsFeatureFourSupported())
+            {
+                groupNode = node.SelectSingleNode(StringDecoder.GetString(1914268466));
+                XmlNodeList items = groupNode.SelectNodes(StringDecoder.GetString(1914267863));
+                // The i-th item in document order goes to slot i of the main group. Reordering the
+                // XML reassigns the codes, call types and targets to different buttons.
+                for (int i = 0; i < items.Count; i++)
+                {
+                    buttons.GetMainGroup()[i].SetCode(Convert.ToInt32(GetChildText(items[i], StringDecoder.GetString(1914267842))));
+                    // Enum.Parse is case-sensitive and accepts either a member name or a numeric
+                    // string. An unknown name throws, which ends the whole method with false.
+                    buttons.GetMainGroup()[i].SetCallType((OneTouchCallTypes)Enum.Parse(typeof(OneTouchCallTypes), GetChildText(items[i], StringDecoder.GetString(1914267890))));
+                    buttons.GetMainGroup()[i].SetTarget(Convert.ToInt32(GetChildText(items[i], StringDecoder.GetString(1914267881))));
+                }
+            }
+
+            return true;
+        }
+        catch (Exception ex)
+        {
+            ex.ToString();
+        }
+
+        return false;
+    }
+
+    private static bool ReadTextSettings(ref XmlDocument doc, Board board, TextSource source, byte oks)
+    {
+        try
+        {
+            XmlNode Servicesnode = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
+            XmlNode node = Servicesnode.SelectSingleNode(StringDecoder.GetString(1914267782));
+            // A missing section counts as success and leaves all cell texts unchanged.
+            if (node == null) return true;
+            XmlElement att = node[StringDecoder.GetString(1914267235)];
+            if (!oks.ToString().Equals(att.InnerText)) return true;
+            XmlNodeList anodes = node.SelectNodes(StringDecoder.GetString(1914267835));
+            foreach (XmlNode anode in anodes)
+            {
+                // Each text node names its cell by id. A repeated id overwrites the earlier text,
+                // so the last occurrence wins.
+                int id = Convert.ToInt32(GetChildText(anode, StringDecoder.GetString(1914265526)));
+                Cell service = board.GetCell(id);
+                service.Text = GetChildText(anode, StringDecoder.GetString(1914264814));
+            }
+            return true;
+        }
+        catch (Exception ex) { ex.ToString(); }
+        return false;
+    }
+
+    private static bool ReadFlagSettings(ref XmlDocument doc, MenuSettingsData menu, OptionAvailability ks, byte oks)
+    {
+        // The value variable is declared outside the try block but is only used inside it.
+        string value = null;
+        try
+        {
+            XmlNode Servicesnode = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
+            // Each flag below is read only when both its group test and its own test pass. A
+            // device lacking a group never reads any of that group's elements.
+            XmlNode Node = Servicesnode.SelectSingleNode(StringDecoder.GetString(1914267734)); if (Node == null) return true;
+            XmlElement att = Node[StringDecoder.GetString(1914267235)]; string atts = att.InnerText; if (!oks.ToString().Equals(atts)) return true;
+
+            // The find-frequency setting is parsed as an integer, unlike the boolean flags that
+            // follow it.
+            if (ks.IsFindFreq()) { value = GetChildText(Node, StringDecoder.GetString(1914267713)); menu.SetFindFreq(Convert.ToInt32(value)); }
+
+            // Convert.ToBoolean accepts "True" or "False" in any letter case. Text such as "1" or
+            // "yes" throws and stops all remaining flags.
+            if (ks.IsSquelchOnOff()) { value = GetChildText(Node, StringDecoder.GetString(1914267835)); menu.SetSquelchOnOff(Convert.ToBoolean(value)); }
+
+            if (ks.HasBdfSettings())
+            {
+                if (ks.IsBdfFilter()) { value = GetChildText(Node, StringDecoder.GetString(1914267772)); menu.SetBdfFilter(Convert.ToBoolean(value)); }
+                if (ks.IsBdfAmp()) { value = GetChildText(Node, StringDecoder.GetString(1914267756)); menu.SetBdfAmp(Convert.ToBoolean(value)); }
+                if (ks.IsBdfAttn()) { value = GetChildText(Node, StringDecoder.GetString(1914267678)); menu.SetBdfAttn(Convert.ToBoolean(value)); }
+                if (ks.IsCompression()) { value = GetChildText(Node, StringDecoder.GetString(1914267658)); menu.SetCompression(Convert.ToBoolean(value)); }
+                if (ks.IsAuxFilter()) { value = GetChildText(Node, StringDecoder.GetString(1914267685)); menu.SetAuxFilter(Convert.ToBoolean(value)); }
+                if (ks.IsAuxAmp()) { value = GetChildText(Node, StringDecoder.GetString(1914267688)); menu.SetAuxAmp(Convert.ToBoolean(value)); }
+                if (ks.IsOverload()) { value = GetChildText(Node, StringDecoder.GetString(1914268121)); menu.SetOverload(Convert.ToBoolean(value)); }
+            }
+
+            if (ks.HasHfdSettings())
+            {
+                if (ks.IsHfdAttn()) { value = GetChildText(Node, StringDecoder.GetString(1914268149)); menu.SetHfdAttn(Convert.ToBoolean(value)); }
+                if (ks.IsHfdAmp()) { value = GetChildText(Node, StringDecoder.GetString(1914268132)); menu.SetHfdAmp(Convert.ToBoolean(value)); }
+            }
+
+            if (ks.HasBoardSettings())
+            {
+                if (ks.IsBoardFilter()) { value = GetChildText(Node, StringDecoder.GetString(1914268052)); menu.SetBoardFilter(Convert.ToBoolean(value)); }
+                if (ks.IsBoardAmp()) { value = GetChildText(Node, StringDecoder.GetString(1914268059)); menu.SetBoardAmp(Convert.ToBoolean(value)); }
+                if (ks.IsBoardAttn()) { value = GetChildText(Node, StringDecoder.GetString(1914268040)); menu.SetBoardAttn(Convert.ToBoolean(value)); }
+            }
+
+            if (ks.HasSplbSettings())
+            {
+                if (ks.IsCompassTop()) { value = GetChildText(Node, StringDecoder.GetString(1914268095)); menu.SetCompassTop(Convert.ToBoolean(value)); }
+                if (ks.IsSplbExtra()) { value = GetChildText(Node, StringDecoder.GetString(1914270175)); menu.SetSplbExtra(Convert.ToBoolean(value)); }
+                if (ks.IsCompassMid()) { value = GetChildText(Node, StringDecoder.GetString(1914268079)); menu.SetCompassMid(Convert.ToBoolean(value)); }
+                if (ks.IsCompassBottom()) { value = GetChildText(Node, StringDecoder.GetString(1914267993)); menu.SetCompassBottom(Convert.ToBoolean(value)); }
+                if (ks.IsSplb()) { value = GetChildText(Node, StringDecoder.GetString(1914267978)); menu.SetSplb(Convert.ToBoolean(value)); }
+                if (ks.IsRecSelect()) { value = GetChildText(Node, StringDecoder.GetString(1914267061)); menu.SetRecSelect(Convert.ToBoolean(value)); }
+                if (ks.IsLinearExtDischarge()) { value = GetChildText(Node, StringDecoder.GetString(1914268005)); menu.SetLinearExtDischarge(Convert.ToBoolean(value)); }
+                if (ks.IsSimulator()) { value = GetChildText(Node, StringDecoder.GetString(1914266977)); menu.SetSimulator(Convert.ToBoolean(value)); }
+                if (ks.IsExternAt2506()) { value = GetChildText(Node, StringDecoder.GetString(1914268009)); menu.SetExternAt2506(Convert.ToBoolean(value)); }
+                if (ks.IsExtAnt()) { value = GetChildText(Node, StringDecoder.GetString(1914267935)); menu.SetExtAnt(Convert.ToBoolean(value)); }
+                if (ks.IsBypass()) { value = GetChildText(Node, StringDecoder.GetString(1914267912)); menu.SetBypass(Convert.ToBoolean(value)); }
+                if (ks.IsSplbAmp()) { value = GetChildText(Node, StringDecoder.GetString(1914268299)); menu.SetSplbAmp(Convert.ToBoolean(value)); }
+            }
+
+            return true;
+        }
+        catch (Exception ex) { ex.ToString(); } return false;
+    }
+
+    private static bool ReadLineSettings(ref XmlDocument doc, TimeZoneSetting zone, LineSource lines, byte oks)
+    {
+        try
+        {
+            XmlNode Servicesnode = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
+            XmlNode Node = Servicesnode.SelectSingleNode(StringDecoder.GetString(1914267961)); if (Node == null) return true;
+            XmlElement att = Node[StringDecoder.GetString(1914267235)]; string atts = att.InnerText; if (!oks.ToString().Equals(atts)) return true;
+            string value = null;
+
+            // All six line settings are read unconditionally, in this order. The first missing or
+            // invalid one stops the rest, leaving earlier settings already applied.
+            value = GetChildText(Node, StringDecoder.GetString(1914267947)); zone.SetMode(Convert.ToInt32(value));
+            value = GetChildText(Node, StringDecoder.GetString(1914269406)); zone.SetStep(Convert.ToInt32(value));
+            // The format setting is stored as raw text with no parsing.
+            zone.SetFormat(GetChildText(Node, StringDecoder.GetString(1914269389)));
+            value = GetChildText(Node, StringDecoder.GetString(1914269427)); zone.SetScale(Convert.ToInt32(value));
+            value = GetChildText(Node, StringDecoder.GetString(1914269422)); zone.SetPrecision(Convert.ToInt32(value));
+            value = GetChildText(Node, StringDecoder.GetString(1914269341)); zone.SetZoneIndex(Convert.ToInt32(value));
+
+            return true;
+        }
+        catch (Exception ex) { ex.ToString(); } return false;
+    }
+
+    /// <summary>
+    /// This method has no version check of its own. It trusts that the caller has already selected
+    /// and validated the node.
+    /// </summary>
+    private static bool ReadBoolValue(XmlNode AAs, SignalingSystemData signaling, BoolSource flags)
+    {
+        try
+        {
+            string value = null;
+            if (flags.IsRxRuleEnable()) { value = GetChildText(AAs, StringDecoder.GetString(1914269365)); signaling.SetRxRuleEnable(Convert.ToBoolean(value)); }
+            if (flags.IsTxRuleEnable()) { value = GetChildText(AAs, StringDecoder.GetString(1914269350)); signaling.SetTxRuleEnable(Convert.ToBoolean(value)); }
+            // Both lines call SetRepeating, but the argument type picks a different overload. The
+            // flag comes from a boolean and the count from an integer.
+            if (flags.IsRepeatingEnable()) { value = GetChildText(AAs, StringDecoder.GetString(1914269277)); signaling.SetRepeating(Convert.ToBoolean(value)); }
+            if (flags.IsRepeatingCount()) { value = GetChildText(AAs, StringDecoder.GetString(1914269303)); signaling.SetRepeating(Convert.ToInt32(value)); }
+            return true;
+
+        }
+        catch (Exception ex) { ex.ToString(); } return false;
+    }
+
+    private static bool ReadItemCollection(XmlNode x, SignalingSystemData signaling, DefaultFeatureSet features, byte ks)
+    {
+        try
+        {
+            string value = null;
+            // Unlike the service-level sections, a missing collection node here returns false
+            // rather than true. Callers therefore see an absent list as a failure.
+            XmlNode node = x.SelectSingleNode(StringDecoder.GetString(1914269291)); if (node == null) return false;
+            // A version mismatch still returns true, so a stale list is ignored without flagging
+            // an error.
+            XmlElement element = node[StringDecoder.GetString(1914267235)]; if (!ks.ToString().Equals(element.InnerText)) return true;
+            XmlNodeList nodes = node.SelectNodes(StringDecoder.GetString(1914272532));
+            foreach (XmlNode xn in nodes)
+            {
+                value = GetChildText(xn, StringDecoder.GetString(1914265526));
+                // Entries are matched by ID and created only when none exists. A duplicate ID in
+                // the file updates the same entry, and the last occurrence wins for every field it
+                // sets.
+                MdcEntry entry = signaling.FindEntry(Convert.ToInt32(value)); if (entry == null) { entry = new MdcEntry(); entry.ID = Convert.ToInt32(value); signaling.Add(entry); }
+                entry.Name = GetChildText(xn, StringDecoder.GetString(1914265475));
+                if (features.IsFeatureDisabled13()) { value = GetChildText(xn, StringDecoder.GetString(1914269191)); entry.SetField13(Convert.ToInt32(value)); }
+                if (features.IsFeatureDisabled11()) { value = GetChildText(xn, StringDecoder.GetString(1914269239)); entry.SetField11(Convert.ToInt32(value)); }
+                if (features.IsFeatureDisabled10()) { value = GetChildText(xn, StringDecoder.GetString(1914269230)); entry.SetField10(Convert.ToInt32(value)); }
+                if (features.IsFeatureDisabled09()) { value = GetChildText(xn, StringDecoder.GetString(1914269659)); entry.SetField09(Convert.ToInt32(value)); }
+                // The decimal cast decides which SetValue overload is bound. This line and the
+                // later SetValue call are separate writes, made in this order.
+                if (features.IsFeatureDisabled12()) { value = GetChildText(xn, StringDecoder.GetString(1914269687)); entry.SetValue((decimal)Convert.ToInt32(value)); }
+                if (features.IsFeatureDisabled07()) { value = GetChildText(xn, StringDecoder.GetString(1914269672)); entry.SetField07(Convert.ToInt32(value)); }
+                features.IsFeatureDisabled18();
+                if (features.IsFeatureDisabled16()) { value = GetChildText(xn, StringDecoder.GetString(1914269598)); entry.SetField16(Convert.ToInt32(value)); }
+                if (features.IsFeatureDisabled04()) { value = GetChildText(xn, StringDecoder.GetString(1914269620)); entry.SetValue(Convert.ToInt32(value)); }
+                if (features.IsFeatureDisabled14()) { value = GetChildText(xn, StringDecoder.GetString(1914267947)); entry.SetField14(Convert.ToInt32(value)); }
+                if (features.IsFeatureDisabled17()) { value = GetChildText(xn, StringDecoder.GetString(1914269625)); entry.SetField17(Convert.ToInt32(value)); }
+                if (features.IsFeatureDisabled08()) { value = GetChildText(xn, StringDecoder.GetString(1914269525)); entry.SetField08(Convert.ToInt32(value)); }
+                if (features.IsFeatureDisabled05()) { value = GetChildText(xn, StringDecoder.GetString(1914269531)); entry.SetField05(Convert.ToInt32(value)); }
+                if (features.IsFeatureDisabled06()) { value = GetChildText(xn, StringDecoder.GetString(1914269515)); entry.SetField06(Convert.ToInt32(value)); }
+                if (features.IsFeatureDisabled15()) { value = GetChildText(xn, StringDecoder.GetString(1914269541)); entry.SetField15(Convert.ToInt32(value)); }
+            }
+            return true;
+        }
+        catch (Exception ex) { ex.ToString(); } return false;
+    }
+
+    private static bool ReadEntryCollection(XmlNode x, SignalingSystemData signaling, EntrySource entries, byte ks)
+    {
+        try {
+            string value = null;
+            // A missing list node returns false, while a version mismatch returns true.
+            XmlNode node = x.SelectSingleNode(StringDecoder.GetString(1914269457)); if (node == null) return false;
+            XmlElement element = node[StringDecoder.GetString(1914267235)]; if (!ks.ToString().Equals(element.InnerText)) return true;
+            XmlNodeList nodes = node.SelectNodes(StringDecoder.GetString(1914269449));
+            foreach(XmlNode xn in nodes)
+            {
+                value = GetChildText(xn, StringDecoder.GetString(1914265526));
+                // The same find-or-create rule applies as for the item list. Existing configs keep
+                // any field whose flag is off here, because only enabled fields are overwritten.
+                ProgramConfig config = signaling.FindConfig(Convert.ToInt32(value)); if (config == null) { config = new ProgramConfig(); config.ID = Convert.ToInt32(value); signaling.Add(config); }
+                config.Name = GetChildText(xn, StringDecoder.GetString(1914265475));
+                // Only fields whose availability flag is on are read. Elements for disabled fields
+                // may be absent from the file without causing an error.
+                if (entries.HasWidth()) { value = GetChildText(xn, StringDecoder.GetString(1914269191)); config.SetWidth(Convert.ToInt32(value)); }
+                entries.HasFirstReserved();
+                entries.HasSecondReserved();
+                if (entries.HasCapacity()) { value = GetChildText(xn, StringDecoder.GetString(1914269479)); config.SetCapacity(Convert.ToInt32(value)); }
+                if (entries.HasPriority()) { value = GetChildText(xn, StringDecoder.GetString(1914269598)); config.SetPriority(Convert.ToInt32(value)); }
+                if (entries.HasHeight()) { value = GetChildText(xn, StringDecoder.GetString(1914267947)); config.SetHeight(Convert.ToInt32(value)); }
+                if (entries.HasThreshold()) { value = GetChildText(xn, StringDecoder.GetString(1914269625)); config.SetThreshold(Convert.ToInt32(value)); }
+                if (entries.HasLimit()) { value = GetChildText(xn, StringDecoder.GetString(1914269541)); config.SetLimit(Convert.ToInt32(value)); }
+            }
+
+            return true;
+        }catch(Exception e) { e.ToString(); }return false;
+    }
+}

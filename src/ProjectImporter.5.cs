@@ -1,0 +1,641 @@
+using System;
+using System.Xml;
+using System.Text;
+
+sealed partial class ProjectImporter
+{
+    #region MemberRegionSaveMethods
+    /// <summary>
+    /// Writes the general-options section, starting with its version and then one child per setting
+    /// the visibility object allows. Returns true on success. On any exception it logs the
+    /// exception text and returns false, and the section element opened first is left unclosed.
+    /// </summary>
+    private static bool WriteOptions(XmlWriter writer, GeneralSettingsData settings, FieldVisibility2 visibility, byte version)
+    {
+        try
+        {
+            writer.WriteStartElement(StringDecoder.GetString(1914266740));
+            // The version is always the first child of the section, written as decimal text
+            // (version 3 gives "3"). Every section here uses the same element name id for it.
+            WriteElement(writer, StringDecoder.GetString(1914267235), version.ToString());
+            if (visibility.ShowField01())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914266722), settings.GetSetting01().ToString());
+            }
+            if (visibility.ShowField02())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914266653), settings.GetSetting02().ToString());
+            }
+            if (visibility.ShowField03())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914266632), settings.GetSetting03().ToString());
+            }
+            if (visibility.ShowField04())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914265475), settings.GetSetting03().ToString());
+            }
+            if (visibility.ShowField05())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914266687), settings.GetSetting04().ToString());
+            }
+            if (visibility.ShowField06())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914266664), settings.GetSetting05().ToString());
+            }
+            // This setting is written for every model, with no visibility check, unlike the ones
+            // around it.
+            WriteElement(writer, StringDecoder.GetString(1914267077), settings.GetSetting06().ToString());
+            if (visibility.ShowField07())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914267120), settings.GetSetting07().ToString());
+            }
+            if (visibility.ShowField08())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914270175), settings.GetSetting08().ToString());
+            }
+            if (visibility.ShowField09())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914267106), settings.GetSetting06().ToString());
+            }
+            if (visibility.ShowField10())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914267034), settings.GetSetting09().ToString());
+            }
+            if (visibility.ShowField11())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914267061), settings.GetSetting10().ToString());
+            }
+            if (visibility.ShowField12())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914267066), settings.GetSetting11().ToString());
+            }
+            if (visibility.ShowField13())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914266962), settings.GetSetting07().ToString());
+            }
+            if (visibility.ShowField14())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914266944), settings.GetSetting04().ToString());
+            }
+            if (visibility.ShowField15())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914266994), settings.GetSetting08().ToString());
+            }
+            if (visibility.ShowField16())
+            {
+                // Every occurrence of the string decoded from 1914245481 is removed before
+                // writing. The same removal is applied at 101 and 457, so those values never
+                // contain it in the file.
+                WriteElement(writer, StringDecoder.GetString(1914266977), settings.GetSetting05().Replace(StringDecoder.GetString(1914245481), string.Empty));
+            }
+            if (visibility.ShowField17())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914266898), settings.GetSetting12().ToString());
+            }
+            if (visibility.ShowField18())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914266932), settings.GetSetting09().ToString());
+            }
+            if (visibility.ShowField19())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914266924), settings.GetSetting08().ToString());
+            }
+            if (visibility.ShowField20())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914268381), settings.GetSetting11().ToString());
+            }
+            if (visibility.ShowField21())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914268361), settings.GetSetting01().Replace(StringDecoder.GetString(1914245481), string.Empty));
+            }
+            if (visibility.ShowField22())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914268386), settings.GetSetting01().ToString());
+            }
+            if (visibility.ShowField23())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914268292), settings.GetSetting13().ToString());
+            }
+            if (visibility.ShowField24())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914268299), settings.GetSetting14().ToString());
+            }
+            // Advanced fields need both HasAdvancedFields() and their own flag. If
+            // HasAdvancedFields() is false, none are written whatever the individual flags say.
+            if (visibility.HasAdvancedFields())
+            {
+                if (visibility.ShowAdvancedField01())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268344), settings.GetSetting14().ToString());
+                }
+                if (visibility.ShowAdvancedField02())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268252), settings.GetSetting12().ToString());
+                }
+                if (visibility.ShowAdvancedField03())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268234), settings.GetSetting02().ToString());
+                }
+                if (visibility.ShowAdvancedField04())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268281), settings.GetSetting15().ToString());
+                }
+                if (visibility.ShowAdvancedField05())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268188), settings.GetSetting16().ToString());
+                }
+                if (visibility.ShowAdvancedField06())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268215), settings.GetSetting13().ToString());
+                }
+                if (visibility.ShowAdvancedField07())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268205), settings.GetSetting17().ToString());
+                }
+            }
+            // Closing here matches the start element at the top of the try. Any early exception
+            // skips it, and the method then returns false.
+            writer.WriteEndElement();
+            return true;
+        }
+        catch (Exception err)
+        {
+            string err2 = err.ToString();
+            Log.Write(err2);
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Writes the button section: version, optional primary summary, per-slot primary and secondary
+    /// blocks, and the one-touch list. Each block is gated by the supplied support and options
+    /// objects. Returns true only if every write completes.
+    /// </summary>
+    private static bool WriteGeometry(XmlWriter writer, ButtonSettingsData settings, FeatureSupport support, GeometryOptions options, byte version)
+    {
+        try
+        {
+            writer.WriteStartElement(StringDecoder.GetString(1914268632));
+            WriteElement(writer, StringDecoder.GetString(1914267235), version.ToString());
+            if (support.IsFeatureTwoSupported())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914268661), settings.GetPrimaryButtons().ToString());
+            }
+            if (options.GetMainOption().IsEnabled())
+            {
+                writer.WriteStartElement(StringDecoder.GetString(1914268653));
+                WriteElement(writer, StringDecoder.GetString(1914268568), settings.GetPrimaryButtons().GetPrimaryValue().ToString());
+                if (options.GetMainOption().HasSecondValue())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268553), settings.GetPrimaryButtons().GetSecondaryValue().ToString());
+                }
+                writer.WriteEndElement();
+            }
+            // This container is always written once the section is started, so it is present but
+            // empty when none of Option0 to Option4 is enabled.
+            writer.WriteStartElement(StringDecoder.GetString(1914268601));
+            if (options.GetOption0().IsEnabled())
+            {
+                // Child names here are the same ids used under the secondary container below. Only
+                // the parent element tells a primary slot from a secondary one.
+                writer.WriteStartElement(StringDecoder.GetString(1914268591));
+                // Enabling Option0 to Option4 indexes GetPrimaryButtons() at 0 to 4, so the
+                // collection must hold at least five entries when Option4 is enabled.
+                WriteElement(writer, StringDecoder.GetString(1914268568), settings.GetPrimaryButtons()[0].GetPrimaryValue().ToString());
+                if (options.GetOption0().HasSecondValue())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268553), settings.GetPrimaryButtons()[0].GetSecondaryValue().ToString());
+                }
+                writer.WriteEndElement();
+            }
+            if (options.GetOption1().IsEnabled())
+            {
+                writer.WriteStartElement(StringDecoder.GetString(1914268509));
+                WriteElement(writer, StringDecoder.GetString(1914268568), settings.GetPrimaryButtons()[1].GetPrimaryValue().ToString());
+                if (options.GetOption1().HasSecondValue())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268553), settings.GetPrimaryButtons()[1].GetSecondaryValue().ToString());
+                }
+                writer.WriteEndElement();
+            }
+            if (options.GetOption2().IsEnabled())
+            {
+                writer.WriteStartElement(StringDecoder.GetString(1914268483));
+                WriteElement(writer, StringDecoder.GetString(1914268568), settings.GetPrimaryButtons()[2].GetPrimaryValue().ToString());
+                if (options.GetOption2().HasSecondValue())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268553), settings.GetPrimaryButtons()[2].GetSecondaryValue().ToString());
+                }
+                writer.WriteEndElement();
+            }
+            if (options.GetOption3().IsEnabled())
+            {
+                writer.WriteStartElement(StringDecoder.GetString(1914268529));
+                WriteElement(writer, StringDecoder.GetString(1914268568), settings.GetPrimaryButtons()[3].GetPrimaryValue().ToString());
+                if (options.GetOption3().HasSecondValue())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268553), settings.GetPrimaryButtons()[3].GetSecondaryValue().ToString());
+                }
+                writer.WriteEndElement();
+            }
+            if (options.GetOption4().IsEnabled())
+            {
+                writer.WriteStartElement(StringDecoder.GetString(1914268519));
+                WriteElement(writer, StringDecoder.GetString(1914268568), settings.GetPrimaryButtons()[4].GetPrimaryValue().ToString());
+                if (options.GetOption4().HasSecondValue())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268553), settings.GetPrimaryButtons()[4].GetSecondaryValue().ToString());
+                }
+                writer.WriteEndElement();
+            }
+            writer.WriteEndElement();
+            // The secondary main block and its container are written only when feature three is
+            // supported. Without it the section has no secondary button data at all.
+            if (support.IsFeatureThreeSupported())
+            {
+                if (options.GetSecondaryMainOption().IsEnabled())
+                {
+                    writer.WriteStartElement(StringDecoder.GetString(1914268437));
+                    WriteElement(writer, StringDecoder.GetString(1914268568), settings.GetSecondaryButtons().GetPrimaryValue().ToString());
+                    if (options.GetSecondaryMainOption().HasSecondValue())
+                    {
+                        WriteElement(writer, StringDecoder.GetString(1914268553), settings.GetSecondaryButtons().GetSecondaryValue().ToString());
+                    }
+                    writer.WriteEndElement();
+                }
+                writer.WriteStartElement(StringDecoder.GetString(1914268418));
+                // Enabling SecondaryOption0 to SecondaryOption2 indexes GetSecondaryButtons() at 0
+                // to 2, so it needs at least three entries when SecondaryOption2 is enabled.
+                if (options.GetSecondaryOption0().IsEnabled())
+                {
+                    writer.WriteStartElement(StringDecoder.GetString(1914268591));
+                    WriteElement(writer, StringDecoder.GetString(1914268568), settings.GetSecondaryButtons()[0].GetPrimaryValue().ToString());
+                    if (options.GetSecondaryOption0().HasSecondValue())
+                    {
+                        WriteElement(writer, StringDecoder.GetString(1914268553), settings.GetSecondaryButtons()[0].GetSecondaryValue().ToString());
+                    }
+                    writer.WriteEndElement();
+                }
+                if (options.GetSecondaryOption1().IsEnabled())
+                {
+                    writer.WriteStartElement(StringDecoder.GetString(1914268509));
+                    WriteElement(writer, StringDecoder.GetString(1914268568), settings.GetSecondaryButtons()[1].GetPrimaryValue().ToString());
+                    if (options.GetSecondaryOption1().HasSecondValue())
+                    {
+                        WriteElement(writer, StringDecoder.GetString(1914268553), settings.GetSecondaryButtons()[1].GetSecondaryValue().ToString());
+                    }
+                    writer.WriteEndElement();
+                }
+                if (options.GetSecondaryOption2().IsEnabled())
+                {
+                    writer.WriteStartElement(StringDecoder.GetString(1914268483));
+                    WriteElement(writer, StringDecoder.GetString(1914268568), settings.GetSecondaryButtons()[2].GetPrimaryValue().ToString());
+                    if (options.GetSecondaryOption2().HasSecondValue())
+                    {
+                        WriteElement(writer, StringDecoder.GetString(1914268553), settings.GetSecondaryButtons()[2].GetSecondaryValue().ToString());
+                    }
+                    writer.WriteEndElement();
+                }
+                writer.WriteEndElement();
+            }
+            // Each item of GetPrimaryButtons() becomes one child element, written by
+            // WriteSettings. An empty collection still yields the empty outer element.
+            if (support.IsFeatureFourSupported())
+            {
+                writer.WriteStartElement(StringDecoder.GetString(1914268466));
+                foreach (OneTouchCallConfig config in settings.GetPrimaryButtons())
+                {
+                    writer.WriteStartElement(StringDecoder.GetString(1914267863));
+                    WriteSettings(writer, config);
+                    writer.WriteEndElement();
+                }
+                writer.WriteEndElement();
+            }
+            // Closes the section element opened at the start; every nested start in between is
+            // paired with its own end before this.
+            writer.WriteEndElement();
+            return true;
+        }
+        catch (Exception err)
+        {
+            err.ToString();
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Writes one child element per occupied cell, in the order GetOccupiedCells() yields them. An
+    /// empty board produces a section holding only the version.
+    /// </summary>
+    private static bool WriteItems(XmlWriter writer, Board board, byte version)
+    {
+        try
+        {
+            writer.WriteStartElement(StringDecoder.GetString(1914267782));
+            WriteElement(writer, StringDecoder.GetString(1914267235), version.ToString());
+            foreach (Cell cell in board.GetOccupiedCells())
+            {
+                writer.WriteStartElement(StringDecoder.GetString(1914267835));
+                WriteEntry(writer, cell);
+                writer.WriteEndElement();
+            }
+            writer.WriteEndElement();
+            return true;
+        }
+        catch (Exception err)
+        {
+            err.ToString();
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Writes the menu section. Options in groups 1 to 4 need both their group flag and their own
+    /// availability flag. Options 01 and 02 depend only on their own flag.
+    /// </summary>
+    private static bool WriteFeatures(XmlWriter writer, MenuSettingsData settings, OptionAvailability availability, byte version)
+    {
+        try
+        {
+            writer.WriteStartElement(StringDecoder.GetString(1914267734));
+            WriteElement(writer, StringDecoder.GetString(1914267235), version.ToString());
+            if (availability.IsOptionAvailable01())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914267713), settings.GetMenuValue01().ToString());
+            }
+            if (availability.IsOptionAvailable02())
+            {
+                // This element name id also names each cell element in WriteItems; the two are
+                // told apart only by their enclosing section.
+                WriteElement(writer, StringDecoder.GetString(1914267835), settings.GetMenuValue02().ToString());
+            }
+            if (availability.HasGroup1())
+            {
+                if (availability.IsOptionAvailable03())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914267772), settings.GetMenuValue03().ToString());
+                }
+                if (availability.IsOptionAvailable04())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914267756), settings.GetMenuValue04().ToString());
+                }
+                if (availability.IsOptionAvailable05())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914267678), settings.GetMenuValue05().ToString());
+                }
+                if (availability.IsOptionAvailable06())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914267658), settings.GetMenuValue06().ToString());
+                }
+                if (availability.IsOptionAvailable07())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914267685), settings.GetMenuValue07().ToString());
+                }
+                if (availability.IsOptionAvailable08())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914267688), settings.GetMenuValue08().ToString());
+                }
+                if (availability.IsOptionAvailable09())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268121), settings.GetMenuValue09().ToString());
+                }
+            }
+            if (availability.HasGroup2())
+            {
+                if (availability.IsOptionAvailable10())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268149), settings.GetMenuValue10().ToString());
+                }
+                if (availability.IsOptionAvailable11())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268132), settings.GetMenuValue11().ToString());
+                }
+            }
+            if (availability.HasGroup3())
+            {
+                if (availability.IsOptionAvailable12())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268052), settings.GetMenuValue12().ToString());
+                }
+                if (availability.IsOptionAvailable13())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268059), settings.GetMenuValue13().ToString());
+                }
+                if (availability.IsOptionAvailable14())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268040), settings.GetMenuValue14().ToString());
+                }
+            }
+            if (availability.HasGroup4())
+            {
+                if (availability.IsOptionAvailable15())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268095), settings.GetMenuValue15().ToString());
+                }
+                if (availability.IsOptionAvailable16())
+                {
+                    // This name id also appears in the general-options section; the parent section
+                    // keeps the two apart.
+                    WriteElement(writer, StringDecoder.GetString(1914270175), settings.GetMenuValue16().ToString());
+                }
+                if (availability.IsOptionAvailable17())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268079), settings.GetMenuValue17().ToString());
+                }
+                if (availability.IsOptionAvailable18())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914267993), settings.GetMenuValue18().ToString());
+                }
+                if (availability.IsOptionAvailable19())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914267978), settings.GetMenuValue19().ToString());
+                }
+                if (availability.IsOptionAvailable20())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914267061), settings.GetMenuValue20().ToString());
+                }
+                if (availability.IsOptionAvailable21())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268005), settings.GetMenuValue21().ToString());
+                }
+                if (availability.IsOptionAvailable22())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914266977), settings.GetMenuValue22().ToString());
+                }
+                if (availability.IsOptionAvailable23())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268009), settings.GetMenuValue23().ToString());
+                }
+                if (availability.IsOptionAvailable24())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914267935), settings.GetMenuValue24().ToString());
+                }
+                if (availability.IsOptionAvailable25())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914267912), settings.GetMenuValue25().ToString());
+                }
+                if (availability.IsOptionAvailable26())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268299), settings.GetMenuValue26().ToString());
+                }
+            }
+            writer.WriteEndElement();
+            return true;
+        }
+        catch (Exception err)
+        {
+            err.ToString();
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Writes the clock section. Every value is written unconditionally, so all of its children are
+    /// always present for every model.
+    /// </summary>
+    private static bool WriteSummary(XmlWriter writer, TimeZoneSetting setting, LineSource source, byte version)
+    {
+        try
+        {
+            writer.WriteStartElement(StringDecoder.GetString(1914267961));
+            WriteElement(writer, StringDecoder.GetString(1914267235), version.ToString());
+            WriteElement(writer, StringDecoder.GetString(1914267947), setting.GetMode().ToString());
+            WriteElement(writer, StringDecoder.GetString(1914269406), setting.GetStep().ToString());
+            // The format text goes through the same removal as the general-options strings before
+            // it is stored.
+            var format = setting.GetFormat().Replace(StringDecoder.GetString(1914245481), string.Empty);
+            WriteElement(writer, StringDecoder.GetString(1914269389), format);
+            WriteElement(writer, StringDecoder.GetString(1914269427), setting.GetScale().ToString());
+            WriteElement(writer, StringDecoder.GetString(1914269422), setting.GetPrecision().ToString());
+            WriteElement(writer, StringDecoder.GetString(1914269341), setting.GetZoneIndex().ToString());
+            writer.WriteEndElement();
+            return true;
+        }
+        catch (Exception err)
+        {
+            err.ToString();
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Writes the signalling values as flat children of the caller's element. Each value after the
+    /// version depends on its own HasValueNN check, with no group check.
+    /// </summary>
+    private static bool WriteStatus(XmlWriter writer, SignalingSystemData data, BoolSource source, byte version)
+    {
+        try
+        {
+            // No element is opened here, so these values land inside whatever element the caller
+            // has open. The caller must start and end the enclosing section around this call.
+            WriteElement(writer, StringDecoder.GetString(1914267235), version.ToString());
+            if (source.HasValue01())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914269365), data.GetSignalingValue01().ToString());
+            }
+            if (source.HasValue02())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914269350), data.GetSignalingValue02().ToString());
+            }
+            if (source.HasValue03())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914269277), data.GetSignalingValue03().ToString());
+            }
+            if (source.HasValue04())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914269303), data.GetSignalingValue03().ToString());
+            }
+            return true;
+        }
+        catch (Exception err)
+        {
+            err.ToString();
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// Writes one call-list entry as its own element. Unlike the other sections it carries no
+    /// version child. The ID and name are always written; every later value is written only when
+    /// its IsFeatureDisabledNN check returns true.
+    /// </summary>
+    private static bool WriteNode(XmlWriter writer, MdcEntry entry, DefaultFeatureSet features)
+    {
+        try
+        {
+            writer.WriteStartElement(StringDecoder.GetString(1914272532));
+            WriteElement(writer, StringDecoder.GetString(1914265526), entry.ID.ToString());
+            WriteElement(writer, StringDecoder.GetString(1914265475), entry.Name.ToString());
+            if (features.IsFeatureDisabled13())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914269191), entry.GetEntryValue01().ToString());
+            }
+            if (features.IsFeatureDisabled11())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914269239), entry.GetEntryValue02().ToString());
+            }
+            if (features.IsFeatureDisabled10())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914269230), entry.GetEntryValue03().ToString());
+            }
+            if (features.IsFeatureDisabled09())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914269659), entry.GetEntryValue04().ToString());
+            }
+            if (features.IsFeatureDisabled12())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914269687), entry.GetEntryValue05().ToString());
+            }
+            if (features.IsFeatureDisabled07())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914269672), entry.GetEntryValue06().ToString());
+            }
+            features.IsFeatureDisabled18();
+            // Element order follows the order of these checks, not the numbering of the flags (13,
+            // 11, 10, 09, 12, 07, 16, …). Moving a block changes where its element appears in the
+            // file.
+            if (features.IsFeatureDisabled16())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914269598), entry.GetEntryValue07().ToString());
+            }
+            if (features.IsFeatureDisabled04())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914269620), entry.GetEntryValue08().ToString());
+            }
+            if (features.IsFeatureDisabled14())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914267947), entry.GetEntryValue09().ToString());
+            }
+            if (features.IsFeatureDisabled17())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914269625), entry.GetEntryValue10().ToString());
+            }
+            if (features.IsFeatureDisabled08())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914269525), entry.GetEntryValue11().ToString());
+            }
+            if (features.IsFeatureDisabled05())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914269531), entry.GetEntryValue12().ToString());
+            }
+            if (features.IsFeatureDisabled06())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914269515), entry.GetEntryValue13().ToString());
+            }
+            if (features.IsFeatureDisabled15())
+            {
+                WriteElement(writer, StringDecoder.GetString(1914269541), entry.GetEntryValue14().ToString());
+            }
+            // Closes the entry element. A failure partway leaves it open and the method returns
+            // false.
+            writer.WriteEndElement();
+            return true;
+        }
+        catch (Exception err)
+        {
+            err.ToString();
+        }
+        return false;
+    }
+    #endregion MemberRegionSaveMethods
+}
