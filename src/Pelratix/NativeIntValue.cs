@@ -54,9 +54,7 @@ namespace Pelratix
 				this.Address(((NativeIntValue)source).Address());
 				break;
 			case ItemKind.Int32:
-				// The int is reinterpreted as uint first, so a negative value such as -1 becomes
-				// 4294967295 rather than sign-extending.
-				this.Address((UIntPtr)(uint)((Int32Value2)source).GetIntValue());
+				this.Address((UIntPtr)(uint)((Int32Value2)source).GetValue());
 				break;
 			case ItemKind.Int16:
 				// A short goes through ulong, so a negative value sign-extends to 64 bits; on a

@@ -1,0 +1,47 @@
+/// <summary>
+/// The kind of a value node. The names after Field are those of the holder classes, each the same
+/// kind as the type it holds in Int32Value2's and UInt64Value's conversions.
+/// </summary>
+internal enum ItemKind
+{
+    Boolean,
+    Byte,
+    SByte,
+    Int16,
+    UInt16,
+    Int32,
+    UInt32,
+    Int64,
+    UInt64,
+    Single,
+    Double,
+    Char,
+    SChar,
+    IntPtr,
+    UIntPtr,
+    Decimal,
+    Float,
+    String,
+    Object,
+    DateTime,
+    Array,
+    Reference,
+    ArrayElement,
+    Integer,
+    Field,
+    BoolNode = Boolean,
+    Int32Value2 = Byte,
+    Int32Value = SByte,
+    Int16Value = Int16,
+    LongValue = UInt16,
+    Int64Value = Int32,
+    UShortValue = UInt32,
+    IntPtrValue2 = Int64,
+    UInt64Value = UInt64,
+    BooleanValue = Single,
+    DecimalValue = Double,
+    DoubleNode = Char,
+    FloatNode = SChar,
+    IntPtrValue = IntPtr,
+    NativeIntValue = UIntPtr
+}
