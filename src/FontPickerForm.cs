@@ -13,6 +13,62 @@ public sealed class FontPickerForm : Form
     Font baseFont, selectedFont; List<FontInfo> charSets;
 
     /// <summary>
+    /// baseFont is the saved font and is set before the lists, whose selections build the preview
+    /// from it. The charset list comes last, so the preview is built once a family is chosen.
+    /// </summary>
+    public FontPickerForm()
+    {
+        InitializeComponent();
+
+        baseFont = ControlHelper.LoadDefaultFont();
+
+        FillFontList();
+
+        FillCharSetList();
+    }
+
+    /// <summary>
+    /// Fills charSets and charSetComboBox with the same entries in the same order, and selects the
+    /// saved font's charset, or the first entry when it is not listed.
+    /// </summary>
+    private void FillCharSetList()
+    {
+        charSets = new List<FontInfo>
+        {
+            new FontInfo("Western", 0),
+            new FontInfo("Default", 1),
+            new FontInfo("Symbol", 2),
+            new FontInfo("Japanese", 128),
+            new FontInfo("Korean", 129),
+            new FontInfo("Chinese Simplified", 134),
+            new FontInfo("Chinese Traditional", 136),
+            new FontInfo("Greek", 161),
+            new FontInfo("Turkish", 162),
+            new FontInfo("Vietnamese", 163),
+            new FontInfo("Hebrew", 177),
+            new FontInfo("Arabic", 178),
+            new FontInfo("Baltic", 186),
+            new FontInfo("Cyrillic", 204),
+            new FontInfo("Thai", 222),
+            new FontInfo("Central European", 238),
+            new FontInfo("OEM", 255)
+        };
+
+        int index = 0;
+
+        for(int i = 0; i < charSets.Count; ++i)
+        {
+            charSetComboBox.Items.Add(charSets[i].Name);
+
+            if (charSets[i].GdiID == baseFont.GdiCharSet)
+
+                index = i;
+        }
+
+        charSetComboBox.SelectedIndex = index;
+    }
+
+    /// <summary>
     /// Lock-free subscribe: retries the CompareExchange until no other thread replaced the delegate
     /// between the read and the swap, so no concurrent add is lost.
     /// </summary>

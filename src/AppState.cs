@@ -1,0 +1,32 @@
+/// <summary>
+/// State shared by all editors: the clipboard of copied zones and channels.
+/// </summary>
+internal sealed class AppState
+{
+    private static readonly AppState current = new AppState();
+
+    private SelectionMode clipboardMode;
+
+    private object clipboardData;
+
+    public static AppState GetCurrentConfig()
+    {
+        return current;
+    }
+
+    public object GetClipboardData()
+    {
+        return clipboardData;
+    }
+
+    public SelectionMode GetClipboardMode()
+    {
+        return clipboardMode;
+    }
+
+    public void SetClipboard(SelectionMode mode, object data)
+    {
+        clipboardMode = mode;
+        clipboardData = data;
+    }
+}

@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+/// <summary>
+/// The editor's tables from tree node names to sections, built on first use.
+/// </summary>
+internal static class LookupTables
+{
+    public static Dictionary<string, int> PrimaryIndex;
+
+    public static Dictionary<string, int> SecondaryIndex;
+}
