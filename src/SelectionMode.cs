@@ -1,0 +1,8 @@
+/// <summary>
+/// What the editors' clipboard holds: nothing, or a copied zone or channel.
+/// </summary>
+public enum SelectionMode
+{
+    None,
+    Copy
+}
