@@ -60,8 +60,7 @@ static class RadioProgrammer
             sp.WriteTimeout = Settings.Default.Timeout;
 
             channel = sp;
-            channel.Close();
-            return true;
+            return channel.Close();
         }
         catch
         {
