@@ -254,7 +254,7 @@ public sealed class ChannelCollection : System.Collections.CollectionBase {
 
 	public bool ContainsSignalNumber(int number) {
 		foreach (CallGroup channel in InnerList) {
-			if (channel.GetSignals().ContainsNumber(number)) {
+			if (channel.GetSignals().ContainsIndex(number)) {
 				return true;
 			}
 		}
@@ -294,7 +294,7 @@ public sealed class ChannelCollection : System.Collections.CollectionBase {
 
 	public SignalItem GetSignalByNumber(int number) {
 		foreach (CallGroup channel in InnerList) {
-			if (channel.GetSignals().ContainsNumber(number)) {
+			if (channel.GetSignals().ContainsIndex(number)) {
 				// The signal list is indexed by the signal number here, not by position.
 				return channel.GetSignals()[number];
 			}
@@ -424,6 +424,21 @@ public sealed class ChannelCollection : System.Collections.CollectionBase {
 		if (Count > 1) {
 			InnerList.Sort();
 		}
+	}
+
+	/// <summary>
+	/// A channel is in use while a scan list of the project holds one of its signals.
+	/// </summary>
+	public bool IsInUse(CallGroup channel) {
+		foreach (ItemRecord record in _project.GetData().GetItemRecords()) {
+			foreach (SignalItem signal in channel.GetSignals()) {
+				if (record.ContainsChild(signal.GetNumber())) {
+					return true;
+				}
+			}
+		}
+
+		return false;
 	}
 
 	public void RemoveChannel(CallGroup channel) {

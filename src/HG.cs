@@ -368,6 +368,23 @@ public sealed class
         }
     }
 
+    /// <summary>
+    /// Sorts by the items' numbers (indexes).
+    /// </summary>
+    public void SortByNumber() {
+        if (Count <= 1) {
+            return;
+        }
+
+        InnerList.Sort(new NumberComparer());
+    }
+
+    private sealed class NumberComparer : IComparer {
+        public int Compare(object x, object y) {
+            return ((SignalItem)x).GetIndex().CompareTo(((SignalItem)y).GetIndex());
+        }
+    }
+
     public void SortByOrder() {
         if (Count
             <= 1) {

@@ -711,7 +711,7 @@ public sealed class ProjectEditorForm : Form
 			node.Nodes.Clear();
 			if (mProject.GetData().GetChannelData() != null)
 			{
-				List<ChannelSetting> tmpList = mProject.GetData().GetChannelData().GetAnalogChannels();
+				List<ChannelSetting> tmpList = mProject.GetData().GetChannelData().GetAnalogSignals();
 				foreach (ChannelSetting item in tmpList)
 				{
 					node.Nodes.Add(CreateChannelNode(item));
@@ -723,7 +723,7 @@ public sealed class ProjectEditorForm : Form
 			node.Nodes.Clear();
 			if (mProject.GetData().GetChannelData() != null)
 			{
-				List<ChannelSetting> tmpList = mProject.GetData().GetChannelData().GetDigitalChannels();
+				List<ChannelSetting> tmpList = mProject.GetData().GetChannelData().GetDigitalSignals();
 				foreach (ChannelSetting item in tmpList)
 				{
 					node.Nodes.Add(CreateChannelNode(item));
@@ -1077,11 +1077,11 @@ public sealed class ProjectEditorForm : Form
 							// decides which list is searched.
 							if (node.Parent.Name.Equals(StringDecoder.GetString(1914247276)))
 							{
-								channel = mProject.GetData().GetChannelData().FindChannel(SignalTypes.Analog, node.Text);
+								channel = mProject.GetData().GetChannelData().FindByName(SignalTypes.Analog, node.Text);
 							}
 							else
 							{
-								channel = mProject.GetData().GetChannelData().FindChannel(SignalTypes.Digital, node.Text);
+								channel = mProject.GetData().GetChannelData().FindByName(SignalTypes.Digital, node.Text);
 							}
 							if (channel != null)
 							{
@@ -1094,7 +1094,7 @@ public sealed class ProjectEditorForm : Form
 
 						case 4:
 						{
-							ChannelOption option = mProject.GetData().GetChannelOptions().Find(node.Text);
+							ChannelOption option = mProject.GetData().GetChannelOptions().FindByName(node.Text);
 							if (option != null)
 							{
 								mValuePanel.SetOption(option);
@@ -1142,7 +1142,7 @@ public sealed class ProjectEditorForm : Form
 			{
 				if (node.Parent.Parent.Name.Equals(StringDecoder.GetString(1914247647)))
 				{
-					SignalItem ds = mProject.GetData().GetCallGroups()[node.Parent.Text].GetSignals().FindSignal(node.Text);
+					SignalItem ds = mProject.GetData().GetCallGroups()[node.Parent.Text].GetSignals().GetByName(node.Text);
 					if (ds != null)
 					{
 						if (ds.GetSignalType() == SignalTypes.Digital)
@@ -1311,7 +1311,7 @@ public sealed class ProjectEditorForm : Form
 			{
 				// Whether a signal may be removed is decided by the group collection, not by the
 				// group alone.
-				if (mProject.GetData().GetCallGroups().CanRemoveSignal(group))
+				if (mProject.GetData().GetCallGroups().CanRemoveChannel(group))
 				{
 					ActivateTvMenuItem(tmDelete);
 				}
@@ -1335,7 +1335,7 @@ public sealed class ProjectEditorForm : Form
 			{
 				// A signal can be added only when the group allows it and its owner still has a
 				// free signal slot; paste is tied to the same condition.
-				if (group.CanAddSignal() && group.GetOwner().HasFreeSignal())
+				if (group.CanAddSignal() && group.GetOwner().HasSpareSignalSlots())
 				{
 					ActivateTvMenuItem(tmNew);
 					// Paste is offered only when the clipboard holds a signal, since a group node
@@ -1374,7 +1374,7 @@ public sealed class ProjectEditorForm : Form
 	{
 		if (mProject.GetData().GetCallGroups() != null)
 		{
-			if (mProject.GetData().GetCallGroups().CanAdd())
+			if (mProject.GetData().GetCallGroups().HasRoom())
 			{
 				ActivateTvMenuItem(tmNew);
 				// At the call-groups node, paste is offered only for a copied call group.
@@ -1406,7 +1406,7 @@ public sealed class ProjectEditorForm : Form
 	{
 		if (mProject.GetData().GetChannelOptions() != null)
 		{
-			if (mProject.GetData().GetChannelOptions().CanAdd())
+			if (mProject.GetData().GetChannelOptions().HasRoom())
 			{
 				ActivateTvMenuItem(tmNew);
 			}
@@ -1419,7 +1419,7 @@ public sealed class ProjectEditorForm : Form
 
 	private void DigitalItemMenuChecked()
 	{
-		if (mProject.GetData().GetChannelData().GetDigitalCount() > 1)
+		if (mProject.GetData().GetChannelData().DigitalCount() > 1)
 		{
 			ActivateTvMenuItem(tmDelete);
 		}
@@ -1439,7 +1439,7 @@ public sealed class ProjectEditorForm : Form
 
 	private void AnalogItemMenuChecked()
 	{
-		if (mProject.GetData().GetChannelData().GetAnalogCount() > 1)
+		if (mProject.GetData().GetChannelData().AnalogCount() > 1)
 		{
 			ActivateTvMenuItem(tmDelete);
 		}
@@ -1633,15 +1633,15 @@ public sealed class ProjectEditorForm : Form
 		bool canSort;
 		if (type == SignalTypes.Digital)
 		{
-			canAdd = mProject.GetData().GetChannelData().CanAddDigital();
+			canAdd = mProject.GetData().GetChannelData().HasDigitalRoom();
 			// Sorting is offered only when there are at least two channels of this type, since one
 			// channel cannot be reordered.
-			canSort = mProject.GetData().GetChannelData().GetDigitalCount() > 1;
+			canSort = mProject.GetData().GetChannelData().DigitalCount() > 1;
 		}
 		else
 		{
-			canAdd = mProject.GetData().GetChannelData().CanAddAnalog();
-			canSort = mProject.GetData().GetChannelData().GetAnalogCount() > 1;
+			canAdd = mProject.GetData().GetChannelData().HasAnalogRoom();
+			canSort = mProject.GetData().GetChannelData().AnalogCount() > 1;
 		}
 
 		if (canAdd)
@@ -1670,12 +1670,12 @@ public sealed class ProjectEditorForm : Form
 		if (type == SignalTypes.Digital)
 		{
 			callTypes = mProject.GetData().GetFeatures().GetDigitalCallTypes();
-			hasAllCall = mProject.GetData().GetChannelData().HasAllCallChannel(type);
+			hasAllCall = mProject.GetData().GetChannelData().HasAllCall(type);
 		}
 		else
 		{
 			callTypes = mProject.GetData().GetFeatures().GetAnalogCallTypes();
-			hasAllCall = mProject.GetData().GetChannelData().HasAllCallChannel(type);
+			hasAllCall = mProject.GetData().GetChannelData().HasAllCall(type);
 		}
 
 		// The New item itself is always shown when adding is possible; the call-type subitems then
@@ -1744,7 +1744,7 @@ public sealed class ProjectEditorForm : Form
 		if (tvMainMenu.SelectedNode.Equals(mnChannelOptions))
 		{
 			ChannelOption option = new ChannelOption();
-			if (mProject.GetData().GetChannelOptions().Add(option))
+			if (mProject.GetData().GetChannelOptions().TryAdd(option))
 			{
 				TreeNode node = new TreeNode(option.Name);
 				tvMainMenu.SelectedNode.Nodes.Add(node);
@@ -1758,12 +1758,12 @@ public sealed class ProjectEditorForm : Form
 
 		if (tvMainMenu.SelectedNode.Equals(mnCallGroups))
 		{
-			if (mProject.GetData().GetCallGroups().CanAdd())
+			if (mProject.GetData().GetCallGroups().HasRoom())
 			{
-				CallGroup group = mProject.GetData().GetCallGroups().CreateGroup();
+				CallGroup group = mProject.GetData().GetCallGroups().AddNewChannel();
 				// CreateGroup may return null, and Add may still refuse the group, so both lead to
 				// the same failure message.
-				if (group != null && mProject.GetData().GetCallGroups().Add(group))
+				if (group != null && mProject.GetData().GetCallGroups().TryAddChannel(group))
 				{
 					TreeNode node = new TreeNode(group.GetName());
 					node.ImageIndex = 9;
@@ -1796,11 +1796,11 @@ public sealed class ProjectEditorForm : Form
 			CallGroup grp = mProject.GetData().GetCallGroups()[grpNode.Text];
 			if (grp != null)
 			{
-				SignalItem signal = grp.GetSignals().CreateSignal();
+				SignalItem signal = grp.GetSignals().CreateChildItem();
 				// New signals from the plain New item are always digital; analog signals come from
 				// the Analog subitem.
 				signal.SetSignalType(SignalTypes.Digital);
-				if (signal != null && grp.GetSignals().AddSignal(signal))
+				if (signal != null && grp.GetSignals().Add(signal))
 				{
 					TreeNode node = CreateSignalNode(signal);
 					grpNode.Nodes.Add(node);
@@ -1872,16 +1872,16 @@ public sealed class ProjectEditorForm : Form
 
 	private void AddAnalogChannel(CallTypes callType)
 	{
-		if (mProject.GetData().GetChannelData().CanAddAnalog())
+		if (mProject.GetData().GetChannelData().HasAnalogRoom())
 		{
 			ChannelSetting channel = null;
 			// Analog channels are created only for private, group and all-call types; any other
 			// type leaves the channel null and shows the failure message.
 			if (callType == CallTypes.Private || callType == CallTypes.Group || callType == CallTypes.All)
 			{
-				channel = mProject.GetData().GetChannelData().CreateChannel(SignalTypes.Analog, callType);
+				channel = mProject.GetData().GetChannelData().CreateSignal(SignalTypes.Analog, callType);
 			}
-			if (channel != null && mProject.GetData().GetChannelData().AddChannel(channel))
+			if (channel != null && mProject.GetData().GetChannelData().TryAddSignal(channel))
 			{
 				TreeNode node = CreateChannelNode(channel);
 				tvMainMenu.SelectedNode.Nodes.Add(node);
@@ -1895,16 +1895,16 @@ public sealed class ProjectEditorForm : Form
 
 	private void AddDigitalChannel(CallTypes callType)
 	{
-		if (mProject.GetData().GetChannelData().CanAddDigital())
+		if (mProject.GetData().GetChannelData().HasDigitalRoom())
 		{
 			ChannelSetting channel = null;
 			// Digital channels accept all six call types handled here.
 			if (callType == CallTypes.Private || callType == CallTypes.Group || callType == CallTypes.All
 				|| callType == CallTypes.Dispatch || callType == CallTypes.Repeater || callType == CallTypes.PC)
 			{
-				channel = mProject.GetData().GetChannelData().CreateChannel(SignalTypes.Digital, callType);
+				channel = mProject.GetData().GetChannelData().CreateSignal(SignalTypes.Digital, callType);
 			}
-			if (channel != null && mProject.GetData().GetChannelData().AddChannel(channel))
+			if (channel != null && mProject.GetData().GetChannelData().TryAddSignal(channel))
 			{
 				TreeNode node = CreateChannelNode(channel);
 				tvMainMenu.SelectedNode.Nodes.Add(node);
@@ -1932,7 +1932,7 @@ public sealed class ProjectEditorForm : Form
 			return;
 		}
 
-		SignalItem signal = grp.GetSignals().CreateSignal();
+		SignalItem signal = grp.GetSignals().CreateChildItem();
 		// Only the Analog item gives an analog signal; any other item, including Digital, gives a
 		// digital one.
 		if (item.Equals(tmAnalog))
@@ -1944,7 +1944,7 @@ public sealed class ProjectEditorForm : Form
 			signal.SetSignalType(SignalTypes.Digital);
 		}
 
-		if (signal != null && grp.GetSignals().AddSignal(signal))
+		if (signal != null && grp.GetSignals().Add(signal))
 		{
 			TreeNode node = CreateSignalNode(signal);
 			grpNode.Nodes.Add(node);
@@ -1969,7 +1969,7 @@ public sealed class ProjectEditorForm : Form
 
 			// Only copy mode is handled; other clipboard modes leave the tree and project
 			// unchanged.
-			if (AppState.GetCurrentConfig().GetClipboardMode() == SelectionMode.Copy && mProject.GetData().GetCallGroups().Add(grp))
+			if (AppState.GetCurrentConfig().GetClipboardMode() == SelectionMode.Copy && mProject.GetData().GetCallGroups().TryAddChannel(grp))
 			{
 				TreeNode node = new TreeNode(grp.GetName());
 				node.ImageIndex = 9;
@@ -1996,7 +1996,7 @@ public sealed class ProjectEditorForm : Form
 					signal = signal.Clone() as SignalItem;
 				}
 
-				if (AppState.GetCurrentConfig().GetClipboardMode() == SelectionMode.Copy && grp.GetSignals().AddSignal(signal))
+				if (AppState.GetCurrentConfig().GetClipboardMode() == SelectionMode.Copy && grp.GetSignals().Add(signal))
 				{
 					TreeNode node = CreateSignalNode(signal);
 					grpNode.Nodes.Add(node);
@@ -2019,7 +2019,7 @@ public sealed class ProjectEditorForm : Form
 
 		if (tvMainMenu.SelectedNode != null && tvMainMenu.SelectedNode.Parent != null && tvMainMenu.SelectedNode.Parent.Parent != null && tvMainMenu.SelectedNode.Parent.Parent.Equals(mnCallGroups))
 		{
-			AppState.GetCurrentConfig().SetClipboard(SelectionMode.Copy, mProject.GetData().GetCallGroups()[tvMainMenu.SelectedNode.Parent.Text].GetSignals().FindSignal(tvMainMenu.SelectedNode.Text).Clone());
+			AppState.GetCurrentConfig().SetClipboard(SelectionMode.Copy, mProject.GetData().GetCallGroups()[tvMainMenu.SelectedNode.Parent.Text].GetSignals().GetByName(tvMainMenu.SelectedNode.Text).Clone());
 		}
 	}
 
@@ -2071,12 +2071,12 @@ public sealed class ProjectEditorForm : Form
 			ChannelSetting channel;
 			if (tvMainMenu.SelectedNode.Parent.Equals(mnAnalogChannels))
 			{
-				channel = mProject.GetData().GetChannelData().FindChannel(SignalTypes.Analog, tvMainMenu.SelectedNode.Text);
+				channel = mProject.GetData().GetChannelData().FindByName(SignalTypes.Analog, tvMainMenu.SelectedNode.Text);
 				if (channel != null)
 				{
-					if (mProject.GetData().GetChannelData().GetAnalogCount() > 1)
+					if (mProject.GetData().GetChannelData().AnalogCount() > 1)
 					{
-						mProject.GetData().GetChannelData().RemoveChannel(channel);
+						mProject.GetData().GetChannelData().RemoveSignal(channel);
 						tvMainMenu.SelectedNode.Remove();
 					}
 					else
@@ -2087,12 +2087,12 @@ public sealed class ProjectEditorForm : Form
 			}
 			else
 			{
-				channel = mProject.GetData().GetChannelData().FindChannel(SignalTypes.Digital, tvMainMenu.SelectedNode.Text);
+				channel = mProject.GetData().GetChannelData().FindByName(SignalTypes.Digital, tvMainMenu.SelectedNode.Text);
 				if (channel != null)
 				{
-					if (mProject.GetData().GetChannelData().GetDigitalCount() > 1)
+					if (mProject.GetData().GetChannelData().DigitalCount() > 1)
 					{
-						mProject.GetData().GetChannelData().RemoveChannel(channel);
+						mProject.GetData().GetChannelData().RemoveSignal(channel);
 						tvMainMenu.SelectedNode.Remove();
 					}
 					else
@@ -2104,12 +2104,12 @@ public sealed class ProjectEditorForm : Form
 		}
 		else if (tvMainMenu.SelectedNode.Parent.Equals(mnChannelOptions))
 		{
-			ChannelOption option = mProject.GetData().GetChannelOptions().Find(tvMainMenu.SelectedNode.Text);
+			ChannelOption option = mProject.GetData().GetChannelOptions().FindByName(tvMainMenu.SelectedNode.Text);
 			if (option != null)
 			{
 				if (mProject.GetData().GetChannelOptions().Count > 1)
 				{
-					mProject.GetData().GetChannelOptions().Remove(option);
+					mProject.GetData().GetChannelOptions().RemoveItem(option);
 					tvMainMenu.SelectedNode.Remove();
 				}
 				else
@@ -2128,7 +2128,7 @@ public sealed class ProjectEditorForm : Form
 				// project uses it.
 				if (mProject.GetData().GetCallGroups().Count > 1 && !mProject.GetData().GetCallGroups().IsInUse(grp))
 				{
-					mProject.GetData().GetCallGroups().Remove(grp);
+					mProject.GetData().GetCallGroups().RemoveChannel(grp);
 					grpNode.Remove();
 				}
 				else
@@ -2143,10 +2143,10 @@ public sealed class ProjectEditorForm : Form
 			if (grp != null)
 			{
 				TreeNode node = tvMainMenu.SelectedNode;
-				SignalItem signal = grp.GetSignals().FindSignal(node.Text);
+				SignalItem signal = grp.GetSignals().GetByName(node.Text);
 				if (signal != null)
 				{
-					if (mProject.GetData().GetCallGroups().CanRemoveSignal(grp))
+					if (mProject.GetData().GetCallGroups().CanRemoveChannel(grp))
 					{
 						grp.GetSignals().Remove(signal);
 						node.Remove();
@@ -2300,10 +2300,10 @@ public sealed class ProjectEditorForm : Form
 						type = SignalTypes.Digital;
 					}
 
-					ChannelSetting channel = mProject.GetData().GetChannelData().FindChannel(type, e.Node.Text);
+					ChannelSetting channel = mProject.GetData().GetChannelData().FindByName(type, e.Node.Text);
 					if (channel != null && channel.Name != newName)
 					{
-						if (!mProject.GetData().GetChannelData().ContainsName(type, newName))
+						if (!mProject.GetData().GetChannelData().HasName(type, newName))
 						{
 							channel.Name = newName;
 							e.Node.Text = newName;
@@ -2322,7 +2322,7 @@ public sealed class ProjectEditorForm : Form
 				}
 				else if (e.Node.Parent.Equals(mnChannelOptions))
 				{
-					ChannelOption option = mProject.GetData().GetChannelOptions().Find(e.Node.Text);
+					ChannelOption option = mProject.GetData().GetChannelOptions().FindByName(e.Node.Text);
 					if (option != null && option.Name != newName)
 					{
 						// TrySetName does the uniqueness or format check itself; a false result is
@@ -2369,7 +2369,7 @@ public sealed class ProjectEditorForm : Form
 				}
 				else if (e.Node.Parent.Parent != null && e.Node.Parent.Parent.Equals(mnCallGroups))
 				{
-					SignalItem signal = mProject.GetData().GetCallGroups()[e.Node.Parent.Text].GetSignals().FindSignal(e.Node.Text);
+					SignalItem signal = mProject.GetData().GetCallGroups()[e.Node.Parent.Text].GetSignals().GetByName(e.Node.Text);
 					if (signal != null && signal.GetName() != newName)
 					{
 						// Signal names only have to be unique within the signal list of their own
@@ -2451,7 +2451,7 @@ public sealed class ProjectEditorForm : Form
 			}
 			else if (tvMainMenu.SelectedNode.Equals(mnCallGroups))
 			{
-				mProject.GetData().GetCallGroups().Sort();
+				mProject.GetData().GetCallGroups().SortChannels();
 				FillNode(mnCallGroups);
 			}
 			else if (tvMainMenu.SelectedNode.Equals(mnItemRecords))

@@ -281,7 +281,7 @@ internal sealed partial class ProjectImporter
                                         // Convert.ToInt32 turns it into 0. Signal 0 is then looked
                                         // up.
                                         int num2 = Convert.ToInt32(GetChildText(node8, "paramnum"));
-                                        SignalItem parameter = projmngr.GetData().GetSignals().FindSignal(num2);
+                                        SignalItem parameter = projmngr.GetData().GetCallGroups().GetSignalByNumber(num2);
                                         // Entries whose number matches no known signal are skipped
                                         // without error.
                                         if (parameter != null)

@@ -314,7 +314,7 @@ internal sealed partial class ProjectImporter
                 return false;
             }
             if (project.GetData().GetOptions().IncludeButtonSettings() &&
-                !WriteGeometry(writer, project.GetData().GetGeneralSettings(),
+                !WriteGeometry(writer, project.GetData().GetButtonSettings(),
                                project.GetData().GetOptions(),
                                project.GetData().GetOptions(),
                                project.GetData().GetButtonSettingsVersion()))
@@ -409,7 +409,7 @@ internal sealed partial class ProjectImporter
                 {
                     writer.WriteStartElement(StringDecoder.GetString(1914267601));
                     WriteElement(writer, StringDecoder.GetString(1914267235), project.GetData().GetChannelVersion().ToString());
-                    foreach (ChannelSetting channel in project.GetData().GetGeneralSettings().GetFirstChannelList())
+                    foreach (ChannelSetting channel in project.GetData().GetGeneralSettings().GetAnalogSignals())
                     {
                         ChannelSetting channelSetting = channel;
                         if (!WriteItem(writer, channelSetting))
@@ -424,7 +424,7 @@ internal sealed partial class ProjectImporter
                 {
                     writer.WriteStartElement(StringDecoder.GetString(1914267617));
                     WriteElement(writer, StringDecoder.GetString(1914267235), project.GetData().GetChannelVersion().ToString());
-                    foreach (ChannelSetting channel in project.GetData().GetGeneralSettings().GetSecondChannelList())
+                    foreach (ChannelSetting channel in project.GetData().GetGeneralSettings().GetDigitalSignals())
                     {
                         ChannelSetting channelSetting = channel;
                         if (!WriteItem(writer, channelSetting))
@@ -442,7 +442,7 @@ internal sealed partial class ProjectImporter
             {
                 writer.WriteStartElement(StringDecoder.GetString(1914268903));
                 WriteElement(writer, StringDecoder.GetString(1914267235), project.GetData().GetChannelOptionVersion().ToString());
-                foreach (ChannelOption option in project.GetData().GetChannelOptionSet().GetItems())
+                foreach (ChannelOption option in project.GetData().GetChannelOptionSet().GetAll())
                 {
                     ChannelOption channelOption = option;
                     if (!WriteItemCollection(writer, channelOption))

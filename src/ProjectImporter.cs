@@ -298,7 +298,7 @@ internal sealed partial class ProjectImporter
 
                 result.AddRange(block);
 
-                block = PayloadBuilder.Build(image.GetButtonSettingsVersion(), project.GetImage().GetConfig(), project);
+                block = PayloadBuilder.Build(image.GetButtonSettingsVersion(), project.GetImage().GetButtonSettings(), project);
 
                 block = PacketBuilder.BuildPacket(ConfigSection.ButtonSettings, image.GetButtonSettingsVersion(), block);
 
@@ -388,7 +388,7 @@ internal sealed partial class ProjectImporter
                     result.AddRange(block);
                 }
 
-                List<ChannelSetting> addresses = project.GetImage().GetConfig().GetAnalogAddresses();
+                List<ChannelSetting> addresses = project.GetImage().GetConfig().GetAnalogSignals();
 
                 foreach (ChannelSetting address in addresses)
                 {
@@ -401,7 +401,7 @@ internal sealed partial class ProjectImporter
                     result.AddRange(block);
                 }
 
-                addresses = project.GetImage().GetConfig().GetDigitalAddresses();
+                addresses = project.GetImage().GetConfig().GetDigitalSignals();
 
                 foreach (ChannelSetting address in addresses)
                 {
@@ -414,7 +414,7 @@ internal sealed partial class ProjectImporter
                     result.AddRange(block);
                 }
 
-                List<ChannelOption> rxGroups = project.GetImage().GetRxGroups().GetItems();
+                List<ChannelOption> rxGroups = project.GetImage().GetRxGroups().GetAll();
 
                 foreach (ChannelOption rxGroup in rxGroups)
                 {
@@ -442,7 +442,7 @@ internal sealed partial class ProjectImporter
 
                 foreach (CallGroup zone in project.GetImage().GetZones())
                 {
-                    foreach (SignalItem channel in zone.GetChannels())
+                    foreach (SignalItem channel in zone.GetSignals())
                     {
                         block = PayloadBuilder.Build(image.GetChannelVersion(), channel);
 

@@ -428,7 +428,7 @@ public sealed class SignalConfigControl : UserControl
         // The empty channel setting comes from the repository's channel table so it has the right
         // shape. Only its id and name are replaced.
         m_EmptyChannelSetting = m_Project.GetRepository().GetChannelTable()
-            .CreateChannelSetting(SignalTypes.Digital, CallTypes.None);
+            .CreateSignal(SignalTypes.Digital, CallTypes.None);
         m_EmptyChannelSetting.ID = ChannelSetting.GetDefaultId();
         m_EmptyChannelSetting.Name = noneText;
         comboBox30.DisplayMember = displayMember;
@@ -768,7 +768,7 @@ public sealed class SignalConfigControl : UserControl
         {
             m_ChannelOptions.Clear();
             m_ChannelOptions.Add(m_EmptyChannelOption);
-            m_ChannelOptions.AddRange(m_Project.GetRepository().GetChannelOptionTable().GetChannelOptions());
+            m_ChannelOptions.AddRange(m_Project.GetRepository().GetChannelOptionTable().GetAll());
             BindComboBox(comboBox20, m_ChannelOptions, m_Signal.GetCheckTypeId());
         }
 
@@ -924,7 +924,7 @@ public sealed class SignalConfigControl : UserControl
         {
             m_ChannelOptions.Clear();
             m_ChannelOptions.Add(m_EmptyChannelOption);
-            m_ChannelOptions.AddRange(m_Project.GetRepository().GetChannelOptionTable().GetChannelOptions());
+            m_ChannelOptions.AddRange(m_Project.GetRepository().GetChannelOptionTable().GetAll());
             BindComboBox(comboBox20, m_ChannelOptions, m_Signal.GetCheckTypeId());
         }
 

@@ -25,6 +25,26 @@ namespace Pelratix
 			this.second = value;
 		}
 
+		public int GetPrimaryValue()
+		{
+			return this.First();
+		}
+
+		public void SetFirstValue(int value)
+		{
+			this.First(value);
+		}
+
+		public int GetSecondaryValue()
+		{
+			return this.Second();
+		}
+
+		public void SetSecondValue(int value)
+		{
+			this.Second(value);
+		}
+
 		private int first;
 
 		private int second;

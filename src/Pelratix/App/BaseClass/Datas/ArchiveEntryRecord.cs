@@ -1,0 +1,133 @@
+namespace Pelratix.App.BaseClass.Datas
+{
+    /// <summary>
+    /// A device's model, model version, firmware version and identity, as a file header or the radio
+    /// names them.
+    /// </summary>
+    public sealed class ArchiveEntryRecord
+    {
+        private ProductModel model;
+
+        private Dimensions version;
+
+        private FirmwareVersion firmware = new FirmwareVersion(0, 0);
+
+        private string identity = string.Empty;
+
+        public ArchiveEntryRecord(ProductModel model, Dimensions version)
+        {
+            this.model = model;
+            this.version = version;
+        }
+
+        public ProductModel GetModel()
+        {
+            return model;
+        }
+
+        public ProductModel aps()
+        {
+            return model;
+        }
+
+        public ProductModel GetHead()
+        {
+            return model;
+        }
+
+        public Dimensions GetVersion()
+        {
+            return version;
+        }
+
+        public Dimensions csm()
+        {
+            return version;
+        }
+
+        public Dimensions GetDimensions()
+        {
+            return version;
+        }
+
+        public void aps(Dimensions value)
+        {
+            version = value;
+        }
+
+        public FirmwareVersion GetFirmwareVersion()
+        {
+            return firmware;
+        }
+
+        public FirmwareVersion cso()
+        {
+            return firmware;
+        }
+
+        public void aps(FirmwareVersion value)
+        {
+            firmware = value;
+        }
+
+        /// <summary>
+        /// The identity block is built from the record itself.
+        /// </summary>
+        public ArchiveEntryRecord GetIdentity()
+        {
+            return this;
+        }
+
+        public string GetValue()
+        {
+            return identity;
+        }
+
+        public void SetValue(string value)
+        {
+            identity = value;
+        }
+
+        public void aps(string value)
+        {
+            SetValue(value);
+        }
+
+        /// <summary>
+        /// Copies model, version, firmware and identity from another record.
+        /// </summary>
+        internal void CopyFrom(ArchiveEntryRecord other)
+        {
+            model = other.model;
+            version = other.version;
+            firmware = other.firmware;
+            identity = other.identity;
+        }
+    }
+
+    /// <summary>
+    /// A firmware version, major and minor.
+    /// </summary>
+    public sealed class FirmwareVersion
+    {
+        private readonly int major;
+
+        private readonly int minor;
+
+        public FirmwareVersion(int major, int minor)
+        {
+            this.major = major;
+            this.minor = minor;
+        }
+
+        public int GetMajor()
+        {
+            return major;
+        }
+
+        public int GetMinor()
+        {
+            return minor;
+        }
+    }
+}

@@ -1,0 +1,633 @@
+namespace Pelratix.App.BaseClass.Datas
+{
+    /// <summary>
+    /// The menu settings: 25 on/off options and a value (0 to 30, the options panel's range). The
+    /// file writer's GetMenuValue01-25 are the options, GetMenuValue26 the value.
+    /// </summary>
+    public sealed class MenuSettingsData
+    {
+        private bool option01;
+
+        private bool option02;
+
+        private bool option03;
+
+        private bool option04;
+
+        private bool option05;
+
+        private bool option06;
+
+        private bool option07;
+
+        private bool option08;
+
+        private bool option09;
+
+        private bool option10;
+
+        private bool option11;
+
+        private bool option12;
+
+        private bool option13;
+
+        private bool option14;
+
+        private bool option15;
+
+        private bool option16;
+
+        private bool option17;
+
+        private bool option18;
+
+        private bool option19;
+
+        private bool option20;
+
+        private bool option21;
+
+        private bool option22;
+
+        private bool option23;
+
+        private bool option24;
+
+        private bool option25;
+
+        private int menuValue;
+
+        private bool auxAmp;
+
+        private bool auxFilter;
+
+        private bool bdfAmp;
+
+        private bool bdfAttn;
+
+        private bool bdfFilter;
+
+        private bool boardAmp;
+
+        private bool boardAttn;
+
+        private bool boardFilter;
+
+        private bool bypass;
+
+        private bool compassBottom;
+
+        private bool compassMid;
+
+        private bool compassTop;
+
+        private bool compression;
+
+        private bool extAnt;
+
+        private bool externAt2506;
+
+        private int findFreq;
+
+        private bool hfdAmp;
+
+        private bool hfdAttn;
+
+        private bool linearExtDischarge;
+
+        private bool overload;
+
+        private bool recSelect;
+
+        private bool simulator;
+
+        private bool splb;
+
+        private bool splbAmp;
+
+        private bool splbExtra;
+
+        private bool squelchOnOff;
+
+        public bool GetOption01()
+        {
+            return option01;
+        }
+
+        public void SetOption01(bool value)
+        {
+            option01 = value;
+        }
+
+        public bool GetOption02()
+        {
+            return option02;
+        }
+
+        public void SetOption02(bool value)
+        {
+            option02 = value;
+        }
+
+        public bool GetOption03()
+        {
+            return option03;
+        }
+
+        public void SetOption03(bool value)
+        {
+            option03 = value;
+        }
+
+        public bool GetOption04()
+        {
+            return option04;
+        }
+
+        public void SetOption04(bool value)
+        {
+            option04 = value;
+        }
+
+        public bool GetOption05()
+        {
+            return option05;
+        }
+
+        public void SetOption05(bool value)
+        {
+            option05 = value;
+        }
+
+        public bool GetOption06()
+        {
+            return option06;
+        }
+
+        public void SetOption06(bool value)
+        {
+            option06 = value;
+        }
+
+        public bool GetOption07()
+        {
+            return option07;
+        }
+
+        public void SetOption07(bool value)
+        {
+            option07 = value;
+        }
+
+        public bool GetOption08()
+        {
+            return option08;
+        }
+
+        public void SetOption08(bool value)
+        {
+            option08 = value;
+        }
+
+        public bool GetOption09()
+        {
+            return option09;
+        }
+
+        public void SetOption09(bool value)
+        {
+            option09 = value;
+        }
+
+        public bool GetOption10()
+        {
+            return option10;
+        }
+
+        public void SetOption10(bool value)
+        {
+            option10 = value;
+        }
+
+        public bool GetOption11()
+        {
+            return option11;
+        }
+
+        public void SetOption11(bool value)
+        {
+            option11 = value;
+        }
+
+        public bool GetOption12()
+        {
+            return option12;
+        }
+
+        public void SetOption12(bool value)
+        {
+            option12 = value;
+        }
+
+        public bool GetOption13()
+        {
+            return option13;
+        }
+
+        public void SetOption13(bool value)
+        {
+            option13 = value;
+        }
+
+        public bool GetOption14()
+        {
+            return option14;
+        }
+
+        public void SetOption14(bool value)
+        {
+            option14 = value;
+        }
+
+        public bool GetOption15()
+        {
+            return option15;
+        }
+
+        public void SetOption15(bool value)
+        {
+            option15 = value;
+        }
+
+        public bool GetOption16()
+        {
+            return option16;
+        }
+
+        public void SetOption16(bool value)
+        {
+            option16 = value;
+        }
+
+        public bool GetOption17()
+        {
+            return option17;
+        }
+
+        public void SetOption17(bool value)
+        {
+            option17 = value;
+        }
+
+        public bool GetOption18()
+        {
+            return option18;
+        }
+
+        public void SetOption18(bool value)
+        {
+            option18 = value;
+        }
+
+        public bool GetOption19()
+        {
+            return option19;
+        }
+
+        public void SetOption19(bool value)
+        {
+            option19 = value;
+        }
+
+        public bool GetOption20()
+        {
+            return option20;
+        }
+
+        public void SetOption20(bool value)
+        {
+            option20 = value;
+        }
+
+        public bool GetOption21()
+        {
+            return option21;
+        }
+
+        public void SetOption21(bool value)
+        {
+            option21 = value;
+        }
+
+        public bool GetOption22()
+        {
+            return option22;
+        }
+
+        public void SetOption22(bool value)
+        {
+            option22 = value;
+        }
+
+        public bool GetOption23()
+        {
+            return option23;
+        }
+
+        public void SetOption23(bool value)
+        {
+            option23 = value;
+        }
+
+        public bool GetOption24()
+        {
+            return option24;
+        }
+
+        public void SetOption24(bool value)
+        {
+            option24 = value;
+        }
+
+        public bool GetOption25()
+        {
+            return option25;
+        }
+
+        public void SetOption25(bool value)
+        {
+            option25 = value;
+        }
+
+        public int GetValue()
+        {
+            return menuValue;
+        }
+
+        public void SetValue(int value)
+        {
+            menuValue = value;
+        }
+
+        public bool GetMenuValue01()
+        {
+            return option01;
+        }
+
+        public bool GetMenuValue02()
+        {
+            return option02;
+        }
+
+        public bool GetMenuValue03()
+        {
+            return option03;
+        }
+
+        public bool GetMenuValue04()
+        {
+            return option04;
+        }
+
+        public bool GetMenuValue05()
+        {
+            return option05;
+        }
+
+        public bool GetMenuValue06()
+        {
+            return option06;
+        }
+
+        public bool GetMenuValue07()
+        {
+            return option07;
+        }
+
+        public bool GetMenuValue08()
+        {
+            return option08;
+        }
+
+        public bool GetMenuValue09()
+        {
+            return option09;
+        }
+
+        public bool GetMenuValue10()
+        {
+            return option10;
+        }
+
+        public bool GetMenuValue11()
+        {
+            return option11;
+        }
+
+        public bool GetMenuValue12()
+        {
+            return option12;
+        }
+
+        public bool GetMenuValue13()
+        {
+            return option13;
+        }
+
+        public bool GetMenuValue14()
+        {
+            return option14;
+        }
+
+        public bool GetMenuValue15()
+        {
+            return option15;
+        }
+
+        public bool GetMenuValue16()
+        {
+            return option16;
+        }
+
+        public bool GetMenuValue17()
+        {
+            return option17;
+        }
+
+        public bool GetMenuValue18()
+        {
+            return option18;
+        }
+
+        public bool GetMenuValue19()
+        {
+            return option19;
+        }
+
+        public bool GetMenuValue20()
+        {
+            return option20;
+        }
+
+        public bool GetMenuValue21()
+        {
+            return option21;
+        }
+
+        public bool GetMenuValue22()
+        {
+            return option22;
+        }
+
+        public bool GetMenuValue23()
+        {
+            return option23;
+        }
+
+        public bool GetMenuValue24()
+        {
+            return option24;
+        }
+
+        public bool GetMenuValue25()
+        {
+            return option25;
+        }
+
+        public int GetMenuValue26()
+        {
+            return menuValue;
+        }
+
+        public void SetAuxAmp(bool value)
+        {
+            auxAmp = value;
+        }
+
+        public void SetAuxFilter(bool value)
+        {
+            auxFilter = value;
+        }
+
+        public void SetBdfAmp(bool value)
+        {
+            bdfAmp = value;
+        }
+
+        public void SetBdfAttn(bool value)
+        {
+            bdfAttn = value;
+        }
+
+        public void SetBdfFilter(bool value)
+        {
+            bdfFilter = value;
+        }
+
+        public void SetBoardAmp(bool value)
+        {
+            boardAmp = value;
+        }
+
+        public void SetBoardAttn(bool value)
+        {
+            boardAttn = value;
+        }
+
+        public void SetBoardFilter(bool value)
+        {
+            boardFilter = value;
+        }
+
+        public void SetBypass(bool value)
+        {
+            bypass = value;
+        }
+
+        public void SetCompassBottom(bool value)
+        {
+            compassBottom = value;
+        }
+
+        public void SetCompassMid(bool value)
+        {
+            compassMid = value;
+        }
+
+        public void SetCompassTop(bool value)
+        {
+            compassTop = value;
+        }
+
+        public void SetCompression(bool value)
+        {
+            compression = value;
+        }
+
+        public void SetExtAnt(bool value)
+        {
+            extAnt = value;
+        }
+
+        public void SetExternAt2506(bool value)
+        {
+            externAt2506 = value;
+        }
+
+        public void SetFindFreq(int value)
+        {
+            findFreq = value;
+        }
+
+        public void SetHfdAmp(bool value)
+        {
+            hfdAmp = value;
+        }
+
+        public void SetHfdAttn(bool value)
+        {
+            hfdAttn = value;
+        }
+
+        public void SetLinearExtDischarge(bool value)
+        {
+            linearExtDischarge = value;
+        }
+
+        public void SetOverload(bool value)
+        {
+            overload = value;
+        }
+
+        public void SetRecSelect(bool value)
+        {
+            recSelect = value;
+        }
+
+        public void SetSimulator(bool value)
+        {
+            simulator = value;
+        }
+
+        public void SetSplb(bool value)
+        {
+            splb = value;
+        }
+
+        public void SetSplbAmp(bool value)
+        {
+            splbAmp = value;
+        }
+
+        public void SetSplbExtra(bool value)
+        {
+            splbExtra = value;
+        }
+
+        public void SetSquelchOnOff(bool value)
+        {
+            squelchOnOff = value;
+        }
+    }
+}

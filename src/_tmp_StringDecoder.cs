@@ -1,0 +1,1 @@
+internal static partial class StringDecoder { public static string GetString(int id) { throw new System.NotImplementedException(); } }
