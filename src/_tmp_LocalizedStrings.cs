@@ -1,1 +1,1 @@
-namespace Pelratix { internal static class LocalizedStrings { public static string FindTextByCode(int code) { throw new System.NotImplementedException(); } public static string ShortenLabel(string text, int maxLength) { throw new System.NotImplementedException(); } } }
+namespace Pelratix { internal static class LocalizedStrings { public static string FindTextByCode(int code) { return null; } public static string ShortenLabel(string text, int maxLength) { throw new System.NotImplementedException(); } } }
