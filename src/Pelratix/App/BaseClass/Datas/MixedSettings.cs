@@ -6,6 +6,11 @@ namespace Pelratix.App.BaseClass.Datas
     /// </summary>
     public sealed class MixedSettings : FieldVisibility
     {
+        public UnitConfig GetUnitConfig()
+        {
+            return new UnitConfig();
+        }
+
         public override bool HasBackCharSet()
         {
             return true;
