@@ -119,6 +119,11 @@ namespace Pelratix.App.BaseClass.Datas
             return entryValue14;
         }
 
+        public void SetField04(int value)
+        {
+            entryValue08 = value;
+        }
+
         public void SetField05(int value)
         {
             entryValue12 = value;
