@@ -24,11 +24,6 @@ public sealed class EventPanel : UserControl
         GroupSelected += handler;
     }
 
-    public void RemoveGroupSelectedHandler(EventHandler<ItemEventArgs> handler)
-    {
-        GroupSelected -= handler;
-    }
-
     /// <summary>
     /// Refills the list from the project's zones.
     /// </summary>
