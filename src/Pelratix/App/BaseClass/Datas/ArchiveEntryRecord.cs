@@ -12,7 +12,7 @@ namespace Pelratix.App.BaseClass.Datas
 
         private FirmwareVersion firmware = new FirmwareVersion(0, 0);
 
-        private string identity = string.Empty;
+        private readonly DeviceIdentity identity = new DeviceIdentity();
 
         public ArchiveEntryRecord(ProductModel model, Dimensions version)
         {
@@ -71,21 +71,21 @@ namespace Pelratix.App.BaseClass.Datas
         }
 
         /// <summary>
-        /// The identity block is built from the record itself.
+        /// The identity block is built from this, the device info block from the record.
         /// </summary>
-        public ArchiveEntryRecord GetIdentity()
-        {
-            return this;
-        }
-
-        public string GetValue()
+        public DeviceIdentity GetIdentity()
         {
             return identity;
         }
 
+        public string GetValue()
+        {
+            return identity.GetValue();
+        }
+
         public void SetValue(string value)
         {
-            identity = value;
+            identity.SetValue(value);
         }
 
         public void aps(string value)
@@ -101,7 +101,25 @@ namespace Pelratix.App.BaseClass.Datas
             model = other.model;
             version = other.version;
             firmware = other.firmware;
-            identity = other.identity;
+            identity.SetValue(other.identity.GetValue());
+        }
+    }
+
+    /// <summary>
+    /// The identity the radio reports.
+    /// </summary>
+    public sealed class DeviceIdentity
+    {
+        private string value = string.Empty;
+
+        public string GetValue()
+        {
+            return value;
+        }
+
+        public void SetValue(string value)
+        {
+            this.value = value;
         }
     }
 
