@@ -247,7 +247,7 @@ public sealed class ProjectEditorForm : Form
 				// The project data commits its pending changes before the save call, so the saved
 				// output includes them.
 				mProject.GetData().CommitChanges();
-				ProjectImporter.Save(this.ParentForm);
+				ProjectImporter.SaveActiveDocument(this.ParentForm);
 				// The snapshot is cleared rather than retaken, so IsChanged stays false for the
 				// rest of this form's life even if the project changes after saving.
 				SetSavedState(string.Empty);

@@ -4,7 +4,6 @@ using System.Xml;
 using System.Security.Cryptography;
 using System.IO;
 using System.Windows.Forms;
-using Pelratix.Shared.ZipHelper;
 using Pelratix.App.BaseClass.Datas;
 
 internal sealed partial class ProjectImporter
@@ -102,7 +101,7 @@ internal sealed partial class ProjectImporter
                             {
                                 projmngr.GetData().GetBuffer().SetPassword(pass);
                                 // оператор о выполнении задачи получения дешифрированного файла
-                                if (!ReadSection(ref doc, projmngr.GetData().GetBuffer(), projmngr.GetData().GetOptions(), projmngr.GetData().GetProtection()))
+                                if (!ReadSection(ref doc, projmngr.GetData().GetBuffer(), projmngr.GetData().GetOptions(), projmngr.GetData().GetGeneralSettingsVersion()))
                                 {
                                     Log.Error("3");
                                     return false;
@@ -115,9 +114,9 @@ internal sealed partial class ProjectImporter
                                 // Each optional section is read only when the options flag for it
                                 // is set. A failed read logs a code and abandons the whole import,
                                 // so no window is opened.
-                                if (!ReadSection(ref doc, projmngr.GetData().GetBuffer(),
+                                if (!ReadTouchCallSettings(ref doc, projmngr.GetData().GetButtonSettings(),
                                     projmngr.GetData().GetOptions(), projmngr.GetData().GetOptions(),
-                                        projmngr.GetData().GetPeriod()))
+                                        projmngr.GetData().GetButtonSettingsVersion()))
                                 {
                                     Log.Error("4");
                                     return false;
@@ -127,8 +126,8 @@ internal sealed partial class ProjectImporter
                             // ввод номера первого и последнего каналов зарисовки
                             if (projmngr.GetData().GetOptions().HasChannels())
                             {
-                                if (!ReadSection(ref doc, projmngr.GetData().GetChannelRange(),
-                                    projmngr.GetData().GetOptions(), projmngr.GetData().GetChannels()))
+                                if (!ReadTextSettings(ref doc, projmngr.GetData().GetShortMessages(),
+                                    projmngr.GetData().GetOptions(), projmngr.GetData().GetShortMessagesVersion()))
                                 {
                                     Log.Error("5");
                                     return false;
@@ -138,8 +137,8 @@ internal sealed partial class ProjectImporter
                             // считываем секцию о том, установлены ли какие-либо курсоры времени при открытии
                             if (projmngr.GetData().GetOptions().HasCursors())
                             {
-                                if (!ReadSection(ref doc, projmngr.GetData().GetCursorMode(),
-                                    projmngr.GetData().GetOptions(), projmngr.GetData().GetCursors()))
+                                if (!ReadFlagSettings(ref doc, projmngr.GetData().GetMenuSettings(),
+                                    projmngr.GetData().GetOptions(), projmngr.GetData().GetMenuSettingsVersion()))
                                 {
                                     Log.Error("6");
                                     return false;
@@ -148,8 +147,8 @@ internal sealed partial class ProjectImporter
 
                             if (projmngr.GetData().GetOptions().HasMarkers())
                             {
-                                if (!ReadSection(ref doc, projmngr.GetData().GetMarkerMode(),
-                                    projmngr.GetData().GetOptions(), projmngr.GetData().GetMarkers()))
+                                if (!ReadLineSettings(ref doc, projmngr.GetData().GetGpsSettings(),
+                                    projmngr.GetData().GetOptions(), projmngr.GetData().GetGpsSettingsVersion()))
                                 {
                                     Log.Error(StringDecoder.GetString(1914267221));
                                     return false;
@@ -164,23 +163,23 @@ internal sealed partial class ProjectImporter
                                 // The "section" root is assumed to exist here. Header reading
                                 // above has already required it.
                                 XmlNode node =
-                                    doc.SelectSingleNode(@"section");
+                                    doc.SelectSingleNode(StringDecoder.GetString(1914267202));
                                 XmlNode node2 =
-                                    node.SelectSingleNode(@"doptools");
+                                    node.SelectSingleNode(StringDecoder.GetString(1914267253));
                                 if (node2 != null)
                                 {
                                     // Before the settings are applied, the stored version text is
                                     // compared with the version this program expects.
                                     XmlElement xml = node2[StringDecoder.GetString(1914267235)];
                                     string value = xml.InnerText;
-                                    if (projmngr.GetData().GetTimeCursorVersion().ToString() != value)
+                                    if (projmngr.GetData().GetSignalingSystemVersion().ToString() != value)
                                     {
                                         return true;
                                     }
-                                    ReadSection(node2, projmngr.GetData().GetTimeCursor(), projmngr.GetData().GetOptions());
+                                    ReadBoolValue(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions());
                                     if (projmngr.GetData().GetOptions().HasTimeCursorStart())
                                     {
-                                        if (!ReadSection(node2, projmngr.GetData().GetTimeCursor(), projmngr.GetData().GetOptions(), projmngr.GetData().GetTimeCursorStart()))
+                                        if (!ReadItemCollection(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions(), projmngr.GetData().GetMdcVersion()))
                                         {
                                             Log.Error("7");
                                             return false;
@@ -188,7 +187,7 @@ internal sealed partial class ProjectImporter
                                     }
                                     if (projmngr.GetData().GetOptions().HasTimeCursorEnd())
                                     {
-                                        if (!ReadSection(node2, projmngr.GetData().GetTimeCursor(), projmngr.GetData().GetOptions(), projmngr.GetData().GetTimeCursorEnd()))
+                                        if (!ReadEntryCollection(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions(), projmngr.GetData().GetConfigVersion()))
                                         {
                                             Log.Error("8");
                                             return false;
@@ -202,19 +201,19 @@ internal sealed partial class ProjectImporter
                             if (projmngr.GetData().GetOptions().HasAnalysis())
                             {
                                 XmlNode node =
-                                    doc.SelectSingleNode(@"section");
+                                    doc.SelectSingleNode(StringDecoder.GetString(1914267202));
                                 XmlNode node2 =
-                                    node.SelectSingleNode(@"analloy");
+                                    node.SelectSingleNode(StringDecoder.GetString(1914267193));
                                 if (node2 != null)
                                 {
                                     if (projmngr.GetData().GetOptions().HasAnalysisParams())
                                     {
                                         XmlNode node4 =
-                                            node2.SelectSingleNode(@"params");
+                                            node2.SelectSingleNode(StringDecoder.GetString(1914267601));
                                         // The last argument differs between the params and
                                         // position reads. It is passed through to the shared
                                         // reader.
-                                        if (!ReadSection(node4, projmngr.GetData().GetBuffer(), projmngr.GetData().GetOptions(), projmngr.GetData().GetAnalysisParams(), false))
+                                        if (!ReadSection(node4, projmngr.GetData().GetBuffer(), projmngr.GetData().GetOptions(), projmngr.GetData().GetChannelVersion(), false))
                                         {
                                             Log.Error("9");
                                             return false;
@@ -223,8 +222,8 @@ internal sealed partial class ProjectImporter
                                     if (projmngr.GetData().GetOptions().HasAnalysisPosition())
                                     {
                                         XmlNode node4 =
-                                            node2.SelectSingleNode(@"doptoolpos");
-                                        if (!ReadSection(node4, projmngr.GetData().GetBuffer(), projmngr.GetData().GetOptions(), projmngr.GetData().GetAnalysisPosition(), true))
+                                            node2.SelectSingleNode(StringDecoder.GetString(1914267617));
+                                        if (!ReadSection(node4, projmngr.GetData().GetBuffer(), projmngr.GetData().GetOptions(), projmngr.GetData().GetChannelVersion(), true))
                                         {
                                             Log.Error("10");
                                             return false;
@@ -234,7 +233,7 @@ internal sealed partial class ProjectImporter
                             }
                             if (projmngr.GetData().GetOptions().HasOpenSettings())
                             {
-                                if (!ReadSection(ref doc, projmngr.GetData().GetGeneralSettings(), projmngr.GetData().GetFieldVisibility()))
+                                if (!ReadSection(ref doc, projmngr.GetData().GetChannelOptionSet(), projmngr.GetData().GetChannelOptionVersion()))
                                 {
                                     Log.Error("11");
                                     return false;
@@ -248,17 +247,17 @@ internal sealed partial class ProjectImporter
                             XmlNodeList list;
 
                             // The parameter index comes from the project data, not from the file.
-                            // It is passed to the reader together with the "settings" node.
+                            // It is passed to the reader together with the zones node.
                             if (projmngr.GetData().GetOptions().HasParameters())
                             {
-                                paramind = projmngr.GetData().GetParameterIndex();
-                                node6 = doc.SelectSingleNode(@"section");
-                                node5 = node6.SelectSingleNode("settings");
+                                paramind = projmngr.GetData().GetCallGroupCount();
+                                node6 = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
+                                node5 = node6.SelectSingleNode(StringDecoder.GetString(1914267565));
                                 if (node5 != null)
                                 {
                                     if (!ReadSection(node5,
                                         paramind,
-                                        projmngr.GetData().GetSignals(),
+                                        projmngr.GetData().GetCallGroups(),
                                         projmngr.GetData().GetOptions()))
                                     {
                                         Log.Error("12");
@@ -270,17 +269,17 @@ internal sealed partial class ProjectImporter
                             // метод считывает все установки графиков дополнительных параметров
                             if (projmngr.GetData().GetOptions().HasParameters())
                             {
-                                node6 = doc.SelectSingleNode(@"section");
-                                XmlNode node7 = node6.SelectSingleNode("ptaddendum");
+                                node6 = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
+                                XmlNode node7 = node6.SelectSingleNode(StringDecoder.GetString(1914267507));
                                 if (node7 != null)
                                 {
-                                    list = node7.SelectNodes(@"pta");
+                                    list = node7.SelectNodes(StringDecoder.GetString(1914267499));
                                     foreach (XmlNode node8 in list)
                                     {
-                                        // If "paramnum" is missing, GetChildText returns null and
+                                        // If the ID is missing, GetChildText returns null and
                                         // Convert.ToInt32 turns it into 0. Signal 0 is then looked
                                         // up.
-                                        int num2 = Convert.ToInt32(GetChildText(node8, "paramnum"));
+                                        int num2 = Convert.ToInt32(GetChildText(node8, StringDecoder.GetString(1914265526)));
                                         SignalItem parameter = projmngr.GetData().GetCallGroups().GetSignalByNumber(num2);
                                         // Entries whose number matches no known signal are skipped
                                         // without error.
@@ -290,7 +289,7 @@ internal sealed partial class ProjectImporter
                                             // Enum.Parse throws on a missing or unknown type name.
                                             // The outer catch then makes the whole import return
                                             // false.
-                                            parameter.SignalSource((SignalTypes)Enum.Parse(typeof(SignalTypes), GetChildText(node8, "typesource")));
+                                            parameter.SignalSource((SignalTypes)Enum.Parse(typeof(SignalTypes), GetChildText(node8, StringDecoder.GetString(1914267417))));
                                             // For every source type, each entry is read when
                                             // signal settings are flagged and reset to defaults
                                             // otherwise.
@@ -298,7 +297,7 @@ internal sealed partial class ProjectImporter
                                             {
                                                 if (projmngr.GetData().GetOptions().HasSignalSettings())
                                                 {
-                                                    ReadSection(node8, parameter, projmngr.GetData().GetOptions());
+                                                    ReadSection(node8, parameter, projmngr.GetData().GetDigitalSettings());
                                                 }
                                                 else
                                                 {
@@ -309,7 +308,7 @@ internal sealed partial class ProjectImporter
                                             {
                                                 if (projmngr.GetData().GetOptions().HasSignalSettings())
                                                 {
-                                                    ReadSection(node8, parameter, projmngr.GetData().GetOptions());
+                                                    ReadSection(node8, parameter, projmngr.GetData().GetAnalogSettings());
                                                 }
                                                 else
                                                 {
@@ -320,7 +319,7 @@ internal sealed partial class ProjectImporter
                                             {
                                                 if (projmngr.GetData().GetOptions().HasSignalSettings())
                                                 {
-                                                    ReadSection(node8, parameter, projmngr.GetData().GetOptions());
+                                                    ReadSection(node8, parameter, projmngr.GetData().GetMixedSettings());
                                                 }
                                                 else
                                                 {
@@ -335,8 +334,8 @@ internal sealed partial class ProjectImporter
                             // считывание таблицы возможных проходов
                             if (projmngr.GetData().GetOptions().HasPasses())
                             {
-                                if (!ReadSection(ref doc, projmngr.GetData().GetPasses(),
-                                    projmngr.GetData().GetOptions(), projmngr.GetData().GetMarkers()))
+                                if (!ReadSection(ref doc, projmngr.GetData().GetScanSettings(),
+                                    projmngr.GetData().GetOptions(), projmngr.GetData().GetScanSettingsVersion()))
                                 {
                                     Log.Error("15");
                                     return false;
@@ -347,25 +346,25 @@ internal sealed partial class ProjectImporter
                             if (projmngr.GetData().GetOptions().HasParamsView())
                             {
                                 XmlNode node =
-                                    doc.SelectSingleNode(@"section");
+                                    doc.SelectSingleNode(StringDecoder.GetString(1914267202));
                                 XmlNode node2 =
-                                    node.SelectSingleNode(@"paramsview");
+                                    node.SelectSingleNode(StringDecoder.GetString(1914267424));
                                 if (node2 != null)
                                 {
                                     XmlElement xml = node2[StringDecoder.GetString(1914267235)];
                                     string value = xml.InnerText;
-                                    if (projmngr.GetData().GetParamsViewVersion().ToString() != value)
+                                    if (projmngr.GetData().GetItemRecordVersion().ToString() != value)
                                     {
                                         return true;
                                     }
-                                    // Each "paramview" entry is matched to an item by its number.
+                                    // Each record entry is matched to an item by its number.
                                     // If no item has that number, a new record is created and
                                     // added before its settings are read.
                                     int index = 0;
-                                    XmlNodeList list2 = node2.SelectNodes(@"paramview");
+                                    XmlNodeList list2 = node2.SelectNodes(StringDecoder.GetString(1914266845));
                                     foreach (XmlNode node3 in list2)
                                     {
-                                        index = Convert.ToInt32(GetChildText(node3, "paramnum"));
+                                        index = Convert.ToInt32(GetChildText(node3, StringDecoder.GetString(1914265526)));
                                         ItemRecord gmtemps =
                                             projmngr.GetData().GetItems().FindRecord(Convert.ToInt32(index));
                                         if (gmtemps == null)
@@ -385,8 +384,8 @@ internal sealed partial class ProjectImporter
                             }
                             if (projmngr.GetData().GetOptions().HasExtra())
                             {
-                                if (!ReadSection(ref doc, projmngr.GetData().GetExtraSettings(),
-                                        projmngr.GetData().GetExtraVisibility()))
+                                if (!ReadSettingsNode(ref doc, projmngr.GetData().GetPowerOnPassword(),
+                                        projmngr.GetData().GetPowerOnPasswordVersion()))
                                 {
                                     Log.Error("17");
                                     return false;
@@ -618,24 +617,24 @@ internal sealed partial class ProjectImporter
             // работает XmlNode.SelectSingleNode(string xpath),
             // который возвращает первый дочерний узел
             // XmlNode, соответствующий выражению XPath xpath
-            node1 = doc.SelectSingleNode(@"section");
+            node1 = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
 
-            node = node1.SelectSingleNode(@"protect");
+            node = node1.SelectSingleNode(StringDecoder.GetString(1914266774));
             xml = node[StringDecoder.GetString(1914267235)];
             string check = xml.InnerText;
 
             node2 = node.SelectSingleNode(StringDecoder.GetString(1914266759));
-            xml = node2[@"generators"];
+            xml = node2[StringDecoder.GetString(1914266763)];
             string pass = xml.InnerText;
             generators = ModelCatalog.FindModel(pass);
 
             node2 = node.SelectSingleNode(StringDecoder.GetString(1914266811));
-            xml = node2[@"fieldsize"];
-            // The "fieldsize" value is passed as the height and "fieldwidth" as the width, in that
+            xml = node2[StringDecoder.GetString(1914266704)];
+            // The firmware major is passed as the height and the minor as the width, in that
             // order, to the Dimensions constructor.
             int height =
                 int.Parse(xml.InnerText);
-            xml = node2[@"fieldwidth"];
+            xml = node2[StringDecoder.GetString(1914266694)];
             int width =
                 int.Parse(xml.InnerText);
 

@@ -172,15 +172,15 @@ internal sealed partial class ProjectImporter
             {
                 groupNode = node.SelectSingleNode(StringDecoder.GetString(1914268466));
                 XmlNodeList items = groupNode.SelectNodes(StringDecoder.GetString(1914267863));
-                // The i-th item in document order goes to slot i of the main group. Reordering the
+                // The i-th item in document order goes to one-touch call i of the main group. Reordering the
                 // XML reassigns the codes, call types and targets to different buttons.
                 for (int i = 0; i < items.Count; i++)
                 {
-                    buttons.GetMainGroup()[i].SetCode(Convert.ToInt32(GetChildText(items[i], StringDecoder.GetString(1914267842))));
+                    buttons.GetMainGroup().GetCall(i).SetCallId(Convert.ToInt32(GetChildText(items[i], StringDecoder.GetString(1914267842))));
                     // Enum.Parse is case-sensitive and accepts either a member name or a numeric
                     // string. An unknown name throws, which ends the whole method with false.
-                    buttons.GetMainGroup()[i].SetCallType((OneTouchCallTypes)Enum.Parse(typeof(OneTouchCallTypes), GetChildText(items[i], StringDecoder.GetString(1914267890))));
-                    buttons.GetMainGroup()[i].SetTarget(Convert.ToInt32(GetChildText(items[i], StringDecoder.GetString(1914267881))));
+                    buttons.GetMainGroup().GetCall(i).SetCallType((OneTouchCallTypes)Enum.Parse(typeof(OneTouchCallTypes), GetChildText(items[i], StringDecoder.GetString(1914267890))));
+                    buttons.GetMainGroup().GetCall(i).SetSlotNumber(Convert.ToInt32(GetChildText(items[i], StringDecoder.GetString(1914267881))));
                 }
             }
 

@@ -485,18 +485,18 @@ internal sealed partial class ProjectImporter
                     CallGroup callGroup = (CallGroup) item;
                     foreach (SignalItem signal in callGroup.GetSignals())
                     {
-                        // Digital, analog and any other signal type are all written the same way
-                        // and only when signals are included. Without IncludeSignals, the section
-                        // holds only its version child.
+                        // Each signal type is written with its own settings, and only when signals
+                        // are included. Without IncludeSignals, the section holds only its version
+                        // child.
                         if (signal.GetSignalType() == SignalTypes.Digital)
                         {
                             if (project.GetData().GetOptions().IncludeSignals())
                             {
                                 writer.WriteStartElement(StringDecoder.GetString(1914267499));
-                                // The result of WriteMemberWithFlags is not checked, so a signal
+                                // The result of WriteMemberBasic is not checked, so a signal
                                 // that fails to write does not end the export.
-                                WriteMemberWithFlags(writer, signal,
-                                                     project.GetData().GetOptions());
+                                WriteMemberBasic(writer, signal,
+                                                 project.GetData().GetDigitalSettings());
                                 writer.WriteEndElement();
                             }
 
@@ -506,8 +506,8 @@ internal sealed partial class ProjectImporter
                             if (project.GetData().GetOptions().IncludeSignals())
                             {
                                 writer.WriteStartElement(StringDecoder.GetString(1914267499));
-                                WriteMemberWithFlags(writer, signal,
-                                                     project.GetData().GetOptions());
+                                WriteMemberExtended(writer, signal,
+                                                    project.GetData().GetAnalogSettings());
                                 writer.WriteEndElement();
                             }
 
@@ -517,8 +517,8 @@ internal sealed partial class ProjectImporter
                             if (project.GetData().GetOptions().IncludeSignals())
                             {
                                 writer.WriteStartElement(StringDecoder.GetString(1914267499));
-                                WriteMemberWithFlags(writer, signal,
-                                                     project.GetData().GetOptions());
+                                WriteMemberDetails(writer, signal,
+                                                   project.GetData().GetMixedSettings());
                                 writer.WriteEndElement();
                             }
 

@@ -158,7 +158,7 @@ internal sealed partial class ProjectImporter {
 		try {
 			WriteElement(writer, StringDecoder.GetString(1914265526), item.GetId().ToString());
 			WriteElement(writer, StringDecoder.GetString(1914265475), item.GetName().ToString());
-			WriteElement(writer, StringDecoder.GetString(1914267417), item.GetKind().ToString());
+			WriteElement(writer, StringDecoder.GetString(1914267417), item.GetSignalType().ToString());
 			// The result is not checked, so a failure inside the shared writer still lets the
 			// fields below be attempted.
 			WriteMemberWithFlags(writer, item, settings);
@@ -225,7 +225,7 @@ internal sealed partial class ProjectImporter {
 		try {
 			WriteElement(writer, StringDecoder.GetString(1914265526), item.GetId().ToString());
 			WriteElement(writer, StringDecoder.GetString(1914265475), item.GetName().ToString());
-			WriteElement(writer, StringDecoder.GetString(1914267417), item.GetKind().ToString());
+			WriteElement(writer, StringDecoder.GetString(1914267417), item.GetSignalType().ToString());
 			WriteMemberWithFlags(writer, item, flags);
 			// The value under this element name is GetLinkId here, while WriteMemberDetails writes
 			// IsLinked under the same name.
@@ -254,7 +254,7 @@ internal sealed partial class ProjectImporter {
 		try {
 			WriteElement(writer, StringDecoder.GetString(1914265526), item.GetId().ToString());
 			WriteElement(writer, StringDecoder.GetString(1914265475), item.GetName().ToString());
-			WriteElement(writer, StringDecoder.GetString(1914267417), item.GetKind().ToString());
+			WriteElement(writer, StringDecoder.GetString(1914267417), item.GetSignalType().ToString());
 			WriteMemberWithFlags(writer, item, settings);
 			if (settings.HasLink()) WriteElement(writer, StringDecoder.GetString(1914260012), item.IsLinked().ToString());
 			if (settings.HasFrontRow()) {

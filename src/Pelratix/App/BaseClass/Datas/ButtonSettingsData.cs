@@ -75,6 +75,14 @@ namespace Pelratix.App.BaseClass.Datas
             }
         }
 
+        /// <summary>
+        /// The one-touch call at the index; the file reader fills them in document order.
+        /// </summary>
+        public OneTouchCallConfig GetCall(int index)
+        {
+            return calls[index];
+        }
+
         public void SetValue(int value)
         {
             this.value = value;

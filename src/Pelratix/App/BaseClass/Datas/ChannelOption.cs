@@ -44,6 +44,14 @@ namespace Pelratix.App.BaseClass.Datas
         }
 
         /// <summary>
+        /// Adds a contact id; the file import fills the list this way.
+        /// </summary>
+        public void AddMember(int id)
+        {
+            members.Add(id);
+        }
+
+        /// <summary>
         /// Refuses a name another RX group of the same collection has.
         /// </summary>
         public bool TrySetName(string name)

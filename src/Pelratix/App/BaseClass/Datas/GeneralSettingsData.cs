@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace Pelratix.App.BaseClass.Datas
@@ -563,6 +564,95 @@ namespace Pelratix.App.BaseClass.Datas
         public int GetSetting17()
         {
             return setting17;
+        }
+
+        /// <summary>
+        /// The file reader's setters of GetSetting01-17, in that order; it passes text, numbers or
+        /// flags, so each takes any value and converts it.
+        /// </summary>
+        public void SetWizQuestion(object value)
+        {
+            setting01 = Convert.ToString(value);
+        }
+
+        public void SetLueFormSize(object value)
+        {
+            setting02 = Convert.ToInt32(value);
+        }
+
+        public void SetOpenMode(object value)
+        {
+            setting03 = Convert.ToInt32(value);
+        }
+
+        public void SetDetailForm(object value)
+        {
+            setting04 = Convert.ToInt32(value);
+        }
+
+        public void SetAutoAnalysis(object value)
+        {
+            setting05 = Convert.ToString(value);
+        }
+
+        public void SetAutoBeraShift(object value)
+        {
+            setting06 = Convert.ToInt32(value);
+        }
+
+        public void SetDelayBefore(object value)
+        {
+            setting07 = Convert.ToInt32(value);
+        }
+
+        public void SetDelayAfter(object value)
+        {
+            setting08 = Convert.ToInt32(value);
+        }
+
+        public void SetSignAskDelete(object value)
+        {
+            setting09 = Convert.ToInt32(value);
+        }
+
+        public void SetSameFormSize(object value)
+        {
+            setting10 = Convert.ToInt32(value);
+        }
+
+        public void SetWizQuestMode(object value)
+        {
+            setting11 = Convert.ToInt32(value);
+        }
+
+        public void SetAutoDetectMode(object value)
+        {
+            setting12 = Convert.ToInt32(value);
+        }
+
+        public void SetResetMode(object value)
+        {
+            setting13 = Convert.ToInt32(value);
+        }
+
+        public void SetDefaultSchValue(object value)
+        {
+            setting14 = Convert.ToInt32(value);
+        }
+
+        public void SetDependencyForm(object value)
+        {
+            setting15 = Convert.ToInt32(value);
+        }
+
+        public void SetLueFormNormSize(object value)
+        {
+            setting16 = Convert.ToInt32(value);
+        }
+
+        public void SetOpenCount(object value)
+        {
+            setting17 = Convert.ToInt32(value);
         }
 
         public void JumpMode(int value)

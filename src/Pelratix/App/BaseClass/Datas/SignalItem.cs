@@ -285,6 +285,154 @@ namespace Pelratix.App.BaseClass.Datas
         private bool unipolar;
         private int unitType;
 
+        /// <summary>
+        /// The settings the file import reads back; their getters follow.
+        /// </summary>
+        public void SetLinkId(int value)
+        {
+            linkId = value;
+        }
+
+        public void SetPrimaryEnabled(bool value)
+        {
+            primaryEnabled = value;
+        }
+
+        public void SetSecondaryEnabled(bool value)
+        {
+            secondaryEnabled = value;
+        }
+
+        public void SetDefault(bool value)
+        {
+            defaultValue = value;
+        }
+
+        public void SetMode(int value)
+        {
+            mode = value;
+        }
+
+        public void SetBreakMode(int value)
+        {
+            breakMode = value;
+        }
+
+        public void SetLevel(int value)
+        {
+            level = value;
+        }
+
+        public void SetFontName(string value)
+        {
+            fontName = value;
+        }
+
+        public void SetOption(int value)
+        {
+            option = value;
+        }
+
+        public void SetCode(int value)
+        {
+            code = value;
+        }
+
+        public void SetExtra(int value)
+        {
+            extra = value;
+        }
+
+        public void SetFrontColor(int value)
+        {
+            frontColor = value;
+        }
+
+        public void SetBackColor(int value)
+        {
+            backColor = value;
+        }
+
+        public void SetFrontShape(int value)
+        {
+            frontShape = value;
+        }
+
+        public void SetBackShape(int value)
+        {
+            backShape = value;
+        }
+
+        public void SetFontStyle(string value)
+        {
+            fontStyle = value;
+        }
+
+        public void SetFontUnit(int value)
+        {
+            fontUnit = value;
+        }
+
+        public void SetFontSize(int value)
+        {
+            fontSize = value;
+        }
+
+        public void SetFrontCharSet(int value)
+        {
+            frontCharSet = value;
+        }
+
+        public void SetBackCharSet(int value)
+        {
+            backCharSet = value;
+        }
+
+        public void SetFrontRow(int value)
+        {
+            frontRow = value;
+        }
+
+        public void SetFrontColumn(int value)
+        {
+            frontColumn = value;
+        }
+
+        public void SetBackRow(int value)
+        {
+            backRow = value;
+        }
+
+        public void SetBackColumn(int value)
+        {
+            backColumn = value;
+        }
+
+        public void SetFillColor(int value)
+        {
+            fillColor = value;
+        }
+
+        public void SetStyle(int value)
+        {
+            style = value;
+        }
+
+        public void SetLinked(bool value)
+        {
+            linked = value;
+        }
+
+        public void SetBorderColor(int value)
+        {
+            borderColor = value;
+        }
+
+        public void SetEncoding(int value)
+        {
+            encoding = value;
+        }
+
         public bool GetAccumulate()
         {
             return accumulate;

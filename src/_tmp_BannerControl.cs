@@ -1,0 +1,10 @@
+using System;
+using System.Windows.Forms;
+
+// Temporary stand-in while the real control is built on another branch; deleted at merge.
+public sealed class BannerControl : UserControl
+{
+    public void SetCaption(string caption)
+    {
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+using System.Windows.Forms;
+
+// Temporary stand-in while the real panel is written on another branch; deleted at merge.
+internal sealed class SchedulePanel : UserControl
+{
+    internal SchedulePanel(ref Project project)
+    {
+    }
+
+    internal void Reload()
+    {
+    }
+}
