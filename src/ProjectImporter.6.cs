@@ -104,7 +104,7 @@ internal sealed partial class ProjectImporter {
 
 	/// <summary>
 	/// Opens no element. It writes into the element the caller has open, after the caller's ID,
-	/// Name and kind fields.
+	/// Name and type fields.
 	/// </summary>
 	private static bool WriteMemberWithFlags(XmlWriter writer, SignalItem item, FieldVisibility visibility) {
 		try {
