@@ -16,4 +16,25 @@ public class StartupTests
             Assert.Contains(window, form.MainMenuStrip.Items.Cast<ToolStripItem>());
         }
     }
+
+    [Fact]
+    public void CommandsOnAProjectAreDisabledWithoutAnActiveEditor()
+    {
+        using (MainForm form = new MainForm())
+        {
+            ToolStripMenuItem file = (ToolStripMenuItem)form.MainMenuStrip.Items["menuFile"];
+            ToolStripMenuItem radio = (ToolStripMenuItem)form.MainMenuStrip.Items["menuRadio"];
+            file.ShowDropDown();
+            radio.ShowDropDown();
+            foreach (string name in new[] { "menuFileSave", "menuFileSaveAs", "menuFileExport", "menuFileClose" })
+            {
+                Assert.False(file.DropDownItems[name].Enabled, name);
+            }
+            Assert.False(radio.DropDownItems["menuRadioRead"].Enabled);
+            Assert.False(radio.DropDownItems["menuRadioWrite"].Enabled);
+            Assert.True(file.DropDownItems["menuFileNew"].Enabled);
+            Assert.True(file.DropDownItems["menuFileOpen"].Enabled);
+            Assert.True(file.DropDownItems["menuFileImport"].Enabled);
+        }
+    }
 }
