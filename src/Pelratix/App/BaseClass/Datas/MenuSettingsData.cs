@@ -2,7 +2,8 @@ namespace Pelratix.App.BaseClass.Datas
 {
     /// <summary>
     /// The menu settings: 25 on/off options and a value (0 to 30, the options panel's range). The
-    /// file writer's GetMenuValue01-25 are the options, GetMenuValue26 the value.
+    /// file writer's GetMenuValue01 and the reader's SetFindFreq are the value; GetMenuValue02-26
+    /// and the reader's other setters are the options, in the order of their element ids.
     /// </summary>
     public sealed class MenuSettingsData
     {
@@ -57,58 +58,6 @@ namespace Pelratix.App.BaseClass.Datas
         private bool option25;
 
         private int menuValue;
-
-        private bool auxAmp;
-
-        private bool auxFilter;
-
-        private bool bdfAmp;
-
-        private bool bdfAttn;
-
-        private bool bdfFilter;
-
-        private bool boardAmp;
-
-        private bool boardAttn;
-
-        private bool boardFilter;
-
-        private bool bypass;
-
-        private bool compassBottom;
-
-        private bool compassMid;
-
-        private bool compassTop;
-
-        private bool compression;
-
-        private bool extAnt;
-
-        private bool externAt2506;
-
-        private int findFreq;
-
-        private bool hfdAmp;
-
-        private bool hfdAttn;
-
-        private bool linearExtDischarge;
-
-        private bool overload;
-
-        private bool recSelect;
-
-        private bool simulator;
-
-        private bool splb;
-
-        private bool splbAmp;
-
-        private bool splbExtra;
-
-        private bool squelchOnOff;
 
         public bool GetOption01()
         {
@@ -370,264 +319,264 @@ namespace Pelratix.App.BaseClass.Datas
             menuValue = value;
         }
 
-        public bool GetMenuValue01()
-        {
-            return option01;
-        }
-
-        public bool GetMenuValue02()
-        {
-            return option02;
-        }
-
-        public bool GetMenuValue03()
-        {
-            return option03;
-        }
-
-        public bool GetMenuValue04()
-        {
-            return option04;
-        }
-
-        public bool GetMenuValue05()
-        {
-            return option05;
-        }
-
-        public bool GetMenuValue06()
-        {
-            return option06;
-        }
-
-        public bool GetMenuValue07()
-        {
-            return option07;
-        }
-
-        public bool GetMenuValue08()
-        {
-            return option08;
-        }
-
-        public bool GetMenuValue09()
-        {
-            return option09;
-        }
-
-        public bool GetMenuValue10()
-        {
-            return option10;
-        }
-
-        public bool GetMenuValue11()
-        {
-            return option11;
-        }
-
-        public bool GetMenuValue12()
-        {
-            return option12;
-        }
-
-        public bool GetMenuValue13()
-        {
-            return option13;
-        }
-
-        public bool GetMenuValue14()
-        {
-            return option14;
-        }
-
-        public bool GetMenuValue15()
-        {
-            return option15;
-        }
-
-        public bool GetMenuValue16()
-        {
-            return option16;
-        }
-
-        public bool GetMenuValue17()
-        {
-            return option17;
-        }
-
-        public bool GetMenuValue18()
-        {
-            return option18;
-        }
-
-        public bool GetMenuValue19()
-        {
-            return option19;
-        }
-
-        public bool GetMenuValue20()
-        {
-            return option20;
-        }
-
-        public bool GetMenuValue21()
-        {
-            return option21;
-        }
-
-        public bool GetMenuValue22()
-        {
-            return option22;
-        }
-
-        public bool GetMenuValue23()
-        {
-            return option23;
-        }
-
-        public bool GetMenuValue24()
-        {
-            return option24;
-        }
-
-        public bool GetMenuValue25()
-        {
-            return option25;
-        }
-
-        public int GetMenuValue26()
+        public int GetMenuValue01()
         {
             return menuValue;
         }
 
+        public bool GetMenuValue02()
+        {
+            return option01;
+        }
+
+        public bool GetMenuValue03()
+        {
+            return option02;
+        }
+
+        public bool GetMenuValue04()
+        {
+            return option03;
+        }
+
+        public bool GetMenuValue05()
+        {
+            return option04;
+        }
+
+        public bool GetMenuValue06()
+        {
+            return option05;
+        }
+
+        public bool GetMenuValue07()
+        {
+            return option06;
+        }
+
+        public bool GetMenuValue08()
+        {
+            return option07;
+        }
+
+        public bool GetMenuValue09()
+        {
+            return option08;
+        }
+
+        public bool GetMenuValue10()
+        {
+            return option09;
+        }
+
+        public bool GetMenuValue11()
+        {
+            return option10;
+        }
+
+        public bool GetMenuValue12()
+        {
+            return option11;
+        }
+
+        public bool GetMenuValue13()
+        {
+            return option12;
+        }
+
+        public bool GetMenuValue14()
+        {
+            return option13;
+        }
+
+        public bool GetMenuValue15()
+        {
+            return option14;
+        }
+
+        public bool GetMenuValue16()
+        {
+            return option15;
+        }
+
+        public bool GetMenuValue17()
+        {
+            return option16;
+        }
+
+        public bool GetMenuValue18()
+        {
+            return option17;
+        }
+
+        public bool GetMenuValue19()
+        {
+            return option18;
+        }
+
+        public bool GetMenuValue20()
+        {
+            return option19;
+        }
+
+        public bool GetMenuValue21()
+        {
+            return option20;
+        }
+
+        public bool GetMenuValue22()
+        {
+            return option21;
+        }
+
+        public bool GetMenuValue23()
+        {
+            return option22;
+        }
+
+        public bool GetMenuValue24()
+        {
+            return option23;
+        }
+
+        public bool GetMenuValue25()
+        {
+            return option24;
+        }
+
+        public bool GetMenuValue26()
+        {
+            return option25;
+        }
+
         public void SetAuxAmp(bool value)
         {
-            auxAmp = value;
+            option07 = value;
         }
 
         public void SetAuxFilter(bool value)
         {
-            auxFilter = value;
+            option06 = value;
         }
 
         public void SetBdfAmp(bool value)
         {
-            bdfAmp = value;
+            option03 = value;
         }
 
         public void SetBdfAttn(bool value)
         {
-            bdfAttn = value;
+            option04 = value;
         }
 
         public void SetBdfFilter(bool value)
         {
-            bdfFilter = value;
+            option02 = value;
         }
 
         public void SetBoardAmp(bool value)
         {
-            boardAmp = value;
+            option12 = value;
         }
 
         public void SetBoardAttn(bool value)
         {
-            boardAttn = value;
+            option13 = value;
         }
 
         public void SetBoardFilter(bool value)
         {
-            boardFilter = value;
+            option11 = value;
         }
 
         public void SetBypass(bool value)
         {
-            bypass = value;
+            option24 = value;
         }
 
         public void SetCompassBottom(bool value)
         {
-            compassBottom = value;
+            option17 = value;
         }
 
         public void SetCompassMid(bool value)
         {
-            compassMid = value;
+            option16 = value;
         }
 
         public void SetCompassTop(bool value)
         {
-            compassTop = value;
+            option14 = value;
         }
 
         public void SetCompression(bool value)
         {
-            compression = value;
+            option05 = value;
         }
 
         public void SetExtAnt(bool value)
         {
-            extAnt = value;
+            option23 = value;
         }
 
         public void SetExternAt2506(bool value)
         {
-            externAt2506 = value;
+            option22 = value;
         }
 
         public void SetFindFreq(int value)
         {
-            findFreq = value;
+            menuValue = value;
         }
 
         public void SetHfdAmp(bool value)
         {
-            hfdAmp = value;
+            option10 = value;
         }
 
         public void SetHfdAttn(bool value)
         {
-            hfdAttn = value;
+            option09 = value;
         }
 
         public void SetLinearExtDischarge(bool value)
         {
-            linearExtDischarge = value;
+            option20 = value;
         }
 
         public void SetOverload(bool value)
         {
-            overload = value;
+            option08 = value;
         }
 
         public void SetRecSelect(bool value)
         {
-            recSelect = value;
+            option19 = value;
         }
 
         public void SetSimulator(bool value)
         {
-            simulator = value;
+            option21 = value;
         }
 
         public void SetSplb(bool value)
         {
-            splb = value;
+            option18 = value;
         }
 
         public void SetSplbAmp(bool value)
         {
-            splbAmp = value;
+            option25 = value;
         }
 
         public void SetSplbExtra(bool value)
         {
-            splbExtra = value;
+            option15 = value;
         }
 
         public void SetSquelchOnOff(bool value)
         {
-            squelchOnOff = value;
+            option01 = value;
         }
     }
 }
