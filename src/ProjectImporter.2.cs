@@ -246,7 +246,7 @@ internal sealed partial class ProjectImporter
                             XmlNode node6;
                             XmlNodeList list;
 
-                            // The version, the zone count, comes from the project data, not from the file.
+                            // The version, the zones' layout version, comes from the project data, not from the file.
                             // It is passed to the reader together with the zones node.
                             if (projmngr.GetData().GetOptions().HasParameters())
                             {

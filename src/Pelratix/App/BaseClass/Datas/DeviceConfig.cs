@@ -558,7 +558,7 @@ namespace Pelratix.App.BaseClass.Datas
         /// </summary>
         public int GetCallGroupCount()
         {
-            return zones.Count;
+            return GetZoneVersion();
         }
 
         /// <summary>
