@@ -285,12 +285,14 @@ internal sealed partial class ProjectImporter
     }
 
     /// <summary>
-    /// One scan list as WriteTypeDetails writes it; the caller has matched or created it by ID.
+    /// One scan list as WriteTypeDetails writes it; the caller has matched it by ID or created it,
+    /// and the ID is set from the entry's number.
     /// </summary>
     private static bool ReadSection(XmlNode node, ItemRecord record, FieldVisibility2 filter)
     {
         try
         {
+            record.ID = Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914265526)));
             record.Name = GetChildText(node, StringDecoder.GetString(1914265475));
             if (filter.ShowsReadOnly()) record.SetReadOnly(Convert.ToBoolean(GetChildText(node, StringDecoder.GetString(1914245912))));
             if (filter.ShowsOwner()) record.SetOwnerId(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245940))));
