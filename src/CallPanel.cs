@@ -9,7 +9,8 @@ using Pelratix.Windows.Forms;
 public sealed class CallPanel : UserControl
 {
     // The values in the order the export writes them, with the flag that shows each and the
-    // setter the reader uses for it (SetFieldNN goes with flag NN).
+    // setter the reader uses for it (SetFieldNN goes with flag NN; flags 12 and 04 take SetValue's
+    // decimal and int overloads).
     private static readonly Func<MdcEntry, decimal>[] Getters =
     {
         e => e.GetEntryValue01(), e => e.GetEntryValue02(), e => e.GetEntryValue03(),
@@ -23,7 +24,7 @@ public sealed class CallPanel : UserControl
     {
         (e, v) => e.SetField13((int)v), (e, v) => e.SetField11((int)v), (e, v) => e.SetField10((int)v),
         (e, v) => e.SetField09((int)v), (e, v) => e.SetValue(v), (e, v) => e.SetField07((int)v),
-        (e, v) => e.SetField16((int)v), (e, v) => e.SetField04((int)v), (e, v) => e.SetField14((int)v),
+        (e, v) => e.SetField16((int)v), (e, v) => e.SetValue((int)v), (e, v) => e.SetField14((int)v),
         (e, v) => e.SetField17((int)v), (e, v) => e.SetField08((int)v), (e, v) => e.SetField05((int)v),
         (e, v) => e.SetField06((int)v), (e, v) => e.SetField15((int)v)
     };

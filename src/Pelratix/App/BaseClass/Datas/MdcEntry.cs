@@ -119,7 +119,7 @@ namespace Pelratix.App.BaseClass.Datas
             return entryValue14;
         }
 
-        public void SetField04(int value)
+        public void SetValue(int value)
         {
             entryValue08 = value;
         }
