@@ -78,6 +78,7 @@ public class EncodingTests
         a.GetSignaling().GetRedAlerts()[0].SetPriority(3);
         a.GetSignals().GetAnalogSignals()[0].Name = "A1";
         a.GetPages().GetAll()[0].Name = "RX";
+        a.GetPages().GetAll()[0].AddMember(4);
         CallGroup zone = a.GetZones()["1"];
         zone.SetNumber(5);
         ((SignalItem)zone.GetSignals()[0]).SetCalType(2);
