@@ -76,6 +76,7 @@ public sealed class RepeaterPanel : UserControl
         nudMode = PanelLayout.Number("nudMode", 255);
         nudStep = PanelLayout.Number("nudStep", 255);
         tbFormat = PanelLayout.Text("tbFormat");
+        tbFormat.MaxLength = PayloadBuilder.TextLength / 2;
         nudScale = PanelLayout.Number("nudScale", 255);
         nudPrecision = PanelLayout.Number("nudPrecision", 255);
         cbTimeZone = PanelLayout.Choice("cbTimeZone");

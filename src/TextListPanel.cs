@@ -68,6 +68,7 @@ public sealed class TextListPanel : UserControl
         for (int i = 0; board.GetCell(i) != null; i++)
         {
             TextBox box = PanelLayout.Text("tbMessage" + (i + 1).ToString("00"));
+            box.MaxLength = PayloadBuilder.TextLength / 2;
             textBoxes.Add(box);
             PanelLayout.AddRow(tlpMain, "Message " + (i + 1), true, box);
         }
