@@ -123,12 +123,12 @@ public sealed class IdWriterForm : Form {
                 return;
             }
             this.formPrincipal = editorForm;
+            this.checkBoxIDSerial.Checked = Pelratix.App.Properties.Settings.Default.IDIncrement;
             if (this.GetMode() == WriteMode.Write) {
                 this.formPrincipal.GetProject().__n0df7316afe3fff4bdb235b5d().__n0f04c3a95483b64cd76b1a3a();
                 this.buildCurrent = this.formPrincipal.GetProject().__n0df7316afe3fff4bdb235b5d().__nf5972adc34c669c59ed43ba9().__n313fdbb0ec97f28d7985ff67();
                 this.SetID(this.buildCurrent);
                 this.checkBoxIDSerial.Enabled = true;
-                this.checkBoxIDSerial.Checked = Pelratix.App.Properties.Settings.Default.IDIncrement;
                 this.ValidateIDReset();
             }
             this.textBoxPassword.Text = string.Empty;
