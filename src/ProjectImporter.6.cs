@@ -128,7 +128,7 @@ internal sealed partial class ProjectImporter {
 			WriteElement(writer, StringDecoder.GetString(1914268706), item.GetBreakMode().ToString());
 			WriteElement(writer, StringDecoder.GetString(1914269146), item.GetLevel().ToString());
 			visibility.ShowsReserved();
-			if (visibility.ShowsFontName()) WriteElement(writer, StringDecoder.GetString(1914269169), item.GetFontName().ToString());
+			if (visibility.ShowsFontName()) WriteElement(writer, StringDecoder.GetString(1914269169), item.GetFontName());
 			if (visibility.ShowsLevel()) WriteElement(writer, StringDecoder.GetString(1914269153), item.GetLevel().ToString());
 			if (visibility.ShowsPercentage()) WriteElement(writer, StringDecoder.GetString(1914269072), item.GetPercentage().ToString());
 			if (visibility.ShowsDefaultValue()) WriteElement(writer, StringDecoder.GetString(1914269058), item.IsDefault().ToString());
@@ -140,7 +140,7 @@ internal sealed partial class ProjectImporter {
 			WriteElement(writer, StringDecoder.GetString(1914269002), item.IsSecondaryEnabled().ToString());
 			if (visibility.ShowsOption()) WriteElement(writer, StringDecoder.GetString(1914269031), item.GetOption().ToString());
 			if (visibility.ShowsCode()) WriteElement(writer, StringDecoder.GetString(1914269033), item.GetCode().ToString());
-			if (visibility.ShowsFontNameAlt()) WriteElement(writer, StringDecoder.GetString(1914268933), item.GetFontName().ToString());
+			if (visibility.ShowsFontNameAlt()) WriteElement(writer, StringDecoder.GetString(1914268933), item.GetFontName());
 			if (visibility.ShowsMode())
 				WriteElement(writer, StringDecoder.GetString(1914268983), item.GetMode().ToString());
 		} catch (Exception ex) {

@@ -1,10 +1,10 @@
 namespace Pelratix.App.BaseClass.Datas
 {
     /// <summary>
-    /// The fields the signal editor shows for an analog channel: those it asks the analog set
-    /// about.
+    /// The fields the signal editor shows and the channel writer and reader carry for an analog
+    /// channel: those they ask the analog set about.
     /// </summary>
-    public sealed class AnalogSettings : FieldVisibility
+    public class AnalogSettings : FieldVisibility
     {
         public UnitConfig GetUnitConfig()
         {
@@ -76,7 +76,37 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
+        public override bool ShowCalType()
+        {
+            return true;
+        }
+
+        public override bool ShowCalibration()
+        {
+            return true;
+        }
+
+        public override bool ShowClosePath()
+        {
+            return true;
+        }
+
         public override bool ShowFilter()
+        {
+            return true;
+        }
+
+        public override bool ShowHighThreshold()
+        {
+            return true;
+        }
+
+        public override bool ShowInvert()
+        {
+            return true;
+        }
+
+        public override bool ShowItemRecord()
         {
             return true;
         }
@@ -91,12 +121,42 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
+        public override bool ShowLowSpan()
+        {
+            return true;
+        }
+
+        public override bool ShowLowThreshold()
+        {
+            return true;
+        }
+
+        public override bool ShowNoLog()
+        {
+            return true;
+        }
+
+        public override bool ShowNovlt()
+        {
+            return true;
+        }
+
         public override bool ShowOpenPath()
         {
             return true;
         }
 
         public override bool ShowOutputDisplay()
+        {
+            return true;
+        }
+
+        public override bool ShowPercentage()
+        {
+            return true;
+        }
+
+        public override bool ShowPowerType()
         {
             return true;
         }
@@ -116,7 +176,17 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
+        public override bool ShowSignalType()
+        {
+            return true;
+        }
+
         public override bool ShowStartingPoint()
+        {
+            return true;
+        }
+
+        public override bool ShowSua()
         {
             return true;
         }
@@ -142,6 +212,76 @@ namespace Pelratix.App.BaseClass.Datas
         }
 
         public override bool ShowUnits()
+        {
+            return true;
+        }
+
+        public override bool ShowsBreakMode()
+        {
+            return true;
+        }
+
+        public override bool ShowsCode()
+        {
+            return true;
+        }
+
+        public override bool ShowsDefault()
+        {
+            return true;
+        }
+
+        public override bool ShowsDefaultValue()
+        {
+            return true;
+        }
+
+        public override bool ShowsEnableFlags()
+        {
+            return true;
+        }
+
+        public override bool ShowsFontName()
+        {
+            return true;
+        }
+
+        public override bool ShowsFontNameAlt()
+        {
+            return true;
+        }
+
+        public override bool ShowsLevel()
+        {
+            return true;
+        }
+
+        public override bool ShowsMode()
+        {
+            return true;
+        }
+
+        public override bool ShowsOption()
+        {
+            return true;
+        }
+
+        public override bool ShowsPercentage()
+        {
+            return true;
+        }
+
+        public override bool ShowsPercentageAlt()
+        {
+            return true;
+        }
+
+        public override bool ShowsPrimary()
+        {
+            return true;
+        }
+
+        public override bool ShowsReserved()
         {
             return true;
         }

@@ -395,12 +395,9 @@ namespace Pelratix.App.BaseClass.Datas
             return options;
         }
 
-        /// <summary>
-        /// Digital channels use the all-false feature set.
-        /// </summary>
-        public FeatureFlags GetDigitalSettings()
+        public DigitalSettings GetDigitalSettings()
         {
-            return new FeatureFlags();
+            return new DigitalSettings();
         }
 
         public AnalogSettings GetAnalogSettings()

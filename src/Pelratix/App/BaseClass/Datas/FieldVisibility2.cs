@@ -4,23 +4,23 @@ namespace Pelratix.App.BaseClass.Datas
     /// What a project has and shows: the sections the file export includes, the fields the
     /// settings, options and button panels show, and the fields of each list item. One object
     /// serves all these, under the names the global usings give it (OptionAvailability,
-    /// GeometryOptions, ...). Every section and field is on.
+    /// GeometryOptions, ...). Every section and field is on but jump mode.
     /// </summary>
     public sealed class FieldVisibility2 : FieldVisibility
     {
         private readonly ButtonOption buttonOption = new ButtonOption();
 
         /// <summary>
-        /// The button panel's sets are all-false feature sets.
+        /// The button and scan sets have every feature their pages and the XML ask about.
         /// </summary>
         public static implicit operator FeatureSupport(FieldVisibility2 options)
         {
-            return new FeatureSupport();
+            return new ButtonFeatures();
         }
 
         public static implicit operator OptionalFeatures(FieldVisibility2 options)
         {
-            return new OptionalFeatures();
+            return new ScanFeatures();
         }
 
         public static implicit operator DefaultFeatureSet(FieldVisibility2 options)
@@ -98,9 +98,12 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
+        /// <summary>
+        /// The settings panel never shows jump mode, so it neither fills nor writes it.
+        /// </summary>
         public bool DisplayJumpMode()
         {
-            return true;
+            return false;
         }
 
         public bool DisplayKbdLock()
@@ -1406,6 +1409,44 @@ namespace Pelratix.App.BaseClass.Datas
         public ButtonOption GetThirdOption()
         {
             return buttonOption;
+        }
+    }
+
+    /// <summary>
+    /// The button settings' features: the group value (two), the secondary set (three) and the
+    /// one-touch calls (four).
+    /// </summary>
+    public sealed class ButtonFeatures : FeatureSupport
+    {
+        public override bool IsFeatureTwoSupported()
+        {
+            return true;
+        }
+
+        public override bool IsFeatureThreeSupported()
+        {
+            return true;
+        }
+
+        public override bool IsFeatureFourSupported()
+        {
+            return true;
+        }
+    }
+
+    /// <summary>
+    /// The scan settings' features: whether scanning is on (one) and the timeout (two).
+    /// </summary>
+    public sealed class ScanFeatures : OptionalFeatures
+    {
+        public override bool IsExtraFeatureOneSupported()
+        {
+            return true;
+        }
+
+        public override bool IsExtraFeatureTwoSupported()
+        {
+            return true;
         }
     }
 

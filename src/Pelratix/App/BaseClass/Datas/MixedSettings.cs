@@ -1,41 +1,11 @@
 namespace Pelratix.App.BaseClass.Datas
 {
     /// <summary>
-    /// The fields the signal editor shows for a mixed (compatible) channel: those it asks the
-    /// mixed set about.
+    /// The fields the signal editor shows and the channel writer and reader carry for a mixed
+    /// (compatible) channel: the analog set's and those they ask the mixed set about.
     /// </summary>
-    public sealed class MixedSettings : FieldVisibility
+    public sealed class MixedSettings : AnalogSettings
     {
-        public UnitConfig GetUnitConfig()
-        {
-            return new UnitConfig();
-        }
-
-        public override bool HasBackCharSet()
-        {
-            return true;
-        }
-
-        public override bool HasBackColor()
-        {
-            return true;
-        }
-
-        public override bool HasBackColumn()
-        {
-            return true;
-        }
-
-        public override bool HasBackRow()
-        {
-            return true;
-        }
-
-        public override bool HasBackShape()
-        {
-            return true;
-        }
-
         public override bool HasBackShapeAlt()
         {
             return true;
@@ -56,42 +26,7 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public override bool HasExtra()
-        {
-            return true;
-        }
-
-        public override bool HasFillColor()
-        {
-            return true;
-        }
-
-        public override bool HasFont()
-        {
-            return true;
-        }
-
-        public override bool HasFrontCharSet()
-        {
-            return true;
-        }
-
-        public override bool HasFrontColor()
-        {
-            return true;
-        }
-
-        public override bool HasFrontPosition()
-        {
-            return true;
-        }
-
         public override bool HasFrontRow()
-        {
-            return true;
-        }
-
-        public override bool HasFrontShape()
         {
             return true;
         }
@@ -107,11 +42,6 @@ namespace Pelratix.App.BaseClass.Datas
         }
 
         public override bool HasOption()
-        {
-            return true;
-        }
-
-        public override bool HasStyle()
         {
             return true;
         }
@@ -146,11 +76,6 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public override bool ShowFilter()
-        {
-            return true;
-        }
-
         public override bool ShowFullScale()
         {
             return true;
@@ -161,22 +86,7 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public override bool ShowKind()
-        {
-            return true;
-        }
-
-        public override bool ShowLinear()
-        {
-            return true;
-        }
-
         public override bool ShowLoEvent()
-        {
-            return true;
-        }
-
-        public override bool ShowNoLog()
         {
             return true;
         }
@@ -191,22 +101,7 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public override bool ShowOpenPath()
-        {
-            return true;
-        }
-
-        public override bool ShowOutputDisplay()
-        {
-            return true;
-        }
-
         public override bool ShowPnivEvent()
-        {
-            return true;
-        }
-
-        public override bool ShowRange()
         {
             return true;
         }
@@ -221,42 +116,7 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public override bool ShowScaled()
-        {
-            return true;
-        }
-
-        public override bool ShowSecondOpenPath()
-        {
-            return true;
-        }
-
-        public override bool ShowStartingPoint()
-        {
-            return true;
-        }
-
-        public override bool ShowSubTypeList()
-        {
-            return true;
-        }
-
-        public override bool ShowTestEnable()
-        {
-            return true;
-        }
-
-        public override bool ShowUnipolar()
-        {
-            return true;
-        }
-
         public override bool ShowUnitType()
-        {
-            return true;
-        }
-
-        public override bool ShowUnits()
         {
             return true;
         }
