@@ -398,7 +398,7 @@ public sealed class
     /// Sorts by order first and falls back to name for equal orders, so the result is stable across
     /// runs.
     /// </summary>
-    private sealed class OrderComparer : IComparer {
+    internal sealed class OrderComparer : IComparer {
         public int Compare(
             object x,
                         object y) {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Windows.Forms;
 using Pelratix.Windows.Forms;
 
@@ -62,8 +63,9 @@ public sealed class HostPanel : UserControl
     private void LoadSignals()
     {
         lvSignals.Items.Clear();
-        mGroup.GetSignals().SortByOrder();
-        foreach (SignalItem signal in mGroup.GetSignals())
+        ArrayList signals = new ArrayList(mGroup.GetSignals());
+        signals.Sort(new HierarchicalItems.OrderComparer());
+        foreach (SignalItem signal in signals)
         {
             ListViewItem item = new ListViewItem(signal.GetName());
             item.SubItems.Add(signal.GetSignalType().ToString());

@@ -1338,6 +1338,8 @@ public sealed class ProjectEditorForm : Form
 				if (group.CanAddSignal() && group.GetOwner().HasSpareSignalSlots())
 				{
 					ActivateTvMenuItem(tmNew);
+					ActivateTvMenuItem(tmDigital);
+					ActivateTvMenuItem(tmAnalog);
 					// Paste is offered only when the clipboard holds a signal, since a group node
 					// can only receive signals.
 					if (AppState.GetCurrentConfig().GetClipboardData() is SignalItem)

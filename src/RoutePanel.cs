@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using Pelratix.Windows.Forms;
 
 /// <summary>
-/// One contact: its ID and type, and its call type, sort key, mask and flags. Only the current
+/// One contact: its ID, type and call type, and its sort key, mask and flags. Only the current
 /// contact is kept; its edits are written back when focus leaves the page.
 /// </summary>
 public sealed class RoutePanel : UserControl
@@ -13,7 +13,7 @@ public sealed class RoutePanel : UserControl
     private TableLayoutPanel tlpMain;
     private TextBox tbId;
     private TextBox tbSignalType;
-    private ComboBox cbCallType;
+    private TextBox tbCallType;
     private ExNumericUpDown nudSortKey;
     private ExNumericUpDown nudMask;
     private ExNumericUpDown nudFlags;
@@ -24,29 +24,19 @@ public sealed class RoutePanel : UserControl
         InitializeComponent();
     }
 
-    /// <summary>
-    /// The call types offered are those of the contact's type, analog or digital.
-    /// </summary>
     public void SetChannel(ChannelSetting channel)
     {
         mChannel = channel;
         tbId.Text = channel.ID.ToString();
         tbSignalType.Text = channel.GetSignalType().ToString();
-        cbCallType.Items.Clear();
-        foreach (CallTypes type in channel.GetSignalType() == SignalTypes.Analog
-            ? project.GetData().GetFeatures().GetAnalogCallTypes()
-            : project.GetData().GetFeatures().GetDigitalCallTypes())
-        {
-            cbCallType.Items.Add(type);
-        }
-        cbCallType.SelectedItem = channel.GetCallType();
+        tbCallType.Text = channel.GetCallType().ToString();
         nudSortKey.Value = channel.GetSortKey();
         nudMask.Value = channel.GetMask();
         nudFlags.Value = channel.GetFlags();
     }
 
     /// <summary>
-    /// The call type is set before the mask, which is fixed for the call type All.
+    /// The mask is fixed for the call type All.
     /// </summary>
     private void RoutePanel_Validated(object sender, EventArgs e)
     {
@@ -54,8 +44,6 @@ public sealed class RoutePanel : UserControl
         {
             return;
         }
-        if (cbCallType.SelectedItem != null)
-            mChannel.SetCallType((CallTypes)cbCallType.SelectedItem);
         mChannel.SetSortKey((int)nudSortKey.Value);
         mChannel.SetMask((int)nudMask.Value);
         mChannel.SetFlags((int)nudFlags.Value);
@@ -66,13 +54,13 @@ public sealed class RoutePanel : UserControl
         tlpMain = PanelLayout.Init(this, "RoutePanel", "Contact");
         tbId = PanelLayout.Value("tbId");
         tbSignalType = PanelLayout.Value("tbSignalType");
-        cbCallType = PanelLayout.Choice("cbCallType");
+        tbCallType = PanelLayout.Value("tbCallType");
         nudSortKey = PanelLayout.Number("nudSortKey", 65535);
         nudMask = PanelLayout.Number("nudMask", 16777215);
         nudFlags = PanelLayout.Number("nudFlags", 255);
         PanelLayout.AddRow(tlpMain, "ID", true, tbId);
         PanelLayout.AddRow(tlpMain, "Type", true, tbSignalType);
-        PanelLayout.AddRow(tlpMain, "Call type", true, cbCallType);
+        PanelLayout.AddRow(tlpMain, "Call type", true, tbCallType);
         PanelLayout.AddRow(tlpMain, "Sort key", true, nudSortKey);
         PanelLayout.AddRow(tlpMain, "Mask", true, nudMask);
         PanelLayout.AddRow(tlpMain, "Flags", true, nudFlags);

@@ -1,16 +1,19 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 /// <summary>
-/// One RX group: its ID and its member contacts, read only (the group offers no way to change
-/// its members).
+/// One RX group: its ID and its member contacts. Only the current group is kept; its members are
+/// written back when focus leaves the page.
 /// </summary>
 public sealed class ValuePanel : UserControl
 {
     private Project project;
+    private ChannelOption mOption;
+    private List<ChannelSetting> contacts = new List<ChannelSetting>();
     private TableLayoutPanel tlpMain;
     private TextBox tbId;
-    private ListBox lstMembers;
+    private CheckedListBox clbMembers;
 
     internal ValuePanel(ref Project project)
     {
@@ -19,18 +22,36 @@ public sealed class ValuePanel : UserControl
     }
 
     /// <summary>
-    /// Members are contact ids; each is shown by its contact's name, or by the id when no contact
-    /// has it.
+    /// The digital contacts, which the channel editor offers, are listed; the group's members are
+    /// checked.
     /// </summary>
     public void SetOption(ChannelOption option)
     {
+        mOption = option;
         tbId.Text = option.ID.ToString();
-        lstMembers.Items.Clear();
-        SignalContainer contacts = project.GetData().GetChannelData();
-        for (int i = 0; i < option.GetCount(); i++)
+        contacts = project.GetData().GetChannelData().GetChannelSettings();
+        clbMembers.Items.Clear();
+        foreach (ChannelSetting contact in contacts)
         {
-            ChannelSetting contact = contacts.FindById(SignalTypes.Digital, option[i]) ?? contacts.FindById(SignalTypes.Analog, option[i]);
-            lstMembers.Items.Add(contact != null ? contact.Name : option[i].ToString());
+            clbMembers.Items.Add(contact.Name, option.ContainsMember(contact.ID));
+        }
+    }
+
+    /// <summary>
+    /// Members are added and removed by the checks; a member no listed contact has stays.
+    /// </summary>
+    private void ValuePanel_Validated(object sender, EventArgs e)
+    {
+        if (mOption == null)
+        {
+            return;
+        }
+        for (int i = 0; i < contacts.Count; i++)
+        {
+            if (!clbMembers.GetItemChecked(i))
+                mOption.RemoveMember(contacts[i].ID);
+            else if (!mOption.ContainsMember(contacts[i].ID))
+                mOption.AddMember(contacts[i].ID);
         }
     }
 
@@ -38,10 +59,12 @@ public sealed class ValuePanel : UserControl
     {
         tlpMain = PanelLayout.Init(this, "ValuePanel", "RX group");
         tbId = PanelLayout.Value("tbId");
-        lstMembers = new ListBox();
-        lstMembers.Name = "lstMembers";
-        lstMembers.Size = new System.Drawing.Size(160, 160);
+        clbMembers = new CheckedListBox();
+        clbMembers.CheckOnClick = true;
+        clbMembers.Name = "clbMembers";
+        clbMembers.Size = new System.Drawing.Size(160, 160);
         PanelLayout.AddRow(tlpMain, "ID", true, tbId);
-        PanelLayout.AddRow(tlpMain, "Members", true, lstMembers);
+        PanelLayout.AddRow(tlpMain, "Members", true, clbMembers);
+        Validated += new EventHandler(ValuePanel_Validated);
     }
 }

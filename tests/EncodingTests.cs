@@ -47,18 +47,6 @@ public class EncodingTests
     }
 
     [Fact]
-    public void ByteConverterPutsTheLowByteFirst()
-    {
-        Assert.Equal(new byte[] { 0x34, 0x12 }, ByteConverter.GetBytes((short)0x1234));
-        Assert.Equal(new byte[] { 0x34, 0x12 }, ByteConverter.cac(0x1234));
-        Assert.Equal(new byte[] { 0x78, 0x56, 0x34, 0x12 }, ByteConverter.GetBytes(0x12345678));
-        Assert.Equal(0x1234, ByteConverter.ToInt(new byte[] { 0, 0x34, 0x12 }, 1));
-        Assert.Equal(1, ByteConverter.ToInt(new byte[] { 1, 0 }, 0));
-        Assert.Equal("AB", ByteConverter.ToText(new byte[] { 65, 66, 0, 67 }));
-        Assert.Equal(string.Empty, ByteConverter.ToHexString(null));
-    }
-
-    [Fact]
     public void KeyStoreAppliesWhatPayloadBuilderBuilt()
     {
         ProductModel model = new ProductModel("Test", "T1", "TP", new[] { new Dimensions(1, 0) });

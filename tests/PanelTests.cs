@@ -50,5 +50,21 @@ public class PanelTests
         listPanel.SetItem(new ItemRecord());
         Assert.True(Find<CheckBox>(listPanel, "chkActive").Checked);
         Assert.False(Find<CheckedListBox>(listPanel, "clbMembers").GetItemChecked(0));
+
+        HierarchicalItems channels = data.GetZones()["1"].GetSignals();
+        SignalItem last = channels.CreateChildItem();
+        Assert.True(channels.Add(last));
+        last.SetOrder(channels.GetByName("1").GetOrder() - 1);
+        HostPanel hostPanel = new HostPanel(ref project);
+        hostPanel.SetGroup(data.GetZones()["1"]);
+        Assert.Equal(1, channels.IndexOfItem(last));
+
+        ChannelOption rxGroup = data.GetRxGroups().GetAll()[0];
+        ValuePanel valuePanel = new ValuePanel(ref project);
+        valuePanel.SetOption(rxGroup);
+        Find<CheckedListBox>(valuePanel, "clbMembers").SetItemChecked(0, true);
+        Validate(valuePanel);
+        Assert.Equal(1, rxGroup.GetCount());
+        Assert.Equal(data.GetChannelData().GetDigitalSignals()[0].ID, rxGroup[0]);
     }
 }

@@ -51,6 +51,19 @@ namespace Pelratix.App.BaseClass.Datas
             members.Add(id);
         }
 
+        public bool ContainsMember(int id)
+        {
+            return members.Contains(id);
+        }
+
+        /// <summary>
+        /// Removes every occurrence of a contact id; the RX group panel unticks members this way.
+        /// </summary>
+        public void RemoveMember(int id)
+        {
+            members.RemoveAll(member => member == id);
+        }
+
         /// <summary>
         /// Refuses a name another RX group of the same collection has.
         /// </summary>
