@@ -8,7 +8,6 @@ using Pelratix.Windows.Forms;
 /// </summary>
 public sealed class RoutePanel : UserControl
 {
-    private Project project;
     private ChannelSetting mChannel;
     private TableLayoutPanel tlpMain;
     private TextBox tbId;
@@ -20,7 +19,6 @@ public sealed class RoutePanel : UserControl
 
     internal RoutePanel(ref Project project)
     {
-        this.project = project;
         InitializeComponent();
     }
 
