@@ -65,6 +65,7 @@ public sealed class IdWriterForm : Form {
         if (this.backgroundWorkerExecute != null && this.backgroundWorkerExecute.IsBusy == true) {
             System.Console.Beep();
             e.Cancel = true;
+            return;
         }
         Pelratix.App.Properties.Settings.Default.IDIncrement = this.checkBoxIDSerial.Checked;
         Pelratix.App.Properties.Settings.Default.Save();
