@@ -522,7 +522,7 @@ static class RadioProgrammer
         request = PacketBuilder.BuildFramedPacket(FrameMarkers.Read(), request);
 
         byte[] reply;
-        if (Send(channel, request, true) && ReceiveFrame(channel, true, out reply))
+        if (Send(channel, request, true) && ReceiveFrame(channel, true, out reply) && reply.Length > 1)
         {
             byte[] raw = new byte[16];
             Array.Copy(reply, 8, raw, 0, 16);
@@ -550,7 +550,7 @@ static class RadioProgrammer
             if (Send(channel, request, true))
             {
                 byte[] reply;
-                if (ReceiveFrame(channel, true, out reply))
+                if (ReceiveFrame(channel, true, out reply) && reply.Length > 1)
                 {
                     Log.Ok();
                     byte[] raw = new byte[16];
