@@ -206,12 +206,14 @@ public sealed class IdWriterForm : Form {
                     MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5637));
                 }
             }
-            if (this.dataChannel != null) {
-                this.dataChannel.Reset();
-            }
         }
         catch {
             MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5673), LocalizedStrings.FindTextByCode(5674));
+        }
+        finally {
+            if (this.dataChannel != null) {
+                this.dataChannel.Reset();
+            }
         }
     }
 
