@@ -65,6 +65,7 @@ public sealed class IdWriterForm : Form {
         if (this.backgroundWorkerExecute != null && this.backgroundWorkerExecute.IsBusy == true) {
             System.Console.Beep();
             e.Cancel = true;
+            return;
         }
         Pelratix.App.Properties.Settings.Default.IDIncrement = this.checkBoxIDSerial.Checked;
         Pelratix.App.Properties.Settings.Default.Save();
@@ -205,12 +206,14 @@ public sealed class IdWriterForm : Form {
                     MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5637));
                 }
             }
-            if (this.dataChannel != null) {
-                this.dataChannel.Reset();
-            }
         }
         catch {
             MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5673), LocalizedStrings.FindTextByCode(5674));
+        }
+        finally {
+            if (this.dataChannel != null) {
+                this.dataChannel.Reset();
+            }
         }
     }
 
