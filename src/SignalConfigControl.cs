@@ -504,7 +504,7 @@ public sealed class SignalConfigControl : UserControl
         checkBox14.Visible = m_Settings.ShowNovlt();
         label17.Visible = m_Settings.ShowSubType();
         comboBox29.Visible = m_Settings.ShowSubType();
-        checkBox1.Visible = m_DigitalSettings.ShowNoLog();
+        checkBox1.Visible = m_Settings.ShowNoLog();
         label16.Visible = textBox4.Visible = m_Settings.ShowLowThreshold();
         label23.Visible = comboBox2.Visible = m_Settings.ShowPowerType();
         label38.Visible = textBox3.Visible = m_Settings.ShowHighThreshold();
@@ -1201,9 +1201,9 @@ public sealed class SignalConfigControl : UserControl
             m_Signal.SetHiEvent(checkBox7.Checked);
         if (m_DigitalSettings.IsEnum())
             m_Signal.SetAccumulate(checkBox23.Checked);
-        // The selected index is stored, not the item value.
+        // The item value is stored, not the selected index, since full scale leaves value 1 out.
         if (m_DigitalSettings.IsDefault())
-            m_Signal.SetUnitType(comboBox35.SelectedIndex);
+            m_Signal.SetUnitType(comboBox35.SelectedValue is int ? (int)comboBox35.SelectedValue : 0);
     }
 
     private void SaveAnalogValues()
@@ -1318,7 +1318,7 @@ public sealed class SignalConfigControl : UserControl
         if (m_MixedSettings.ShowAccumulate())
             m_Signal.SetAccumulate(checkBox23.Checked);
         if (m_MixedSettings.ShowUnitType())
-            m_Signal.SetUnitType(comboBox35.SelectedIndex);
+            m_Signal.SetUnitType(comboBox35.SelectedValue is int ? (int)comboBox35.SelectedValue : 0);
         if (m_MixedSettings.ShowOpenPath())
         {
             if (comboBox16.SelectedValue is int)
@@ -1547,10 +1547,10 @@ public sealed class SignalConfigControl : UserControl
     private void NovrdCheckBox_CheckedChanged(object sender, EventArgs e)
     {
         // Fail safe needs NOVRD checked and a selectable channel table. When disabled it is reset
-        // to the first fixed entry.
+        // to the first fixed entry, once its list has been filled.
         comboBox18.Enabled = checkBox16.Checked &
                              m_Project.GetRepository().GetChannelTable().IsChannelSelectable();
-        if (!comboBox18.Enabled)
+        if (!comboBox18.Enabled && comboBox18.Items.Count > 0)
             comboBox18.SelectedIndex = 0;
     }
 
@@ -1659,7 +1659,8 @@ public sealed class SignalConfigControl : UserControl
     {
         ComboBox comboBox = sender as ComboBox;
         if (comboBox != null && comboBox.Visible)
-            comboBox.Text = m_AnalogSettings.GetUnitConfig().Normalize(comboBox.Text);
+            comboBox.Text = (SignalType == SignalTypes.Analog ? m_AnalogSettings : m_MixedSettings)
+                .GetUnitConfig().Normalize(comboBox.Text);
     }
 
     private void checkBox19_CheckedChanged(object sender, EventArgs e)
@@ -1811,10 +1812,13 @@ public sealed class SignalConfigControl : UserControl
         {
             case SignalTypes.Digital:
                 m_Settings = m_DigitalSettings;
+                UpdateVisibility();
                 ShowDigitalValues();
                 break;
             case SignalTypes.Analog:
                 m_Settings = m_AnalogSettings;
+                // The unit lists are rebuilt before the values are shown, so the unit text stays.
+                UpdateVisibility();
                 // The sub-type is set before the values are shown, since both analog and mixed use
                 // that list.
                 comboBox29.SelectedIndex = m_Signal.GetSubType();
@@ -1823,12 +1827,12 @@ public sealed class SignalConfigControl : UserControl
             case SignalTypes.DigitalCompAnalog:
             case SignalTypes.AnalogCompDigital:
                 m_Settings = m_MixedSettings;
+                UpdateVisibility();
                 comboBox29.SelectedIndex = m_Signal.GetSubType();
                 ShowMixedValues();
                 break;
         }
 
-        UpdateVisibility();
         // Raised after the visibility update, so listeners see the new layout.
         OnSettingsChanged(this, new SettingsChangedEventArgs(m_Signal));
     }
