@@ -664,11 +664,14 @@ public sealed class ProjectEditorForm : Form
 			{
 				tvMainMenu.SelectedNode = mnHead;
 			}
-			// The overview panel is shown directly because the selection event is not bound yet on
-			// the first load; on a reload this also brings it forward over whatever panel was
-			// active.
-			mOverview.Show();
-			mOverview.BringToFront();
+			// The overview panel, where the device has one, is shown directly because the selection
+			// event is not bound yet on the first load; on a reload this also brings it forward over
+			// whatever panel was active.
+			if (mProject.GetData().GetFeatures().HasOverview())
+			{
+				mOverview.Show();
+				mOverview.BringToFront();
+			}
 		}
 	}
 
