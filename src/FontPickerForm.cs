@@ -225,9 +225,16 @@ public sealed class FontPickerForm : Form
             // byte.
             byte gdiCharSet = (byte)charSets[i].GdiID;
 
+            Font previousFont = selectedFont;
+
             selectedFont = new Font(fontComboBox.Text, size, baseFont.Style, baseFont.Unit, gdiCharSet);
 
             previewFontLabel.Font = selectedFont;
+
+            // The preview no longer uses the font it replaced, so that font is released here.
+            if (previousFont != null)
+
+                previousFont.Dispose();
         }
         catch (System.Exception ex)
         {
