@@ -462,8 +462,9 @@ public sealed partial class SettingsPanel : UserControl
                 this.Entity.InitPw(this.tbInitPw.Text);
             }
             // This checks the visibility rule, not the control's Visible flag, which Load always
-            // sets to false.
-            if (this.Visibility.DisplayJumpMode())
+            // sets to false. The combo is never filled, so with nothing selected the stored jump
+            // mode is kept.
+            if (this.Visibility.DisplayJumpMode() && this.cbJumpMode.SelectedIndex != -1)
             {
                 this.Entity.JumpMode(this.cbJumpMode.SelectedIndex);
             }
