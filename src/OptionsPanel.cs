@@ -227,13 +227,13 @@ public sealed class OptionsPanel : UserControl {
 	/// This can also run from the refresh handler, possibly off the UI thread.
 	/// </summary>
 	private void LoadUserData() {
-		// The settings object is fetched before the thread check. A marshalled call therefore
-		// fetches it twice, and the UI-thread pass uses the newer copy.
-		menuSettings = project.GetSettings().GetMenuSettings();
 		if(InvokeRequired) {
 			var methodInvoker = new MethodInvoker(LoadUserData);
 			Invoke(methodInvoker);
 		} else {
+			// The settings object is fetched on the UI thread only, so a save there never sees it
+			// swapped half-way.
+			menuSettings = project.GetSettings().GetMenuSettings();
 			// If the handle is not created yet, the values are skipped. menuSettings is still set,
 			// so a later save writes back whatever the controls hold.
 			if(!IsHandleCreated) {

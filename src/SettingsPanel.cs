@@ -248,20 +248,19 @@ public sealed partial class SettingsPanel : UserControl
     #region "설정값을 화면에 표시"
     private void DeviceConfigRefresh()
     {
-        // The settings are fetched before the thread check. A call from a worker thread therefore
-        // fetches once there and again after re-entering on the UI thread, and the second result
-        // is the one kept in Entity.
+        // A call from a worker thread re-enters on the UI thread before the settings are fetched,
+        // so Entity is only replaced there and never in the middle of an Update.
+        if (this.InvokeRequired)
+        {
+            MethodInvoker invoker = new MethodInvoker(this.DeviceConfigRefresh);
+            this.Invoke(invoker);
+            return;
+        }
         this.Entity = this.Handler.MaintenanceManager().GetGeneralSettings();
         // With no stored settings nothing is shown, and Entity stays null, so a later Update
         // writes nothing back.
         if (this.Entity != null)
         {
-            if (this.InvokeRequired)
-            {
-                MethodInvoker invoker = new MethodInvoker(this.DeviceConfigRefresh);
-                this.Invoke(invoker);
-                return;
-            }
             if (this.IsHandleCreated)
             {
                 // Only visible fields are filled. Hidden inputs keep their designer defaults and
