@@ -169,28 +169,28 @@ internal sealed partial class ProjectImporter
                                 if (node2 != null)
                                 {
                                     // Before the settings are applied, the stored version text is
-                                    // compared with the version this program expects.
+                                    // compared with the version this program expects. Another
+                                    // version skips the section, as the section readers do.
                                     XmlElement xml = node2[StringDecoder.GetString(1914267235)];
                                     string value = xml.InnerText;
-                                    if (projmngr.GetData().GetSignalingSystemVersion().ToString() != value)
+                                    if (projmngr.GetData().GetSignalingSystemVersion().ToString() == value)
                                     {
-                                        return true;
-                                    }
-                                    ReadBoolValue(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions());
-                                    if (projmngr.GetData().GetOptions().HasTimeCursorStart())
-                                    {
-                                        if (!ReadItemCollection(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions(), projmngr.GetData().GetMdcVersion()))
+                                        ReadBoolValue(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions());
+                                        if (projmngr.GetData().GetOptions().HasTimeCursorStart())
                                         {
-                                            Log.Error("7");
-                                            return false;
+                                            if (!ReadItemCollection(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions(), projmngr.GetData().GetMdcVersion()))
+                                            {
+                                                Log.Error("7");
+                                                return false;
+                                            }
                                         }
-                                    }
-                                    if (projmngr.GetData().GetOptions().HasTimeCursorEnd())
-                                    {
-                                        if (!ReadEntryCollection(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions(), projmngr.GetData().GetConfigVersion()))
+                                        if (projmngr.GetData().GetOptions().HasTimeCursorEnd())
                                         {
-                                            Log.Error("8");
-                                            return false;
+                                            if (!ReadEntryCollection(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions(), projmngr.GetData().GetConfigVersion()))
+                                            {
+                                                Log.Error("8");
+                                                return false;
+                                            }
                                         }
                                     }
                                 }
@@ -353,31 +353,32 @@ internal sealed partial class ProjectImporter
                                 {
                                     XmlElement xml = node2[StringDecoder.GetString(1914267235)];
                                     string value = xml.InnerText;
-                                    if (projmngr.GetData().GetItemRecordVersion().ToString() != value)
+                                    // Another version skips the section, as the section
+                                    // readers do.
+                                    if (projmngr.GetData().GetItemRecordVersion().ToString() == value)
                                     {
-                                        return true;
-                                    }
-                                    // Each record entry is matched to an item by its number.
-                                    // If no item has that number, a new record is created and
-                                    // added before its settings are read.
-                                    int index = 0;
-                                    XmlNodeList list2 = node2.SelectNodes(StringDecoder.GetString(1914266845));
-                                    foreach (XmlNode node3 in list2)
-                                    {
-                                        index = Convert.ToInt32(GetChildText(node3, StringDecoder.GetString(1914265526)));
-                                        ItemRecord gmtemps =
-                                            projmngr.GetData().GetItems().FindRecord(Convert.ToInt32(index));
-                                        if (gmtemps == null)
+                                        // Each record entry is matched to an item by its number.
+                                        // If no item has that number, a new record is created and
+                                        // added before its settings are read.
+                                        int index = 0;
+                                        XmlNodeList list2 = node2.SelectNodes(StringDecoder.GetString(1914266845));
+                                        foreach (XmlNode node3 in list2)
                                         {
-                                            gmtemps = new ItemRecord();
-                                            projmngr.GetData().GetItems().AddRecord(gmtemps);
-                                        }
-                                        // A failure on any one entry abandons the import, even if
-                                        // earlier entries were already applied.
-                                        if (!ReadSection(node3, gmtemps, projmngr.GetData().GetOptions()))
-                                        {
-                                            Log.Error("16");
-                                            return false;
+                                            index = Convert.ToInt32(GetChildText(node3, StringDecoder.GetString(1914265526)));
+                                            ItemRecord gmtemps =
+                                                projmngr.GetData().GetItems().FindRecord(Convert.ToInt32(index));
+                                            if (gmtemps == null)
+                                            {
+                                                gmtemps = new ItemRecord();
+                                                projmngr.GetData().GetItems().AddRecord(gmtemps);
+                                            }
+                                            // A failure on any one entry abandons the import, even if
+                                            // earlier entries were already applied.
+                                            if (!ReadSection(node3, gmtemps, projmngr.GetData().GetOptions()))
+                                            {
+                                                Log.Error("16");
+                                                return false;
+                                            }
                                         }
                                     }
                                 }
@@ -436,7 +437,7 @@ internal sealed partial class ProjectImporter
             byte[] bytes;
             byte[] payload = null;
             FileStream fs =
-                new FileStream(path, FileMode.Open);
+                new FileStream(path, FileMode.Open, FileAccess.Read);
             // The whole file is read into memory in one call. The length is cast to int, so the
             // file must fit in a single array.
             bytes = new byte[fs.Length];
@@ -468,6 +469,11 @@ internal sealed partial class ProjectImporter
                     {
                         return false;
                     }
+                }
+                else
+                {
+                    // A file of 48 bytes or fewer is cut short. No password is asked for.
+                    return false;
                 }
             }
 

@@ -722,7 +722,7 @@ internal sealed partial class ProjectImporter
 
                 // The whole file is read into memory and the decoded result is passed to
                 // ImportProject; the stream is closed only when reading does not throw.
-                stream = new FileStream(fileName, FileMode.Open);
+                stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
 
                 remaining = stream.Length;
 
@@ -802,10 +802,10 @@ internal sealed partial class ProjectImporter
                 // in place, instead of a second window for the same file.
                 foreach (Form child in owner.MdiChildren)
                 {
-                    // This cast throws if any child is not a project editor.
-                    editor = (ProjectEditorForm)child;
+                    // A child that is not a project editor is skipped.
+                    editor = child as ProjectEditorForm;
 
-                    if (editor.GetFilePath() == fileName &&
+                    if (editor != null && editor.GetFilePath() == fileName &&
                         editor.GetProject().GetImage().GetDeviceInfo().GetModel().ModelCode == project.GetImage().GetDeviceInfo().GetModel().ModelCode &&
                         editor.GetProject().GetImage().GetDeviceInfo().GetVersion().Equals(project.GetImage().GetDeviceInfo().GetVersion()))
                     {
