@@ -132,11 +132,12 @@ internal sealed partial class ProjectImporter
                     {
                         if (TryExport(editor.GetProject(), out byte[] data))
                         {
-                            WriteBytesToFile(form, data, dialog.FileName);
-                            // WriteBytesToFile shows its own error message and returns nothing.
-                            // The editor therefore takes the new path whether or not the write
-                            // succeeded.
-                            editor.SetFilePath(dialog.FileName);
+                            // WriteBytesToFile shows its own error message. The editor takes
+                            // the new path only when the write succeeded.
+                            if (WriteBytesToFile(form, data, dialog.FileName))
+                            {
+                                editor.SetFilePath(dialog.FileName);
+                            }
                         }
                         else
                         {
@@ -154,7 +155,7 @@ internal sealed partial class ProjectImporter
     /// <param name="form">Форма, вызывающая метод</param>
     /// <param name="data">Массив данных</param>
     /// <param name="path">Полный путь к файлу</param>
-    private static void WriteBytesToFile(Form form, byte[] data, string path)
+    private static bool WriteBytesToFile(Form form, byte[] data, string path)
     {
         try
         {
@@ -165,19 +166,21 @@ internal sealed partial class ProjectImporter
             // FileMode.Create truncates an existing file or creates a new one. When data is null,
             // the result is an empty file.
             FileStream fileStream = new FileStream(path, FileMode.Create);
-            FileStream stream = fileStream;
-            if (data != null)
+            using (FileStream stream = fileStream)
             {
-                stream.Write(data, 0, data.Length);
+                if (data != null)
+                {
+                    stream.Write(data, 0, data.Length);
+                }
             }
-            stream.Close();
+            return true;
         }
         catch (Exception exception)
         {
-            // Errors are only shown to the user, so callers cannot tell whether the file was
-            // written.
+            // Errors are shown to the user, and false tells callers the file was not written.
             MessageHelper.ShowMessage(form, exception.Message.ToString());
         }
+        return false;
     }
     /// <summary>
     /// Сохранить в зашифрованном XML файле как...
@@ -253,9 +256,10 @@ internal sealed partial class ProjectImporter
                         byte[] encryptedBytes = RadioProgrammer.Encrypt(xmlBytes);
                         fileBytes.AddRange(encryptedBytes);
                         byte[] output = fileBytes.ToArray();
-                        FileStream fileStream = new FileStream(fileName, FileMode.Create);
-                        fileStream.Write(output, 0, output.Length);
-                        fileStream.Close();
+                        using (FileStream fileStream = new FileStream(fileName, FileMode.Create))
+                        {
+                            fileStream.Write(output, 0, output.Length);
+                        }
                         result = true;
                     }
                     else
@@ -274,8 +278,9 @@ internal sealed partial class ProjectImporter
         }
         catch (Exception exception)
         {
-            // Exceptions are swallowed, and result stays false unless the file was fully written.
-            exception.ToString();
+            // Exceptions are shown to the user, and result stays false unless the file was fully
+            // written.
+            MessageHelper.ShowMessage(form, exception.Message.ToString());
         }
         return result;
     }
