@@ -543,7 +543,7 @@ sealed partial class ProjectImporter
             }
             if (source.HasValue04())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269303), data.GetSignalingValue03().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269303), data.GetSignalingValue04().ToString());
             }
             return true;
         }

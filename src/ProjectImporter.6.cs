@@ -409,6 +409,7 @@ internal sealed partial class ProjectImporter {
 		try {
 			WriteElement(writer, StringDecoder.GetString(1914268568), pair.First().ToString());
 			WriteElement(writer, StringDecoder.GetString(1914268553), pair.Second().ToString());
+			return true;
 		} catch (Exception ex) {
 			ex.ToString();
 		}

@@ -68,6 +68,14 @@ namespace Pelratix.App.BaseClass.Datas
         }
 
         /// <summary>
+        /// The switch as the number that SetRepeating(int) reads: 1 on, 0 off.
+        /// </summary>
+        public int GetSignalingValue04()
+        {
+            return repeating ? 1 : 0;
+        }
+
+        /// <summary>
         /// A copy of the list; the entries are shared.
         /// </summary>
         public List<MdcEntry> GetMdcEntries()
