@@ -23,6 +23,8 @@ namespace Pelratix.App.BaseClass.Datas
 
         private bool repeating;
 
+        private int repeatingCount;
+
         public SignalingSystemData(int entryCapacity, int configCapacity)
         {
             this.entryCapacity = entryCapacity;
@@ -60,19 +62,16 @@ namespace Pelratix.App.BaseClass.Datas
         }
 
         /// <summary>
-        /// The file reader also reads the switch as a number; any number but 0 is on.
+        /// The repeat count, which the file reader reads as a number beside the switch.
         /// </summary>
         public void SetRepeating(int value)
         {
-            repeating = value != 0;
+            repeatingCount = value;
         }
 
-        /// <summary>
-        /// The switch as the number that SetRepeating(int) reads: 1 on, 0 off.
-        /// </summary>
         public int GetSignalingValue04()
         {
-            return repeating ? 1 : 0;
+            return repeatingCount;
         }
 
         /// <summary>
