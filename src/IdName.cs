@@ -75,8 +75,8 @@ public sealed class IdName : IComparable<IdName>, IEquatable<IdName>
     }
 
     /// <summary>
-    /// Because GetHashCode is not overridden, two equal pairs can still land in different slots of
-    /// a hashed collection.
+    /// Equal pairs have equal ids, and GetHashCode returns the id, so equal pairs share a slot of a
+    /// hashed collection.
     /// </summary>
     public bool Equals(IdName other)
     {
@@ -89,5 +89,10 @@ public sealed class IdName : IComparable<IdName>, IEquatable<IdName>
             return false;
         }
         return true;
+    }
+
+    public override int GetHashCode()
+    {
+        return id;
     }
 }

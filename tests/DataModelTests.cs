@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Pelratix;
@@ -79,6 +80,14 @@ public class DataModelTests
         Assert.False(data.GetCallGroups().CanRemoveChannel(zone));
         zone.GetSignals().Add(zone.GetSignals().CreateChildItem());
         Assert.True(data.GetCallGroups().CanRemoveChannel(zone));
+    }
+
+    [Fact]
+    public void ListedChannelPairsAreFoundByAnEqualPair()
+    {
+        ChannelCollection zones = NewData().GetCallGroups();
+        HashSet<IdName> pairs = new HashSet<IdName>(zones.ListAllSignalPairs());
+        Assert.Contains(zones.ListAllSignalPairs()[0], pairs);
     }
 
     [Fact]
