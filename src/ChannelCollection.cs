@@ -444,6 +444,7 @@ public sealed class ChannelCollection : System.Collections.CollectionBase {
 	public void RemoveChannel(CallGroup channel) {
 		if (channel != null) {
 			InnerList.Remove(channel);
+			if (channel.GetOwner() == this) channel.SetOwner(null);
 		}
 	}
 

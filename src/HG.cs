@@ -449,7 +449,8 @@ public sealed class
     }
 
     /// <summary>
-    /// Removes only from this list; the item's own collection reference is left untouched.
+    /// Removes from this list and clears the item's collection reference when it points here, so
+    /// the item can be added again.
     /// </summary>
     public void Remove(SignalItem item) {
         SignalItem target = item;
@@ -462,5 +463,9 @@ public sealed class
 
         InnerList.Remove(
             item);
+
+        if (item.GetItems() == this) {
+            item.SetItems(null);
+        }
     }
 };

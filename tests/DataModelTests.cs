@@ -78,8 +78,16 @@ public class DataModelTests
         ImageData data = NewData();
         CallGroup zone = data.GetCallGroups()["1"];
         Assert.False(data.GetCallGroups().CanRemoveChannel(zone));
-        zone.GetSignals().Add(zone.GetSignals().CreateChildItem());
+        SignalItem channel = zone.GetSignals().CreateChildItem();
+        zone.GetSignals().Add(channel);
         Assert.True(data.GetCallGroups().CanRemoveChannel(zone));
+
+        zone.GetSignals().Remove(channel);
+        Assert.True(zone.GetSignals().Add(channel));
+        Assert.Equal(2, zone.GetSignals().Count);
+        data.GetCallGroups().RemoveChannel(zone);
+        Assert.True(data.GetCallGroups().TryAddChannel(zone));
+        Assert.Same(zone, data.GetCallGroups()["1"]);
     }
 
     [Fact]
