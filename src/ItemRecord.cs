@@ -198,7 +198,7 @@ public sealed class ItemRecord : IComparable
 
     /// <summary>
     /// A null or non-ItemRecord argument sorts before this record; otherwise ordering follows the
-    /// culture-sensitive string comparison of Name.
+    /// culture-sensitive string comparison of Name, where a null Name sorts first.
     /// </summary>
     public int CompareTo(object obj)
     {
@@ -206,7 +206,7 @@ public sealed class ItemRecord : IComparable
         {
             return 1;
         }
-        return this.Name.CompareTo((obj as ItemRecord).Name);
+        return string.Compare(this.Name, (obj as ItemRecord).Name);
     }
 
     private List<int> children;

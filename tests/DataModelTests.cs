@@ -133,6 +133,7 @@ public class DataModelTests
         data.GetItemRecords().Add(record);
         data.GetItemRecords().Sort();
         Assert.Same(record, data.GetItemRecords().GetItems()[0]);
+        Assert.True(new ItemRecord().CompareTo(record) < 0);
 
         HierarchicalItems channels = data.GetCallGroups()["1"].GetSignals();
         SignalItem second = channels.CreateChildItem();
