@@ -107,7 +107,7 @@ public sealed class ChannelCollection : System.Collections.CollectionBase {
 			// Index 4 with format "000" gives the name "005".
 			string str = (channel.GetNumber() + 1).ToString(GetNumberFormat()); //Convert index to position
 			if (ContainsName(str)) {
-				channel.SetName(MakeUniqueName(channel.GetName()));
+				channel.SetName(MakeUniqueName(str));
 			}
 			else {
 				channel.SetName(str);

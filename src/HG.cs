@@ -74,7 +74,7 @@ public sealed class
 
             if (GetRootNode()
                     .ContainsSignalName(name)) {
-                item.SetName(GenerateUniqueKey(item.GetName()));
+                item.SetName(GenerateUniqueKey(name));
             }
             else {
                 item.SetName(name);
