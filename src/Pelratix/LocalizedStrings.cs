@@ -12,12 +12,12 @@ namespace Pelratix
 		public static List<LabelPair> LanguageFiles;
 
 		/// <summary>
-		/// If the language folder cannot be listed, entries stays null and FindTextByCode returns
-		/// null for every code.
+		/// If the language folder cannot be listed or holds no language file, entries stays null and
+		/// FindTextByCode returns null for every code.
 		/// </summary>
 		static LocalizedStrings()
 		{
-			if (!LocalizedStrings.LoadLanguageList())
+			if (!LocalizedStrings.LoadLanguageList() || LocalizedStrings.LanguageFiles.Count == 0)
 			{
 				return;
 			}
@@ -31,7 +31,6 @@ namespace Pelratix
 				}
 			}
 			// When the saved language has no file, the first file found becomes the saved choice.
-			// An empty list makes the index throw inside the type initializer.
 			if (string.IsNullOrEmpty(language))
 			{
 				language = LocalizedStrings.LanguageFiles[0].GetKey();
