@@ -23,12 +23,15 @@ internal sealed class ResourceCache
 
 	/// <summary>
 	/// The stream is cached per thread, so each thread opens its own stream and reuses it on later
-	/// calls.
+	/// calls from its start; a stream that was disposed is opened again.
 	/// </summary>
 	public static Stream OpenEmbeddedStream()
 	{
-		if (_embeddedStream != null)
+		if (_embeddedStream != null && _embeddedStream.CanSeek)
+		{
+			_embeddedStream.Position = 0;
 			return _embeddedStream;
+		}
 
 		_embeddedStream = typeof(ResourceCache).Assembly.GetManifestResourceStream("4752062fa09c4ab3b7dbb02af0263f69");
 		return _embeddedStream;
