@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Pelratix;
@@ -77,8 +78,24 @@ public class DataModelTests
         ImageData data = NewData();
         CallGroup zone = data.GetCallGroups()["1"];
         Assert.False(data.GetCallGroups().CanRemoveChannel(zone));
-        zone.GetSignals().Add(zone.GetSignals().CreateChildItem());
+        SignalItem channel = zone.GetSignals().CreateChildItem();
+        zone.GetSignals().Add(channel);
         Assert.True(data.GetCallGroups().CanRemoveChannel(zone));
+
+        zone.GetSignals().Remove(channel);
+        Assert.True(zone.GetSignals().Add(channel));
+        Assert.Equal(2, zone.GetSignals().Count);
+        data.GetCallGroups().RemoveChannel(zone);
+        Assert.True(data.GetCallGroups().TryAddChannel(zone));
+        Assert.Same(zone, data.GetCallGroups()["1"]);
+    }
+
+    [Fact]
+    public void ListedChannelPairsAreFoundByAnEqualPair()
+    {
+        ChannelCollection zones = NewData().GetCallGroups();
+        HashSet<IdName> pairs = new HashSet<IdName>(zones.ListAllSignalPairs());
+        Assert.Contains(zones.ListAllSignalPairs()[0], pairs);
     }
 
     [Fact]
@@ -116,6 +133,7 @@ public class DataModelTests
         data.GetItemRecords().Add(record);
         data.GetItemRecords().Sort();
         Assert.Same(record, data.GetItemRecords().GetItems()[0]);
+        Assert.True(new ItemRecord().CompareTo(record) < 0);
 
         HierarchicalItems channels = data.GetCallGroups()["1"].GetSignals();
         SignalItem second = channels.CreateChildItem();
