@@ -3,8 +3,9 @@ using System.Xml;
 using Pelratix.App.BaseClass.Datas;
 
 /// <summary>
-/// The import's readers of the sections that have no reader in .3.cs and .4.cs. Each reads back,
-/// element for element, what its writer in .4.cs to .6.cs writes; like the readers there, a
+/// The import's readers of the sections that have no reader in ProjectImporter.ImportSettings.cs
+/// and ProjectImporter.Export.cs. Each reads back, element for element, what its writer in
+/// ProjectImporter.Export.cs to ProjectImporter.ExportChannels.cs writes; like the readers there, a
 /// missing section counts as success, a version mismatch skips the section, and any exception
 /// returns false.
 /// </summary>
