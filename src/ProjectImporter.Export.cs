@@ -311,7 +311,7 @@ internal sealed partial class ProjectImporter
             // Each optional section is written only when its option flag is set. A skipped section
             // leaves no element behind.
             if (project.GetData().GetOptions().IncludeGeneralSettings() &&
-                !WriteOptions(writer, project.GetData().GetGeneralSettings(),
+                !WriteGeneralSettings(writer, project.GetData().GetGeneralSettings(),
                               project.GetData().GetOptions(),
                               project.GetData().GetGeneralSettingsVersion()))
             {

@@ -12,7 +12,7 @@ using Pelratix.App.BaseClass.Datas;
 internal sealed partial class ProjectImporter
 {
     /// <summary>
-    /// The general settings as WriteOptions writes them; each setting is read at its first
+    /// The general settings as WriteGeneralSettings writes them; each setting is read at its first
     /// position, as later positions repeat it or write it altered.
     /// </summary>
     private static bool ReadSection(ref XmlDocument doc, GeneralSettingsData settings, FieldVisibility2 visibility, byte version)
