@@ -319,7 +319,7 @@ internal sealed partial class ProjectImporter
                 return false;
             }
             if (project.GetData().GetOptions().IncludeButtonSettings() &&
-                !WriteGeometry(writer, project.GetData().GetButtonSettings(),
+                !WriteButtonSettings(writer, project.GetData().GetButtonSettings(),
                                project.GetData().GetOptions(),
                                project.GetData().GetOptions(),
                                project.GetData().GetButtonSettingsVersion()))

@@ -171,7 +171,7 @@ sealed partial class ProjectImporter
     /// blocks, and the one-touch list. Each block is gated by the supplied support and options
     /// objects. Returns true only if every write completes.
     /// </summary>
-    private static bool WriteGeometry(XmlWriter writer, ButtonSettingsData settings, FeatureSupport support, GeometryOptions options, byte version)
+    private static bool WriteButtonSettings(XmlWriter writer, ButtonSettingsData settings, FeatureSupport support, GeometryOptions options, byte version)
     {
         try
         {

@@ -114,7 +114,7 @@ internal sealed partial class ProjectImporter
                                 // Each optional section is read only when the options flag for it
                                 // is set. A failed read logs a code and abandons the whole import,
                                 // so no window is opened.
-                                if (!ReadTouchCallSettings(ref doc, projmngr.GetData().GetButtonSettings(),
+                                if (!ReadButtonSettings(ref doc, projmngr.GetData().GetButtonSettings(),
                                     projmngr.GetData().GetOptions(), projmngr.GetData().GetOptions(),
                                         projmngr.GetData().GetButtonSettingsVersion()))
                                 {

@@ -4,7 +4,7 @@ using Pelratix.App.BaseClass.Datas;
 
 internal sealed partial class ProjectImporter
 {
-    private static bool ReadTouchCallSettings(ref XmlDocument doc, ButtonSettingsData buttons, FeatureSupport support, GeometryOptions options, byte oks)
+    private static bool ReadButtonSettings(ref XmlDocument doc, ButtonSettingsData buttons, FeatureSupport support, GeometryOptions options, byte oks)
     {
         // Any exception aborts the section part-way and returns false. Setters that already ran
         // are not rolled back, so the button data can be left half updated.
