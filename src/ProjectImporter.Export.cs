@@ -328,7 +328,7 @@ internal sealed partial class ProjectImporter
                 return false;
             }
             if (project.GetData().GetOptions().IncludeShortMessages() &&
-                !WriteItems(writer, project.GetData().GetShortMessages(),
+                !WriteShortMessages(writer, project.GetData().GetShortMessages(),
                             project.GetData().GetShortMessagesVersion()))
             {
                 Log.Error(StringDecoder.GetString(1914245123));

@@ -37,7 +37,7 @@ internal sealed partial class ProjectImporter {
     /// leaves nothing written for this entry. Always returns false, even when both elements were
     /// written.
     /// </summary>
-    private static bool WriteEntry(XmlWriter writer, Cell cell) {
+    private static bool WriteShortMessage(XmlWriter writer, Cell cell) {
         try {
             XmlWriter idWriter = writer;
             string idName = StringDecoder.GetString(1914265526);

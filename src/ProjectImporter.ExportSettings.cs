@@ -327,7 +327,7 @@ sealed partial class ProjectImporter
     /// Writes one child element per occupied cell, in the order GetOccupiedCells() yields them. An
     /// empty board produces a section holding only the version.
     /// </summary>
-    private static bool WriteItems(XmlWriter writer, Board board, byte version)
+    private static bool WriteShortMessages(XmlWriter writer, Board board, byte version)
     {
         try
         {
@@ -336,7 +336,7 @@ sealed partial class ProjectImporter
             foreach (Cell cell in board.GetOccupiedCells())
             {
                 writer.WriteStartElement(StringDecoder.GetString(1914267835));
-                WriteEntry(writer, cell);
+                WriteShortMessage(writer, cell);
                 writer.WriteEndElement();
             }
             writer.WriteEndElement();
@@ -365,7 +365,7 @@ sealed partial class ProjectImporter
             }
             if (availability.IsOptionAvailable02())
             {
-                // This element name id also names each cell element in WriteItems; the two are
+                // This element name id also names each cell element in WriteShortMessages; the two are
                 // told apart only by their enclosing section.
                 WriteElement(writer, StringDecoder.GetString(1914267835), settings.GetMenuValue02().ToString());
             }

@@ -126,7 +126,7 @@ internal sealed partial class ProjectImporter
                             // ввод номера первого и последнего каналов зарисовки
                             if (projmngr.GetData().GetOptions().HasChannels())
                             {
-                                if (!ReadTextSettings(ref doc, projmngr.GetData().GetShortMessages(),
+                                if (!ReadShortMessages(ref doc, projmngr.GetData().GetShortMessages(),
                                     projmngr.GetData().GetOptions(), projmngr.GetData().GetShortMessagesVersion()))
                                 {
                                     Log.Error("5");

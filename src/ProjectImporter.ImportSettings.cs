@@ -194,7 +194,7 @@ internal sealed partial class ProjectImporter
         return false;
     }
 
-    private static bool ReadTextSettings(ref XmlDocument doc, Board board, TextSource source, byte oks)
+    private static bool ReadShortMessages(ref XmlDocument doc, Board board, TextSource source, byte oks)
     {
         try
         {
