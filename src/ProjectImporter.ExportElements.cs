@@ -11,7 +11,7 @@ internal sealed partial class ProjectImporter {
     /// exception is swallowed and the result is always false, so callers cannot use the return
     /// value to detect success.
     /// </summary>
-    private static bool WriteSettings(XmlWriter writer, OneTouchCallConfig config) {
+    private static bool WriteOneTouchCall(XmlWriter writer, OneTouchCallConfig config) {
         try {
             XmlWriter idWriter = writer;
             string idName = StringDecoder.GetString(1914267842);

@@ -299,14 +299,14 @@ sealed partial class ProjectImporter
                 writer.WriteEndElement();
             }
             // Each item of GetPrimaryButtons() becomes one child element, written by
-            // WriteSettings. An empty collection still yields the empty outer element.
+            // WriteOneTouchCall. An empty collection still yields the empty outer element.
             if (support.IsFeatureFourSupported())
             {
                 writer.WriteStartElement(StringDecoder.GetString(1914268466));
                 foreach (OneTouchCallConfig config in settings.GetPrimaryButtons())
                 {
                     writer.WriteStartElement(StringDecoder.GetString(1914267863));
-                    WriteSettings(writer, config);
+                    WriteOneTouchCall(writer, config);
                     writer.WriteEndElement();
                 }
                 writer.WriteEndElement();
