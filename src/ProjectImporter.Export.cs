@@ -335,7 +335,7 @@ internal sealed partial class ProjectImporter
                 return false;
             }
             if (project.GetData().GetOptions().IncludeMenuSettings() &&
-                !WriteFeatures(writer, project.GetData().GetMenuSettings(),
+                !WriteMenuSettings(writer, project.GetData().GetMenuSettings(),
                                project.GetData().GetOptions(),
                                project.GetData().GetMenuSettingsVersion()))
             {

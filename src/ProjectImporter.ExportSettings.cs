@@ -353,7 +353,7 @@ sealed partial class ProjectImporter
     /// Writes the menu section. Options in groups 1 to 4 need both their group flag and their own
     /// availability flag. Options 01 and 02 depend only on their own flag.
     /// </summary>
-    private static bool WriteFeatures(XmlWriter writer, MenuSettingsData settings, OptionAvailability availability, byte version)
+    private static bool WriteMenuSettings(XmlWriter writer, MenuSettingsData settings, OptionAvailability availability, byte version)
     {
         try
         {

@@ -137,7 +137,7 @@ internal sealed partial class ProjectImporter
                             // считываем секцию о том, установлены ли какие-либо курсоры времени при открытии
                             if (projmngr.GetData().GetOptions().HasCursors())
                             {
-                                if (!ReadFlagSettings(ref doc, projmngr.GetData().GetMenuSettings(),
+                                if (!ReadMenuSettings(ref doc, projmngr.GetData().GetMenuSettings(),
                                     projmngr.GetData().GetOptions(), projmngr.GetData().GetMenuSettingsVersion()))
                                 {
                                     Log.Error("6");

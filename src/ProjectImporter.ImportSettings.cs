@@ -219,7 +219,7 @@ internal sealed partial class ProjectImporter
         return false;
     }
 
-    private static bool ReadFlagSettings(ref XmlDocument doc, MenuSettingsData menu, OptionAvailability ks, byte oks)
+    private static bool ReadMenuSettings(ref XmlDocument doc, MenuSettingsData menu, OptionAvailability ks, byte oks)
     {
         // The value variable is declared outside the try block but is only used inside it.
         string value = null;
