@@ -343,7 +343,7 @@ internal sealed partial class ProjectImporter
                 return false;
             }
             if (project.GetData().GetOptions().IncludeGpsSettings() &&
-                !WriteSummary(writer, project.GetData().GetGpsSettings(),
+                !WriteGpsSettings(writer, project.GetData().GetGpsSettings(),
                               project.GetData().GetOptions(),
                               project.GetData().GetGpsSettingsVersion()))
             {

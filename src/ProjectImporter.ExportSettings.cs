@@ -493,7 +493,7 @@ sealed partial class ProjectImporter
     /// Writes the clock section. Every value is written unconditionally, so all of its children are
     /// always present for every model.
     /// </summary>
-    private static bool WriteSummary(XmlWriter writer, TimeZoneSetting setting, LineSource source, byte version)
+    private static bool WriteGpsSettings(XmlWriter writer, TimeZoneSetting setting, LineSource source, byte version)
     {
         try
         {

@@ -147,7 +147,7 @@ internal sealed partial class ProjectImporter
 
                             if (projmngr.GetData().GetOptions().HasMarkers())
                             {
-                                if (!ReadLineSettings(ref doc, projmngr.GetData().GetGpsSettings(),
+                                if (!ReadGpsSettings(ref doc, projmngr.GetData().GetGpsSettings(),
                                     projmngr.GetData().GetOptions(), projmngr.GetData().GetGpsSettingsVersion()))
                                 {
                                     Log.Error(StringDecoder.GetString(1914267221));

@@ -284,7 +284,7 @@ internal sealed partial class ProjectImporter
         catch (Exception ex) { ex.ToString(); } return false;
     }
 
-    private static bool ReadLineSettings(ref XmlDocument doc, TimeZoneSetting zone, LineSource lines, byte oks)
+    private static bool ReadGpsSettings(ref XmlDocument doc, TimeZoneSetting zone, LineSource lines, byte oks)
     {
         try
         {
