@@ -357,7 +357,7 @@ internal sealed partial class ProjectImporter
                 // The MDC and config lists are written inside this element, which is closed only
                 // after both lists.
                 writer.WriteStartElement(StringDecoder.GetString(1914267253));
-                success = WriteStatus(writer, project.GetData().GetSignalingSystem(),
+                success = WriteSignalingValues(writer, project.GetData().GetSignalingSystem(),
                                       project.GetData().GetOptions(),
                                       project.GetData().GetSignalingSystemVersion());
                 if (!success)

@@ -522,7 +522,7 @@ sealed partial class ProjectImporter
     /// Writes the signalling values as flat children of the caller's element. Each value after the
     /// version depends on its own HasValueNN check, with no group check.
     /// </summary>
-    private static bool WriteStatus(XmlWriter writer, SignalingSystemData data, BoolSource source, byte version)
+    private static bool WriteSignalingValues(XmlWriter writer, SignalingSystemData data, BoolSource source, byte version)
     {
         try
         {

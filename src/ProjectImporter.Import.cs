@@ -175,7 +175,7 @@ internal sealed partial class ProjectImporter
                                     string value = xml.InnerText;
                                     if (projmngr.GetData().GetSignalingSystemVersion().ToString() == value)
                                     {
-                                        ReadBoolValue(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions());
+                                        ReadSignalingValues(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions());
                                         if (projmngr.GetData().GetOptions().HasTimeCursorStart())
                                         {
                                             if (!ReadItemCollection(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions(), projmngr.GetData().GetMdcVersion()))

@@ -312,7 +312,7 @@ internal sealed partial class ProjectImporter
     /// This method has no version check of its own. It trusts that the caller has already selected
     /// and validated the node.
     /// </summary>
-    private static bool ReadBoolValue(XmlNode AAs, SignalingSystemData signaling, BoolSource flags)
+    private static bool ReadSignalingValues(XmlNode AAs, SignalingSystemData signaling, BoolSource flags)
     {
         try
         {
