@@ -377,7 +377,7 @@ internal sealed partial class ProjectImporter
                     foreach (MdcEntry entry in project.GetData().GetSignalingSystem().GetMdcEntries())
                     {
                         MdcEntry mdcEntry = entry;
-                        success = WriteNode(writer, mdcEntry,
+                        success = WriteMdcEntry(writer, mdcEntry,
                                             project.GetData().GetOptions());
                         if (!success)
                         {

@@ -559,7 +559,7 @@ sealed partial class ProjectImporter
     /// version child. The ID and name are always written; every later value is written only when
     /// its IsFeatureDisabledNN check returns true.
     /// </summary>
-    private static bool WriteNode(XmlWriter writer, MdcEntry entry, DefaultFeatureSet features)
+    private static bool WriteMdcEntry(XmlWriter writer, MdcEntry entry, DefaultFeatureSet features)
     {
         try
         {

@@ -178,7 +178,7 @@ internal sealed partial class ProjectImporter
                                         ReadSignalingValues(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions());
                                         if (projmngr.GetData().GetOptions().HasTimeCursorStart())
                                         {
-                                            if (!ReadItemCollection(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions(), projmngr.GetData().GetMdcVersion()))
+                                            if (!ReadMdcEntries(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions(), projmngr.GetData().GetMdcVersion()))
                                             {
                                                 Log.Error("7");
                                                 return false;

@@ -329,7 +329,7 @@ internal sealed partial class ProjectImporter
         catch (Exception ex) { ex.ToString(); } return false;
     }
 
-    private static bool ReadItemCollection(XmlNode x, SignalingSystemData signaling, DefaultFeatureSet features, byte ks)
+    private static bool ReadMdcEntries(XmlNode x, SignalingSystemData signaling, DefaultFeatureSet features, byte ks)
     {
         try
         {
