@@ -394,7 +394,7 @@ internal sealed partial class ProjectImporter
                     foreach (ProgramConfig entry in project.GetData().GetSignalingSystem().GetConfigEntries())
                     {
                         ProgramConfig configEntry = entry;
-                        success = WriteItemWithFlags(writer, configEntry,
+                        success = WriteConfigEntry(writer, configEntry,
                                                      project.GetData().GetOptions());
                         if (!success)
                         {

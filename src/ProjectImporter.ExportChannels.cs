@@ -7,7 +7,7 @@ internal sealed partial class ProjectImporter {
 	/// written only when the source reports support for it, so the set of children depends on the
 	/// model while their order stays fixed.
 	/// </summary>
-	private static bool WriteItemWithFlags(XmlWriter writer, ProgramConfig config, EntrySource source) {
+	private static bool WriteConfigEntry(XmlWriter writer, ProgramConfig config, EntrySource source) {
 		bool result;
 		try {
 			writer.WriteStartElement(StringDecoder.GetString(1914269449));

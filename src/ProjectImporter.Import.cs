@@ -186,7 +186,7 @@ internal sealed partial class ProjectImporter
                                         }
                                         if (projmngr.GetData().GetOptions().HasTimeCursorEnd())
                                         {
-                                            if (!ReadEntryCollection(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions(), projmngr.GetData().GetConfigVersion()))
+                                            if (!ReadConfigEntries(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions(), projmngr.GetData().GetConfigVersion()))
                                             {
                                                 Log.Error("8");
                                                 return false;

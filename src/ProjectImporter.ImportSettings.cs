@@ -372,7 +372,7 @@ internal sealed partial class ProjectImporter
         catch (Exception ex) { ex.ToString(); } return false;
     }
 
-    private static bool ReadEntryCollection(XmlNode x, SignalingSystemData signaling, EntrySource entries, byte ks)
+    private static bool ReadConfigEntries(XmlNode x, SignalingSystemData signaling, EntrySource entries, byte ks)
     {
         try {
             string value = null;
