@@ -417,7 +417,7 @@ internal sealed partial class ProjectImporter
                     foreach (ChannelSetting channel in project.GetData().GetGeneralSettings().GetAnalogSignals())
                     {
                         ChannelSetting channelSetting = channel;
-                        if (!WriteItem(writer, channelSetting))
+                        if (!WriteAddress(writer, channelSetting))
                         {
                             Log.Error(StringDecoder.GetString(1914245565));
                             return false;
@@ -432,7 +432,7 @@ internal sealed partial class ProjectImporter
                     foreach (ChannelSetting channel in project.GetData().GetGeneralSettings().GetDigitalSignals())
                     {
                         ChannelSetting channelSetting = channel;
-                        if (!WriteItem(writer, channelSetting))
+                        if (!WriteAddress(writer, channelSetting))
                         {
                             Log.Error(StringDecoder.GetString(1914245461));
                             return false;

@@ -35,7 +35,7 @@ internal sealed partial class ProjectImporter {
 	/// <summary>
 	/// Writes one channel element. All seven children are always written, with no per-model checks.
 	/// </summary>
-	private static bool WriteItem(XmlWriter writer, ChannelSetting setting) {
+	private static bool WriteAddress(XmlWriter writer, ChannelSetting setting) {
 		bool result;
 		try {
 			writer.WriteStartElement(StringDecoder.GetString(1914262867));

@@ -50,7 +50,7 @@ internal sealed partial class ProjectImporter
     }
 
     /// <summary>
-    /// One contact list as WriteProject and WriteItem write it: the first list holds the analog
+    /// One contact list as WriteProject and WriteAddress write it: the first list holds the analog
     /// contacts, the second the digital ones. Contacts are matched by ID, or created.
     /// </summary>
     private static bool ReadSection(XmlNode node, GeneralSettingsData settings, FieldVisibility2 options, byte version, bool second)
