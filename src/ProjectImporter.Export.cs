@@ -450,7 +450,7 @@ internal sealed partial class ProjectImporter
                 foreach (ChannelOption option in project.GetData().GetChannelOptionSet().GetAll())
                 {
                     ChannelOption channelOption = option;
-                    if (!WriteItemCollection(writer, channelOption))
+                    if (!WriteRxGroup(writer, channelOption))
                     {
                         Log.Error(StringDecoder.GetString(1914267571));
                         return false;

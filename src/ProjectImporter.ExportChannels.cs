@@ -58,7 +58,7 @@ internal sealed partial class ProjectImporter {
 	/// <summary>
 	/// Writes one channel-option element with a nested list of entry values.
 	/// </summary>
-	private static bool WriteItemCollection(XmlWriter writer, ChannelOption option) {
+	private static bool WriteRxGroup(XmlWriter writer, ChannelOption option) {
 		bool result;
 		try {
 			writer.WriteStartElement(StringDecoder.GetString(1914268831));

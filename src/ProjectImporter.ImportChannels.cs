@@ -79,7 +79,7 @@ internal sealed partial class ProjectImporter
     }
 
     /// <summary>
-    /// The RX groups as WriteProject and WriteItemCollection write them, matched by ID or created.
+    /// The RX groups as WriteProject and WriteRxGroup write them, matched by ID or created.
     /// </summary>
     private static bool ReadSection(ref XmlDocument doc, PageCollection options, byte version)
     {
