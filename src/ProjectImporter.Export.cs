@@ -467,11 +467,11 @@ internal sealed partial class ProjectImporter
                 WriteElement(writer, StringDecoder.GetString(1914267235), project.GetData().GetCallGroupCount().ToString());
                 foreach (object item in project.GetData().GetCallGroups())
                 {
-                    // Each call group gets its own wrapper element. The result of WriteItemGroup
+                    // Each call group gets its own wrapper element. The result of WriteZone
                     // is not checked, so a failing group does not stop the export.
                     writer.WriteStartElement(StringDecoder.GetString(1914268835));
                     CallGroup callGroup = (CallGroup) item;
-                    WriteItemGroup(writer, callGroup, project.GetData().GetCallGroupVersion());
+                    WriteZone(writer, callGroup, project.GetData().GetCallGroupVersion());
 
                     writer.WriteEndElement();
                 }

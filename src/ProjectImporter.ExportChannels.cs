@@ -83,7 +83,7 @@ internal sealed partial class ProjectImporter {
 	/// Opens no element of its own, so the caller must have the group element open. The length
 	/// argument is not written.
 	/// </summary>
-	private static bool WriteItemGroup(XmlWriter writer, CallGroup group, byte length) {
+	private static bool WriteZone(XmlWriter writer, CallGroup group, byte length) {
 		try {
 			WriteElement(writer, StringDecoder.GetString(1914265526), group.GetId().ToString());
 			WriteElement(writer, StringDecoder.GetString(1914265475), group.GetName().ToString());

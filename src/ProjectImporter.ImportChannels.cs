@@ -106,7 +106,7 @@ internal sealed partial class ProjectImporter
     }
 
     /// <summary>
-    /// The zones as WriteProject and WriteItemGroup write them, matched by number or created; a
+    /// The zones as WriteProject and WriteZone write them, matched by number or created; a
     /// member channel that no zone holds yet is created in the zone, and the channel section fills
     /// it.
     /// </summary>
