@@ -498,9 +498,9 @@ internal sealed partial class ProjectImporter
                             if (project.GetData().GetOptions().IncludeSignals())
                             {
                                 writer.WriteStartElement(StringDecoder.GetString(1914267499));
-                                // The result of WriteMemberBasic is not checked, so a signal
+                                // The result of WriteDigitalChannel is not checked, so a signal
                                 // that fails to write does not end the export.
-                                WriteMemberBasic(writer, signal,
+                                WriteDigitalChannel(writer, signal,
                                                  project.GetData().GetDigitalSettings());
                                 writer.WriteEndElement();
                             }
@@ -511,7 +511,7 @@ internal sealed partial class ProjectImporter
                             if (project.GetData().GetOptions().IncludeSignals())
                             {
                                 writer.WriteStartElement(StringDecoder.GetString(1914267499));
-                                WriteMemberExtended(writer, signal,
+                                WriteAnalogChannel(writer, signal,
                                                     project.GetData().GetAnalogSettings());
                                 writer.WriteEndElement();
                             }
@@ -522,7 +522,7 @@ internal sealed partial class ProjectImporter
                             if (project.GetData().GetOptions().IncludeSignals())
                             {
                                 writer.WriteStartElement(StringDecoder.GetString(1914267499));
-                                WriteMemberDetails(writer, signal,
+                                WriteMixedChannel(writer, signal,
                                                    project.GetData().GetMixedSettings());
                                 writer.WriteEndElement();
                             }

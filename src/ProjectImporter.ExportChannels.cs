@@ -106,7 +106,7 @@ internal sealed partial class ProjectImporter {
 	/// Opens no element. It writes into the element the caller has open, after the caller's ID,
 	/// Name and type fields.
 	/// </summary>
-	private static bool WriteMemberWithFlags(XmlWriter writer, SignalItem item, FieldVisibility visibility) {
+	private static bool WriteChannelCommon(XmlWriter writer, SignalItem item, FieldVisibility visibility) {
 		try {
 			WriteElement(writer, StringDecoder.GetString(1914268763), item.GetLinkId().ToString());
 			if (visibility.ShowsEnableFlags()) {
@@ -154,14 +154,14 @@ internal sealed partial class ProjectImporter {
 	/// Writes the full set of signalling-item fields with display settings. The shared fields come
 	/// first, then the display group in a fixed order.
 	/// </summary>
-	private static bool WriteMemberExtended(XmlWriter writer, SignalItem item, AnalogSettings settings) {
+	private static bool WriteAnalogChannel(XmlWriter writer, SignalItem item, AnalogSettings settings) {
 		try {
 			WriteElement(writer, StringDecoder.GetString(1914265526), item.GetId().ToString());
 			WriteElement(writer, StringDecoder.GetString(1914265475), item.GetName().ToString());
 			WriteElement(writer, StringDecoder.GetString(1914267417), item.GetSignalType().ToString());
 			// The result is not checked, so a failure inside the shared writer still lets the
 			// fields below be attempted.
-			WriteMemberWithFlags(writer, item, settings);
+			WriteChannelCommon(writer, item, settings);
 			if (settings.HasExtra()) {
 				WriteElement(writer, StringDecoder.GetString(1914268972), item.GetExtra().ToString());
 			}
@@ -217,17 +217,17 @@ internal sealed partial class ProjectImporter {
 	}
 
 	/// <summary>
-	/// Uses the same element names as WriteMemberDetails for link, row, style, option, border
+	/// Uses the same element names as WriteMixedChannel for link, row, style, option, border
 	/// colour, code, encoding and the two shapes. The two layouts therefore share names even where
 	/// their checks differ.
 	/// </summary>
-	private static bool WriteMemberBasic(XmlWriter writer, SignalItem item, FeatureFlags flags) {
+	private static bool WriteDigitalChannel(XmlWriter writer, SignalItem item, FeatureFlags flags) {
 		try {
 			WriteElement(writer, StringDecoder.GetString(1914265526), item.GetId().ToString());
 			WriteElement(writer, StringDecoder.GetString(1914265475), item.GetName().ToString());
 			WriteElement(writer, StringDecoder.GetString(1914267417), item.GetSignalType().ToString());
-			WriteMemberWithFlags(writer, item, flags);
-			// The value under this element name is GetLinkId here, while WriteMemberDetails writes
+			WriteChannelCommon(writer, item, flags);
+			// The value under this element name is GetLinkId here, while WriteMixedChannel writes
 			// IsLinked under the same name.
 			if (flags.IsFixedSize()) WriteElement(writer, StringDecoder.GetString(1914260012), item.GetLinkId().ToString());
 			if (flags.IsPositioned()) WriteElement(writer, StringDecoder.GetString(1914246086), item.GetFrontRow().ToString());
@@ -247,15 +247,15 @@ internal sealed partial class ProjectImporter {
 	}
 
 	/// <summary>
-	/// Combines the flag fields of WriteMemberBasic with the display fields of WriteMemberExtended,
+	/// Combines the flag fields of WriteDigitalChannel with the display fields of WriteAnalogChannel,
 	/// in that order.
 	/// </summary>
-	private static bool WriteMemberDetails(XmlWriter writer, SignalItem item, MixedSettings settings) {
+	private static bool WriteMixedChannel(XmlWriter writer, SignalItem item, MixedSettings settings) {
 		try {
 			WriteElement(writer, StringDecoder.GetString(1914265526), item.GetId().ToString());
 			WriteElement(writer, StringDecoder.GetString(1914265475), item.GetName().ToString());
 			WriteElement(writer, StringDecoder.GetString(1914267417), item.GetSignalType().ToString());
-			WriteMemberWithFlags(writer, item, settings);
+			WriteChannelCommon(writer, item, settings);
 			if (settings.HasLink()) WriteElement(writer, StringDecoder.GetString(1914260012), item.IsLinked().ToString());
 			if (settings.HasFrontRow()) {
 				WriteElement(writer, StringDecoder.GetString(1914246086), item.GetFrontRow().ToString());

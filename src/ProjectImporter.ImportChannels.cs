@@ -140,9 +140,9 @@ internal sealed partial class ProjectImporter
     }
 
     /// <summary>
-    /// The part of a channel WriteMemberWithFlags writes, element for element.
+    /// The part of a channel WriteChannelCommon writes, element for element.
     /// </summary>
-    private static void ReadMemberWithFlags(XmlNode node, SignalItem item, FieldVisibility visibility)
+    private static void ReadChannelCommon(XmlNode node, SignalItem item, FieldVisibility visibility)
     {
         item.SetLinkId(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914268763))));
         if (visibility.ShowsEnableFlags())
@@ -169,9 +169,9 @@ internal sealed partial class ProjectImporter
     }
 
     /// <summary>
-    /// The display fields WriteMemberExtended and WriteMemberDetails both write, in their order.
+    /// The display fields WriteAnalogChannel and WriteMixedChannel both write, in their order.
     /// </summary>
-    private static void ReadMemberDisplay(XmlNode node, SignalItem item, bool font, bool frontCharSet, bool backCharSet, bool frontPosition, bool backRow, bool backColumn)
+    private static void ReadChannelDisplay(XmlNode node, SignalItem item, bool font, bool frontCharSet, bool backCharSet, bool frontPosition, bool backRow, bool backColumn)
     {
         if (font)
         {
@@ -192,13 +192,13 @@ internal sealed partial class ProjectImporter
     }
 
     /// <summary>
-    /// A digital channel as WriteMemberBasic writes it after ID, Name and type.
+    /// A digital channel as WriteDigitalChannel writes it after ID, Name and type.
     /// </summary>
     private static bool ReadSection(XmlNode node, SignalItem item, FeatureFlags flags)
     {
         try
         {
-            ReadMemberWithFlags(node, item, flags);
+            ReadChannelCommon(node, item, flags);
             if (flags.IsFixedSize()) item.SetLinkId(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914260012))));
             if (flags.IsPositioned()) item.SetFrontRow(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246086))));
             if (flags.IsString()) item.SetStyle(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246134))));
@@ -215,19 +215,19 @@ internal sealed partial class ProjectImporter
     }
 
     /// <summary>
-    /// An analog channel as WriteMemberExtended writes it after ID, Name and type.
+    /// An analog channel as WriteAnalogChannel writes it after ID, Name and type.
     /// </summary>
     private static bool ReadSection(XmlNode node, SignalItem item, AnalogSettings settings)
     {
         try
         {
-            ReadMemberWithFlags(node, item, settings);
+            ReadChannelCommon(node, item, settings);
             if (settings.HasExtra()) item.SetExtra(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914268972))));
             if (settings.HasFrontColor()) item.SetFrontColor(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245855))));
             if (settings.HasBackColor()) item.SetBackColor(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245839))));
             if (settings.HasFrontShape()) item.SetFrontShape(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245873))));
             if (settings.HasBackShape()) item.SetBackShape(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245857))));
-            ReadMemberDisplay(node, item, settings.HasFont(), settings.HasFrontCharSet(), settings.HasBackCharSet(), settings.HasFrontPosition(), settings.HasBackRow(), settings.HasBackColumn());
+            ReadChannelDisplay(node, item, settings.HasFont(), settings.HasFrontCharSet(), settings.HasBackCharSet(), settings.HasFrontPosition(), settings.HasBackRow(), settings.HasBackColumn());
             if (settings.HasFillColor()) item.SetFillColor(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245693))));
             if (settings.HasStyle()) item.SetStyle(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246101))));
             return true;
@@ -237,13 +237,13 @@ internal sealed partial class ProjectImporter
     }
 
     /// <summary>
-    /// A channel of another type as WriteMemberDetails writes it after ID, Name and type.
+    /// A channel of another type as WriteMixedChannel writes it after ID, Name and type.
     /// </summary>
     private static bool ReadSection(XmlNode node, SignalItem item, MixedSettings settings)
     {
         try
         {
-            ReadMemberWithFlags(node, item, settings);
+            ReadChannelCommon(node, item, settings);
             if (settings.HasLink()) item.SetLinked(Convert.ToBoolean(GetChildText(node, StringDecoder.GetString(1914260012))));
             if (settings.HasFrontRow()) item.SetFrontRow(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246086))));
             if (settings.HasStyleRow()) item.SetStyle(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246134))));
@@ -258,7 +258,7 @@ internal sealed partial class ProjectImporter
             if (settings.HasBackColor()) item.SetBackColor(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245839))));
             if (settings.HasFrontShapeAlt()) item.SetFrontShape(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245873))));
             if (settings.HasBackShapeAlt()) item.SetBackShape(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245857))));
-            ReadMemberDisplay(node, item, settings.HasFont(), settings.HasFrontCharSet(), settings.HasBackCharSet(), settings.HasFrontPosition(), settings.HasBackRow(), settings.HasBackColumn());
+            ReadChannelDisplay(node, item, settings.HasFont(), settings.HasFrontCharSet(), settings.HasBackCharSet(), settings.HasFrontPosition(), settings.HasBackRow(), settings.HasBackColumn());
             if (settings.HasFillColor()) item.SetFillColor(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245693))));
             if (settings.HasStyle()) item.SetStyle(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246101))));
             return true;
