@@ -537,7 +537,7 @@ internal sealed partial class ProjectImporter
             {
                 writer.WriteStartElement(StringDecoder.GetString(1914245954));
                 if (
-                    !WriteTypeEntry(writer, project.GetData().GetScanSettings(),
+                    !WriteScanSettings(writer, project.GetData().GetScanSettings(),
                                     project.GetData().GetOptions(),
                                     project.GetData().GetScanSettingsVersion()))
                 {
@@ -555,7 +555,7 @@ internal sealed partial class ProjectImporter
 
                 foreach (ItemRecord record in project.GetData().GetItemRecords())
                 {
-                    if (!WriteTypeDetails(writer, record, project.GetData().GetOptions()))
+                    if (!WriteScanList(writer, record, project.GetData().GetOptions()))
                     {
                         Log.Error(StringDecoder.GetString(1914266816));
                         return false;

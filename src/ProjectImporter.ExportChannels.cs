@@ -317,7 +317,7 @@ internal sealed partial class ProjectImporter {
 	/// Opens no element, so the caller supplies the wrapper. Length is always written first.
 	/// Timeout comes before the enabled flag, each under its own feature check.
 	/// </summary>
-	private static bool WriteTypeEntry(XmlWriter writer, ConnectionSettings connection, OptionalFeatures features, byte length) {
+	private static bool WriteScanSettings(XmlWriter writer, ConnectionSettings connection, OptionalFeatures features, byte length) {
 		bool result;
 		try {
 			// A byte prints as plain digits, for example 16 becomes "16".
@@ -340,7 +340,7 @@ internal sealed partial class ProjectImporter {
 	/// Writes one item-record element. Optional fields follow the filter, then a child-id list that
 	/// is written even when the count is zero.
 	/// </summary>
-	private static bool WriteTypeDetails(XmlWriter writer, ItemRecord record, GroupFilter filter) {
+	private static bool WriteScanList(XmlWriter writer, ItemRecord record, GroupFilter filter) {
 		int index;
 		bool result;
 		try {
@@ -387,7 +387,7 @@ internal sealed partial class ProjectImporter {
 			// The password value below uses the same element name as this wrapper, so it sits
 			// nested inside an element of the same name.
 			writer.WriteStartElement(StringDecoder.GetString(1914266977));
-			// Length uses the same element name as in WriteTypeEntry.
+			// Length uses the same element name as in WriteScanSettings.
 			WriteElement(writer, StringDecoder.GetString(1914267235), length.ToString());
 			WriteElement(writer, StringDecoder.GetString(1914245254), password.IsPasswordEnabled().ToString());
 			WriteElement(writer, StringDecoder.GetString(1914266977), password.GetPassword().ToString());

@@ -268,7 +268,7 @@ internal sealed partial class ProjectImporter
     }
 
     /// <summary>
-    /// The scan settings as WriteProject and WriteTypeEntry write them.
+    /// The scan settings as WriteProject and WriteScanSettings write them.
     /// </summary>
     private static bool ReadSection(ref XmlDocument doc, ConnectionSettings settings, OptionalFeatures features, byte version)
     {
@@ -286,7 +286,7 @@ internal sealed partial class ProjectImporter
     }
 
     /// <summary>
-    /// One scan list as WriteTypeDetails writes it; the caller has matched it by ID or created it,
+    /// One scan list as WriteScanList writes it; the caller has matched it by ID or created it,
     /// and the ID is set from the entry's number.
     /// </summary>
     private static bool ReadSection(XmlNode node, ItemRecord record, FieldVisibility2 filter)
