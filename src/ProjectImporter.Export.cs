@@ -17,7 +17,7 @@ internal sealed partial class ProjectImporter
     /// <param name="document">Объект <see cref="XmlDocument"/></param>
     /// <param name="passwordData">Объект данных <see cref="PowerOnPwdData"/></param>
     /// <param name="version">Версия данных</param>
-    private static bool ReadSettingsNode(ref XmlDocument document, PowerOnPwdData passwordData, byte version)
+    private static bool ReadPowerOnPassword(ref XmlDocument document, PowerOnPwdData passwordData, byte version)
     {
         XmlNode node;
         bool result;
@@ -371,7 +371,7 @@ internal sealed partial class ProjectImporter
                 {
                     writer.WriteStartElement(StringDecoder.GetString(1914269291));
                     // Each list section starts with a version child, using the same element name
-                    // that ReadSettingsNode reads its version from.
+                    // that ReadPowerOnPassword reads its version from.
                     WriteElement(writer, StringDecoder.GetString(1914267235), project.GetData().GetMdcVersion().ToString());
 
                     foreach (MdcEntry entry in project.GetData().GetSignalingSystem().GetMdcEntries())
@@ -564,10 +564,10 @@ internal sealed partial class ProjectImporter
                 writer.WriteEndElement();
             }
 
-            // The power-on password is written last. ReadSettingsNode reads these values back and
+            // The power-on password is written last. ReadPowerOnPassword reads these values back and
             // checks their version.
             if (project.GetData().GetOptions().IncludePowerOnPassword() &&
-                !WriteAssemblyReference(writer, project.GetData().GetPowerOnPassword(),
+                !WritePowerOnPassword(writer, project.GetData().GetPowerOnPassword(),
                                         project.GetData().GetPowerOnPasswordVersion()))
             {
                 Log.Error(StringDecoder.GetString(1914266873));

@@ -381,7 +381,7 @@ internal sealed partial class ProjectImporter {
 		return result;
 	}
 
-	private static bool WriteAssemblyReference(XmlWriter writer, PowerOnPwdData password, byte length) {
+	private static bool WritePowerOnPassword(XmlWriter writer, PowerOnPwdData password, byte length) {
 		bool result;
 		try {
 			// The password value below uses the same element name as this wrapper, so it sits

@@ -385,7 +385,7 @@ internal sealed partial class ProjectImporter
                             }
                             if (projmngr.GetData().GetOptions().HasExtra())
                             {
-                                if (!ReadSettingsNode(ref doc, projmngr.GetData().GetPowerOnPassword(),
+                                if (!ReadPowerOnPassword(ref doc, projmngr.GetData().GetPowerOnPassword(),
                                         projmngr.GetData().GetPowerOnPasswordVersion()))
                                 {
                                     Log.Error("17");
