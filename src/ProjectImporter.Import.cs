@@ -84,7 +84,7 @@ internal sealed partial class ProjectImporter
                     Log.Info("2");
                     // This must succeed before the dialog is shown. The model and field size from
                     // the file are only the starting values the user confirms.
-                    if (ReadLayoutHeader(ref doc, ref generators, ref res))
+                    if (ReadModelElement(ref doc, ref generators, ref res))
                     {
                         NewProjectDialog wizard =
                             new NewProjectDialog(generators, res);
@@ -612,7 +612,7 @@ internal sealed partial class ProjectImporter
     /// <param name="generators">Модель изделия.</param>
     /// <param name="res">Размеры полей.</param>
     /// <returns>Логическое значение успешности считывания.</returns>
-    static bool ReadLayoutHeader(ref XmlDocument doc, ref ProductModel generators, ref Dimensions res)
+    static bool ReadModelElement(ref XmlDocument doc, ref ProductModel generators, ref Dimensions res)
     {
         XmlElement xml;
         XmlNode node1;
