@@ -73,17 +73,17 @@ internal sealed class AppDataPaths {
         return path;
     }
 
-    public static string GetNameFirst() {
+    public static string GetProjectExtension() {
         return
             StringDecoder.GetString(1914246870);
     }
 
-    public static string GetNameSecond() {
+    public static string GetProjectFilter() {
         return
             StringDecoder.GetString(1914246873);
     }
 
-    public static string GetNameThird() {
+    public static string GetExportFilter() {
         return
             StringDecoder.GetString(1914246911);
     }

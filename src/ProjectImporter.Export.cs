@@ -122,7 +122,7 @@ internal sealed partial class ProjectImporter
                     {
                         InitialDirectory = AppDataPaths.GetAppDataFolder(),
                         FileName = Path.GetFileNameWithoutExtension(editor.GetFilePath()),
-                        Filter = AppDataPaths.GetNameSecond(),
+                        Filter = AppDataPaths.GetProjectFilter(),
                         ValidateNames = true,
                         AddExtension = true,
                         CreatePrompt = false,
@@ -208,7 +208,7 @@ internal sealed partial class ProjectImporter
 
                     dialog.InitialDirectory = AppDataPaths.GetAppDataFolder();
                     dialog.FileName = Path.GetFileNameWithoutExtension(editor.GetFilePath());
-                    dialog.Filter = AppDataPaths.GetNameThird();
+                    dialog.Filter = AppDataPaths.GetExportFilter();
                     dialog.ValidateNames = true;
                     dialog.AddExtension = true;
                     dialog.CreatePrompt = false;

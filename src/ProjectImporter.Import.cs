@@ -26,7 +26,7 @@ internal sealed partial class ProjectImporter
             // The dialog opens in the application data folder. The file filter comes from the same
             // paths helper.
             fileDialog.InitialDirectory = AppDataPaths.GetAppDataFolder();
-            fileDialog.Filter = AppDataPaths.GetNameThird();
+            fileDialog.Filter = AppDataPaths.GetExportFilter();
             fileDialog.ValidateNames = true;
             // With these checks set, the dialog returns only names of files that already exist.
             // The read that follows can therefore assume the path is valid.

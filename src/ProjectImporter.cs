@@ -556,7 +556,7 @@ internal sealed partial class ProjectImporter
         {
             number++;
 
-            fileName = AppDataPaths.GetAppDataFolder() + defaultName + '-' + number + AppDataPaths.GetNameFirst();
+            fileName = AppDataPaths.GetAppDataFolder() + defaultName + '-' + number + AppDataPaths.GetProjectExtension();
 
             if (File.Exists(fileName) == false)
             {
@@ -700,7 +700,7 @@ internal sealed partial class ProjectImporter
 
             dialog.InitialDirectory = AppDataPaths.GetAppDataFolder();
 
-            dialog.Filter = AppDataPaths.GetNameSecond();
+            dialog.Filter = AppDataPaths.GetProjectFilter();
 
             dialog.ValidateNames = true;
 
