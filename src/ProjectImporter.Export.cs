@@ -246,9 +246,9 @@ internal sealed partial class ProjectImporter
                         // written next do not depend on that key.
                         RadioProgrammer.SetEncryptionKey(editor.GetProject().GetData().GetGeneralSettings().GetEncryptionKey());
                         List<byte> fileBytes = new List<byte>();
-                        // The file layout is the EncryptionKey header bytes followed directly by
+                        // The file layout is the FileSignature header bytes followed directly by
                         // the encrypted XML, with no length field or separator between them.
-                        fileBytes.AddRange(EncryptionKey);
+                        fileBytes.AddRange(FileSignature);
                         byte[] xmlBytes = new byte[stream.Length];
                         stream.Seek(0, SeekOrigin.Begin);
                         stream.Read(xmlBytes, 0, (int) stream.Length);

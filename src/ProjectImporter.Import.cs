@@ -456,7 +456,7 @@ internal sealed partial class ProjectImporter
                     Array.Copy(bytes, testbytes, 16);
                     // The first 16 bytes must match exactly. A mismatch returns false at once, and
                     // no password is asked for.
-                    if (BytesEqual(testbytes, EncryptionKey))
+                    if (BytesEqual(testbytes, FileSignature))
                     {
                         // удаляем сигнатуру файла проекта
                         payload =

@@ -5,13 +5,13 @@ using System.IO;
 
 internal sealed partial class ProjectImporter
 {
-    private static readonly byte[] EncryptionKey = new byte[16];
+    private static readonly byte[] FileSignature = new byte[16];
 
     static ProjectImporter()
     {
         byte[] keyBytes = System.Text.ASCIIEncoding.ASCII.GetBytes(StringDecoder.GetString(1914265951));
 
-        keyBytes.CopyTo(EncryptionKey, 0);
+        keyBytes.CopyTo(FileSignature, 0);
     }
 
     /// <summary>
@@ -43,7 +43,7 @@ internal sealed partial class ProjectImporter
 
                 // The plain marker goes first so that TryOpenEncrypted can tell project files
                 // apart before decrypting anything.
-                result.AddRange(EncryptionKey);
+                result.AddRange(FileSignature);
 
                 // The device info block is encrypted alone so that it forms the header that
                 // TryOpenEncrypted reads as bytes 16 to 47.
@@ -105,7 +105,7 @@ internal sealed partial class ProjectImporter
 
                 // The first 16 bytes must match the marker that TryExport writes in plain form;
                 // any other file is refused before a password is asked for.
-                if (ProjectImporter.BytesEqual(header, ProjectImporter.EncryptionKey))
+                if (ProjectImporter.BytesEqual(header, ProjectImporter.FileSignature))
                 {
                     encryptedHeader = new byte[32];
 
