@@ -101,7 +101,7 @@ internal sealed partial class ProjectImporter
                             {
                                 projmngr.GetData().GetBuffer().SetPassword(pass);
                                 // оператор о выполнении задачи получения дешифрированного файла
-                                if (!ReadSection(ref doc, projmngr.GetData().GetBuffer(), projmngr.GetData().GetOptions(), projmngr.GetData().GetGeneralSettingsVersion()))
+                                if (!ReadGeneralSettings(ref doc, projmngr.GetData().GetBuffer(), projmngr.GetData().GetOptions(), projmngr.GetData().GetGeneralSettingsVersion()))
                                 {
                                     Log.Error("3");
                                     return false;
@@ -213,7 +213,7 @@ internal sealed partial class ProjectImporter
                                         // The last argument differs between the params and
                                         // position reads. It is passed through to the shared
                                         // reader.
-                                        if (!ReadSection(node4, projmngr.GetData().GetBuffer(), projmngr.GetData().GetOptions(), projmngr.GetData().GetChannelVersion(), false))
+                                        if (!ReadAddresses(node4, projmngr.GetData().GetBuffer(), projmngr.GetData().GetOptions(), projmngr.GetData().GetChannelVersion(), false))
                                         {
                                             Log.Error("9");
                                             return false;
@@ -223,7 +223,7 @@ internal sealed partial class ProjectImporter
                                     {
                                         XmlNode node4 =
                                             node2.SelectSingleNode(StringDecoder.GetString(1914267617));
-                                        if (!ReadSection(node4, projmngr.GetData().GetBuffer(), projmngr.GetData().GetOptions(), projmngr.GetData().GetChannelVersion(), true))
+                                        if (!ReadAddresses(node4, projmngr.GetData().GetBuffer(), projmngr.GetData().GetOptions(), projmngr.GetData().GetChannelVersion(), true))
                                         {
                                             Log.Error("10");
                                             return false;
@@ -233,7 +233,7 @@ internal sealed partial class ProjectImporter
                             }
                             if (projmngr.GetData().GetOptions().HasOpenSettings())
                             {
-                                if (!ReadSection(ref doc, projmngr.GetData().GetChannelOptionSet(), projmngr.GetData().GetChannelOptionVersion()))
+                                if (!ReadRxGroups(ref doc, projmngr.GetData().GetChannelOptionSet(), projmngr.GetData().GetChannelOptionVersion()))
                                 {
                                     Log.Error("11");
                                     return false;
@@ -255,7 +255,7 @@ internal sealed partial class ProjectImporter
                                 node5 = node6.SelectSingleNode(StringDecoder.GetString(1914267565));
                                 if (node5 != null)
                                 {
-                                    if (!ReadSection(node5,
+                                    if (!ReadZones(node5,
                                         paramind,
                                         projmngr.GetData().GetCallGroups(),
                                         projmngr.GetData().GetOptions()))
@@ -297,7 +297,7 @@ internal sealed partial class ProjectImporter
                                             {
                                                 if (projmngr.GetData().GetOptions().HasSignalSettings())
                                                 {
-                                                    ReadSection(node8, parameter, projmngr.GetData().GetDigitalSettings());
+                                                    ReadDigitalChannel(node8, parameter, projmngr.GetData().GetDigitalSettings());
                                                 }
                                                 else
                                                 {
@@ -308,7 +308,7 @@ internal sealed partial class ProjectImporter
                                             {
                                                 if (projmngr.GetData().GetOptions().HasSignalSettings())
                                                 {
-                                                    ReadSection(node8, parameter, projmngr.GetData().GetAnalogSettings());
+                                                    ReadAnalogChannel(node8, parameter, projmngr.GetData().GetAnalogSettings());
                                                 }
                                                 else
                                                 {
@@ -319,7 +319,7 @@ internal sealed partial class ProjectImporter
                                             {
                                                 if (projmngr.GetData().GetOptions().HasSignalSettings())
                                                 {
-                                                    ReadSection(node8, parameter, projmngr.GetData().GetMixedSettings());
+                                                    ReadMixedChannel(node8, parameter, projmngr.GetData().GetMixedSettings());
                                                 }
                                                 else
                                                 {
@@ -334,7 +334,7 @@ internal sealed partial class ProjectImporter
                             // считывание таблицы возможных проходов
                             if (projmngr.GetData().GetOptions().HasPasses())
                             {
-                                if (!ReadSection(ref doc, projmngr.GetData().GetScanSettings(),
+                                if (!ReadScanSettings(ref doc, projmngr.GetData().GetScanSettings(),
                                     projmngr.GetData().GetOptions(), projmngr.GetData().GetScanSettingsVersion()))
                                 {
                                     Log.Error("15");
@@ -374,7 +374,7 @@ internal sealed partial class ProjectImporter
                                             }
                                             // A failure on any one entry abandons the import, even if
                                             // earlier entries were already applied.
-                                            if (!ReadSection(node3, gmtemps, projmngr.GetData().GetOptions()))
+                                            if (!ReadScanList(node3, gmtemps, projmngr.GetData().GetOptions()))
                                             {
                                                 Log.Error("16");
                                                 return false;

@@ -15,7 +15,7 @@ internal sealed partial class ProjectImporter
     /// The general settings as WriteGeneralSettings writes them; each setting is read at its first
     /// position, as later positions repeat it or write it altered.
     /// </summary>
-    private static bool ReadSection(ref XmlDocument doc, GeneralSettingsData settings, FieldVisibility2 visibility, byte version)
+    private static bool ReadGeneralSettings(ref XmlDocument doc, GeneralSettingsData settings, FieldVisibility2 visibility, byte version)
     {
         try
         {
@@ -53,7 +53,7 @@ internal sealed partial class ProjectImporter
     /// One contact list as WriteProject and WriteAddress write it: the first list holds the analog
     /// contacts, the second the digital ones. Contacts are matched by ID, or created.
     /// </summary>
-    private static bool ReadSection(XmlNode node, GeneralSettingsData settings, FieldVisibility2 options, byte version, bool second)
+    private static bool ReadAddresses(XmlNode node, GeneralSettingsData settings, FieldVisibility2 options, byte version, bool second)
     {
         try
         {
@@ -81,7 +81,7 @@ internal sealed partial class ProjectImporter
     /// <summary>
     /// The RX groups as WriteProject and WriteRxGroup write them, matched by ID or created.
     /// </summary>
-    private static bool ReadSection(ref XmlDocument doc, PageCollection options, byte version)
+    private static bool ReadRxGroups(ref XmlDocument doc, PageCollection options, byte version)
     {
         try
         {
@@ -110,7 +110,7 @@ internal sealed partial class ProjectImporter
     /// member channel that no zone holds yet is created in the zone, and the channel section fills
     /// it.
     /// </summary>
-    private static bool ReadSection(XmlNode node, int version, ChannelCollection groups, FieldVisibility2 options)
+    private static bool ReadZones(XmlNode node, int version, ChannelCollection groups, FieldVisibility2 options)
     {
         try
         {
@@ -194,7 +194,7 @@ internal sealed partial class ProjectImporter
     /// <summary>
     /// A digital channel as WriteDigitalChannel writes it after ID, Name and type.
     /// </summary>
-    private static bool ReadSection(XmlNode node, SignalItem item, FeatureFlags flags)
+    private static bool ReadDigitalChannel(XmlNode node, SignalItem item, FeatureFlags flags)
     {
         try
         {
@@ -217,7 +217,7 @@ internal sealed partial class ProjectImporter
     /// <summary>
     /// An analog channel as WriteAnalogChannel writes it after ID, Name and type.
     /// </summary>
-    private static bool ReadSection(XmlNode node, SignalItem item, AnalogSettings settings)
+    private static bool ReadAnalogChannel(XmlNode node, SignalItem item, AnalogSettings settings)
     {
         try
         {
@@ -239,7 +239,7 @@ internal sealed partial class ProjectImporter
     /// <summary>
     /// A channel of another type as WriteMixedChannel writes it after ID, Name and type.
     /// </summary>
-    private static bool ReadSection(XmlNode node, SignalItem item, MixedSettings settings)
+    private static bool ReadMixedChannel(XmlNode node, SignalItem item, MixedSettings settings)
     {
         try
         {
@@ -270,7 +270,7 @@ internal sealed partial class ProjectImporter
     /// <summary>
     /// The scan settings as WriteProject and WriteScanSettings write them.
     /// </summary>
-    private static bool ReadSection(ref XmlDocument doc, ConnectionSettings settings, OptionalFeatures features, byte version)
+    private static bool ReadScanSettings(ref XmlDocument doc, ConnectionSettings settings, OptionalFeatures features, byte version)
     {
         try
         {
@@ -289,7 +289,7 @@ internal sealed partial class ProjectImporter
     /// One scan list as WriteScanList writes it; the caller has matched it by ID or created it,
     /// and the ID is set from the entry's number.
     /// </summary>
-    private static bool ReadSection(XmlNode node, ItemRecord record, FieldVisibility2 filter)
+    private static bool ReadScanList(XmlNode node, ItemRecord record, FieldVisibility2 filter)
     {
         try
         {
