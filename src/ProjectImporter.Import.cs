@@ -92,16 +92,16 @@ internal sealed partial class ProjectImporter
                         // the dialog. These may differ from what the file holds.
                         if (wizard.ShowDialog(form) == DialogResult.OK)
                         {
-                            Project projmngr =
+                            Project project =
                                 Project.Create(wizard.GetModel(), wizard.GetDimensions(), true);
                             // The password is stored in the buffer before any section is read. It
                             // must be set first so that the buffer carries it when the project is
                             // committed.
-                            if (projmngr.GetData().GetOptions().HasPassword())
+                            if (project.GetData().GetOptions().HasPassword())
                             {
-                                projmngr.GetData().GetBuffer().SetPassword(pass);
+                                project.GetData().GetBuffer().SetPassword(pass);
                                 // оператор о выполнении задачи получения дешифрированного файла
-                                if (!ReadGeneralSettings(ref doc, projmngr.GetData().GetBuffer(), projmngr.GetData().GetOptions(), projmngr.GetData().GetGeneralSettingsVersion()))
+                                if (!ReadGeneralSettings(ref doc, project.GetData().GetBuffer(), project.GetData().GetOptions(), project.GetData().GetGeneralSettingsVersion()))
                                 {
                                     Log.Error("3");
                                     return false;
@@ -109,14 +109,14 @@ internal sealed partial class ProjectImporter
                             }
 
                             // оператор открытия по имеющимся в выборе полям
-                            if (projmngr.GetData().GetOptions().HasPeriod())
+                            if (project.GetData().GetOptions().HasPeriod())
                             {
                                 // Each optional section is read only when the options flag for it
                                 // is set. A failed read logs a code and abandons the whole import,
                                 // so no window is opened.
-                                if (!ReadButtonSettings(ref doc, projmngr.GetData().GetButtonSettings(),
-                                    projmngr.GetData().GetOptions(), projmngr.GetData().GetOptions(),
-                                        projmngr.GetData().GetButtonSettingsVersion()))
+                                if (!ReadButtonSettings(ref doc, project.GetData().GetButtonSettings(),
+                                    project.GetData().GetOptions(), project.GetData().GetOptions(),
+                                        project.GetData().GetButtonSettingsVersion()))
                                 {
                                     Log.Error("4");
                                     return false;
@@ -124,10 +124,10 @@ internal sealed partial class ProjectImporter
                             }
 
                             // ввод номера первого и последнего каналов зарисовки
-                            if (projmngr.GetData().GetOptions().HasChannels())
+                            if (project.GetData().GetOptions().HasChannels())
                             {
-                                if (!ReadShortMessages(ref doc, projmngr.GetData().GetShortMessages(),
-                                    projmngr.GetData().GetOptions(), projmngr.GetData().GetShortMessagesVersion()))
+                                if (!ReadShortMessages(ref doc, project.GetData().GetShortMessages(),
+                                    project.GetData().GetOptions(), project.GetData().GetShortMessagesVersion()))
                                 {
                                     Log.Error("5");
                                     return false;
@@ -135,20 +135,20 @@ internal sealed partial class ProjectImporter
                             }
 
                             // считываем секцию о том, установлены ли какие-либо курсоры времени при открытии
-                            if (projmngr.GetData().GetOptions().HasCursors())
+                            if (project.GetData().GetOptions().HasCursors())
                             {
-                                if (!ReadMenuSettings(ref doc, projmngr.GetData().GetMenuSettings(),
-                                    projmngr.GetData().GetOptions(), projmngr.GetData().GetMenuSettingsVersion()))
+                                if (!ReadMenuSettings(ref doc, project.GetData().GetMenuSettings(),
+                                    project.GetData().GetOptions(), project.GetData().GetMenuSettingsVersion()))
                                 {
                                     Log.Error("6");
                                     return false;
                                 }
                             }
 
-                            if (projmngr.GetData().GetOptions().HasMarkers())
+                            if (project.GetData().GetOptions().HasMarkers())
                             {
-                                if (!ReadGpsSettings(ref doc, projmngr.GetData().GetGpsSettings(),
-                                    projmngr.GetData().GetOptions(), projmngr.GetData().GetGpsSettingsVersion()))
+                                if (!ReadGpsSettings(ref doc, project.GetData().GetGpsSettings(),
+                                    project.GetData().GetOptions(), project.GetData().GetGpsSettingsVersion()))
                                 {
                                     Log.Error(StringDecoder.GetString(1914267221));
                                     return false;
@@ -158,7 +158,7 @@ internal sealed partial class ProjectImporter
                             // вызываем метод, который считывает все установки, установленного
                             // курсора времени (если таковой установлен в файле согласно
                             // соответствующему флагу)
-                            if (projmngr.GetData().GetOptions().HasTimeCursor())
+                            if (project.GetData().GetOptions().HasTimeCursor())
                             {
                                 // The "section" root is assumed to exist here. Header reading
                                 // above has already required it.
@@ -173,20 +173,20 @@ internal sealed partial class ProjectImporter
                                     // version skips the section, as the section readers do.
                                     XmlElement xml = node2[StringDecoder.GetString(1914267235)];
                                     string value = xml.InnerText;
-                                    if (projmngr.GetData().GetSignalingSystemVersion().ToString() == value)
+                                    if (project.GetData().GetSignalingSystemVersion().ToString() == value)
                                     {
-                                        ReadSignalingValues(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions());
-                                        if (projmngr.GetData().GetOptions().HasTimeCursorStart())
+                                        ReadSignalingValues(node2, project.GetData().GetSignalingSystem(), project.GetData().GetOptions());
+                                        if (project.GetData().GetOptions().HasTimeCursorStart())
                                         {
-                                            if (!ReadMdcEntries(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions(), projmngr.GetData().GetMdcVersion()))
+                                            if (!ReadMdcEntries(node2, project.GetData().GetSignalingSystem(), project.GetData().GetOptions(), project.GetData().GetMdcVersion()))
                                             {
                                                 Log.Error("7");
                                                 return false;
                                             }
                                         }
-                                        if (projmngr.GetData().GetOptions().HasTimeCursorEnd())
+                                        if (project.GetData().GetOptions().HasTimeCursorEnd())
                                         {
-                                            if (!ReadConfigEntries(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions(), projmngr.GetData().GetConfigVersion()))
+                                            if (!ReadConfigEntries(node2, project.GetData().GetSignalingSystem(), project.GetData().GetOptions(), project.GetData().GetConfigVersion()))
                                             {
                                                 Log.Error("8");
                                                 return false;
@@ -198,7 +198,7 @@ internal sealed partial class ProjectImporter
 
                             // вызываем метод, который считывает все установки, установленного
                             // курсора и окна анализа
-                            if (projmngr.GetData().GetOptions().HasAnalysis())
+                            if (project.GetData().GetOptions().HasAnalysis())
                             {
                                 XmlNode node =
                                     doc.SelectSingleNode(StringDecoder.GetString(1914267202));
@@ -206,24 +206,24 @@ internal sealed partial class ProjectImporter
                                     node.SelectSingleNode(StringDecoder.GetString(1914267193));
                                 if (node2 != null)
                                 {
-                                    if (projmngr.GetData().GetOptions().HasAnalysisParams())
+                                    if (project.GetData().GetOptions().HasAnalysisParams())
                                     {
                                         XmlNode node4 =
                                             node2.SelectSingleNode(StringDecoder.GetString(1914267601));
                                         // The last argument differs between the params and
                                         // position reads. It is passed through to the shared
                                         // reader.
-                                        if (!ReadAddresses(node4, projmngr.GetData().GetBuffer(), projmngr.GetData().GetOptions(), projmngr.GetData().GetChannelVersion(), false))
+                                        if (!ReadAddresses(node4, project.GetData().GetBuffer(), project.GetData().GetOptions(), project.GetData().GetChannelVersion(), false))
                                         {
                                             Log.Error("9");
                                             return false;
                                         }
                                     }
-                                    if (projmngr.GetData().GetOptions().HasAnalysisPosition())
+                                    if (project.GetData().GetOptions().HasAnalysisPosition())
                                     {
                                         XmlNode node4 =
                                             node2.SelectSingleNode(StringDecoder.GetString(1914267617));
-                                        if (!ReadAddresses(node4, projmngr.GetData().GetBuffer(), projmngr.GetData().GetOptions(), projmngr.GetData().GetChannelVersion(), true))
+                                        if (!ReadAddresses(node4, project.GetData().GetBuffer(), project.GetData().GetOptions(), project.GetData().GetChannelVersion(), true))
                                         {
                                             Log.Error("10");
                                             return false;
@@ -231,9 +231,9 @@ internal sealed partial class ProjectImporter
                                     }
                                 }
                             }
-                            if (projmngr.GetData().GetOptions().HasOpenSettings())
+                            if (project.GetData().GetOptions().HasOpenSettings())
                             {
-                                if (!ReadRxGroups(ref doc, projmngr.GetData().GetChannelOptionSet(), projmngr.GetData().GetChannelOptionVersion()))
+                                if (!ReadRxGroups(ref doc, project.GetData().GetChannelOptionSet(), project.GetData().GetChannelOptionVersion()))
                                 {
                                     Log.Error("11");
                                     return false;
@@ -248,17 +248,17 @@ internal sealed partial class ProjectImporter
 
                             // The version, the zones' layout version, comes from the project data, not from the file.
                             // It is passed to the reader together with the zones node.
-                            if (projmngr.GetData().GetOptions().HasParameters())
+                            if (project.GetData().GetOptions().HasParameters())
                             {
-                                paramind = projmngr.GetData().GetCallGroupCount();
+                                paramind = project.GetData().GetCallGroupCount();
                                 node6 = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
                                 node5 = node6.SelectSingleNode(StringDecoder.GetString(1914267565));
                                 if (node5 != null)
                                 {
                                     if (!ReadZones(node5,
                                         paramind,
-                                        projmngr.GetData().GetCallGroups(),
-                                        projmngr.GetData().GetOptions()))
+                                        project.GetData().GetCallGroups(),
+                                        project.GetData().GetOptions()))
                                     {
                                         Log.Error("12");
                                         return false;
@@ -267,7 +267,7 @@ internal sealed partial class ProjectImporter
                             }
 
                             // метод считывает все установки графиков дополнительных параметров
-                            if (projmngr.GetData().GetOptions().HasParameters())
+                            if (project.GetData().GetOptions().HasParameters())
                             {
                                 node6 = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
                                 XmlNode node7 = node6.SelectSingleNode(StringDecoder.GetString(1914267507));
@@ -280,7 +280,7 @@ internal sealed partial class ProjectImporter
                                         // Convert.ToInt32 turns it into 0. Signal 0 is then looked
                                         // up.
                                         int num2 = Convert.ToInt32(GetChildText(node8, StringDecoder.GetString(1914265526)));
-                                        SignalItem parameter = projmngr.GetData().GetCallGroups().GetSignalByNumber(num2);
+                                        SignalItem parameter = project.GetData().GetCallGroups().GetSignalByNumber(num2);
                                         // Entries whose number matches no known signal are skipped
                                         // without error.
                                         if (parameter != null)
@@ -295,9 +295,9 @@ internal sealed partial class ProjectImporter
                                             // otherwise.
                                             if (parameter.SignalSource() == 0)
                                             {
-                                                if (projmngr.GetData().GetOptions().HasSignalSettings())
+                                                if (project.GetData().GetOptions().HasSignalSettings())
                                                 {
-                                                    ReadDigitalChannel(node8, parameter, projmngr.GetData().GetDigitalSettings());
+                                                    ReadDigitalChannel(node8, parameter, project.GetData().GetDigitalSettings());
                                                 }
                                                 else
                                                 {
@@ -306,9 +306,9 @@ internal sealed partial class ProjectImporter
                                             }
                                             else if (parameter.SignalSource() == SignalTypes.Analog)
                                             {
-                                                if (projmngr.GetData().GetOptions().HasSignalSettings())
+                                                if (project.GetData().GetOptions().HasSignalSettings())
                                                 {
-                                                    ReadAnalogChannel(node8, parameter, projmngr.GetData().GetAnalogSettings());
+                                                    ReadAnalogChannel(node8, parameter, project.GetData().GetAnalogSettings());
                                                 }
                                                 else
                                                 {
@@ -317,9 +317,9 @@ internal sealed partial class ProjectImporter
                                             }
                                             else
                                             {
-                                                if (projmngr.GetData().GetOptions().HasSignalSettings())
+                                                if (project.GetData().GetOptions().HasSignalSettings())
                                                 {
-                                                    ReadMixedChannel(node8, parameter, projmngr.GetData().GetMixedSettings());
+                                                    ReadMixedChannel(node8, parameter, project.GetData().GetMixedSettings());
                                                 }
                                                 else
                                                 {
@@ -332,10 +332,10 @@ internal sealed partial class ProjectImporter
                             }
 
                             // считывание таблицы возможных проходов
-                            if (projmngr.GetData().GetOptions().HasPasses())
+                            if (project.GetData().GetOptions().HasPasses())
                             {
-                                if (!ReadScanSettings(ref doc, projmngr.GetData().GetScanSettings(),
-                                    projmngr.GetData().GetOptions(), projmngr.GetData().GetScanSettingsVersion()))
+                                if (!ReadScanSettings(ref doc, project.GetData().GetScanSettings(),
+                                    project.GetData().GetOptions(), project.GetData().GetScanSettingsVersion()))
                                 {
                                     Log.Error("15");
                                     return false;
@@ -343,7 +343,7 @@ internal sealed partial class ProjectImporter
                             }
 
                             // метод считывает все установки окна параметров
-                            if (projmngr.GetData().GetOptions().HasParamsView())
+                            if (project.GetData().GetOptions().HasParamsView())
                             {
                                 XmlNode node =
                                     doc.SelectSingleNode(StringDecoder.GetString(1914267202));
@@ -355,7 +355,7 @@ internal sealed partial class ProjectImporter
                                     string value = xml.InnerText;
                                     // Another version skips the section, as the section
                                     // readers do.
-                                    if (projmngr.GetData().GetItemRecordVersion().ToString() == value)
+                                    if (project.GetData().GetItemRecordVersion().ToString() == value)
                                     {
                                         // Each record entry is matched to an item by its number.
                                         // If no item has that number, a new record is created and
@@ -366,15 +366,15 @@ internal sealed partial class ProjectImporter
                                         {
                                             index = Convert.ToInt32(GetChildText(node3, StringDecoder.GetString(1914265526)));
                                             ItemRecord gmtemps =
-                                                projmngr.GetData().GetItems().FindRecord(Convert.ToInt32(index));
+                                                project.GetData().GetItems().FindRecord(Convert.ToInt32(index));
                                             if (gmtemps == null)
                                             {
                                                 gmtemps = new ItemRecord();
-                                                projmngr.GetData().GetItems().AddRecord(gmtemps);
+                                                project.GetData().GetItems().AddRecord(gmtemps);
                                             }
                                             // A failure on any one entry abandons the import, even if
                                             // earlier entries were already applied.
-                                            if (!ReadScanList(node3, gmtemps, projmngr.GetData().GetOptions()))
+                                            if (!ReadScanList(node3, gmtemps, project.GetData().GetOptions()))
                                             {
                                                 Log.Error("16");
                                                 return false;
@@ -383,10 +383,10 @@ internal sealed partial class ProjectImporter
                                     }
                                 }
                             }
-                            if (projmngr.GetData().GetOptions().HasExtra())
+                            if (project.GetData().GetOptions().HasExtra())
                             {
-                                if (!ReadPowerOnPassword(ref doc, projmngr.GetData().GetPowerOnPassword(),
-                                        projmngr.GetData().GetPowerOnPasswordVersion()))
+                                if (!ReadPowerOnPassword(ref doc, project.GetData().GetPowerOnPassword(),
+                                        project.GetData().GetPowerOnPasswordVersion()))
                                 {
                                     Log.Error("17");
                                     return false;
@@ -399,10 +399,10 @@ internal sealed partial class ProjectImporter
 
                             // Only a successful commit opens the window and returns true. A failed
                             // commit returns false and shows nothing.
-                            if (projmngr.GetData().Commit(null))
+                            if (project.GetData().Commit(null))
                             {
                                 // открываем окно проекта с полученным заголовком
-                                OpenChild(form, projmngr, headn);
+                                OpenChild(form, project, headn);
                                 return true;
                             }
                             return false;
