@@ -37,7 +37,7 @@ internal sealed partial class ProjectImporter
             {
                 // This stays null when no editor window is active. It is only used to pick up a
                 // password.
-                ProjectEditorForm doc1 =
+                ProjectEditorForm activeEditor =
                     null;
                 string current = fileDialog.FileName;
                 string pass = string.Empty;
@@ -47,14 +47,14 @@ internal sealed partial class ProjectImporter
                 {
                     if (form.ActiveMdiChild is ProjectEditorForm)
                     {
-                        doc1 =
+                        activeEditor =
                             form.ActiveMdiChild as ProjectEditorForm;
                         // Paths are compared as plain strings. The same file reached by a
                         // different path or different letter case is treated as another file and
                         // gets no reused password.
-                        if (doc1.GetFilePath() == current)
+                        if (activeEditor.GetFilePath() == current)
                         {
-                            pass = doc1.GetProject().GetData().GetBuffer().GetPassword();
+                            pass = activeEditor.GetProject().GetData().GetBuffer().GetPassword();
                         }
                     }
                 }
@@ -241,22 +241,22 @@ internal sealed partial class ProjectImporter
                             }
 
                             // метод считывает параметры и настройки индикаторов параметров
-                            int paramind = 0;
-                            XmlNode node5;
-                            XmlNode node6;
+                            int zonesVersion = 0;
+                            XmlNode zonesNode;
+                            XmlNode root;
                             XmlNodeList list;
 
                             // The version, the zones' layout version, comes from the project data, not from the file.
                             // It is passed to the reader together with the zones node.
                             if (project.GetData().GetOptions().HasParameters())
                             {
-                                paramind = project.GetData().GetCallGroupCount();
-                                node6 = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
-                                node5 = node6.SelectSingleNode(StringDecoder.GetString(1914267565));
-                                if (node5 != null)
+                                zonesVersion = project.GetData().GetCallGroupCount();
+                                root = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
+                                zonesNode = root.SelectSingleNode(StringDecoder.GetString(1914267565));
+                                if (zonesNode != null)
                                 {
-                                    if (!ReadZones(node5,
-                                        paramind,
+                                    if (!ReadZones(zonesNode,
+                                        zonesVersion,
                                         project.GetData().GetCallGroups(),
                                         project.GetData().GetOptions()))
                                     {
@@ -269,61 +269,61 @@ internal sealed partial class ProjectImporter
                             // метод считывает все установки графиков дополнительных параметров
                             if (project.GetData().GetOptions().HasParameters())
                             {
-                                node6 = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
-                                XmlNode node7 = node6.SelectSingleNode(StringDecoder.GetString(1914267507));
-                                if (node7 != null)
+                                root = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
+                                XmlNode channelsNode = root.SelectSingleNode(StringDecoder.GetString(1914267507));
+                                if (channelsNode != null)
                                 {
-                                    list = node7.SelectNodes(StringDecoder.GetString(1914267499));
-                                    foreach (XmlNode node8 in list)
+                                    list = channelsNode.SelectNodes(StringDecoder.GetString(1914267499));
+                                    foreach (XmlNode channelNode in list)
                                     {
                                         // If the ID is missing, GetChildText returns null and
                                         // Convert.ToInt32 turns it into 0. Signal 0 is then looked
                                         // up.
-                                        int num2 = Convert.ToInt32(GetChildText(node8, StringDecoder.GetString(1914265526)));
-                                        SignalItem parameter = project.GetData().GetCallGroups().GetSignalByNumber(num2);
+                                        int number = Convert.ToInt32(GetChildText(channelNode, StringDecoder.GetString(1914265526)));
+                                        SignalItem channel = project.GetData().GetCallGroups().GetSignalByNumber(number);
                                         // Entries whose number matches no known signal are skipped
                                         // without error.
-                                        if (parameter != null)
+                                        if (channel != null)
                                         {
-                                            parameter.SignalSource(GetChildText(node8, StringDecoder.GetString(1914265475)));
+                                            channel.SignalSource(GetChildText(channelNode, StringDecoder.GetString(1914265475)));
                                             // Enum.Parse throws on a missing or unknown type name.
                                             // The outer catch then makes the whole import return
                                             // false.
-                                            parameter.SignalSource((SignalTypes)Enum.Parse(typeof(SignalTypes), GetChildText(node8, StringDecoder.GetString(1914267417))));
+                                            channel.SignalSource((SignalTypes)Enum.Parse(typeof(SignalTypes), GetChildText(channelNode, StringDecoder.GetString(1914267417))));
                                             // For every source type, each entry is read when
                                             // signal settings are flagged and reset to defaults
                                             // otherwise.
-                                            if (parameter.SignalSource() == 0)
+                                            if (channel.SignalSource() == 0)
                                             {
                                                 if (project.GetData().GetOptions().HasSignalSettings())
                                                 {
-                                                    ReadDigitalChannel(node8, parameter, project.GetData().GetDigitalSettings());
+                                                    ReadDigitalChannel(channelNode, channel, project.GetData().GetDigitalSettings());
                                                 }
                                                 else
                                                 {
-                                                    parameter.Reset();
+                                                    channel.Reset();
                                                 }
                                             }
-                                            else if (parameter.SignalSource() == SignalTypes.Analog)
+                                            else if (channel.SignalSource() == SignalTypes.Analog)
                                             {
                                                 if (project.GetData().GetOptions().HasSignalSettings())
                                                 {
-                                                    ReadAnalogChannel(node8, parameter, project.GetData().GetAnalogSettings());
+                                                    ReadAnalogChannel(channelNode, channel, project.GetData().GetAnalogSettings());
                                                 }
                                                 else
                                                 {
-                                                    parameter.Reset();
+                                                    channel.Reset();
                                                 }
                                             }
                                             else
                                             {
                                                 if (project.GetData().GetOptions().HasSignalSettings())
                                                 {
-                                                    ReadMixedChannel(node8, parameter, project.GetData().GetMixedSettings());
+                                                    ReadMixedChannel(channelNode, channel, project.GetData().GetMixedSettings());
                                                 }
                                                 else
                                                 {
-                                                    parameter.Reset();
+                                                    channel.Reset();
                                                 }
                                             }
                                         }
@@ -365,16 +365,16 @@ internal sealed partial class ProjectImporter
                                         foreach (XmlNode node3 in list2)
                                         {
                                             index = Convert.ToInt32(GetChildText(node3, StringDecoder.GetString(1914265526)));
-                                            ItemRecord gmtemps =
+                                            ItemRecord record =
                                                 project.GetData().GetItems().FindRecord(Convert.ToInt32(index));
-                                            if (gmtemps == null)
+                                            if (record == null)
                                             {
-                                                gmtemps = new ItemRecord();
-                                                project.GetData().GetItems().AddRecord(gmtemps);
+                                                record = new ItemRecord();
+                                                project.GetData().GetItems().AddRecord(record);
                                             }
                                             // A failure on any one entry abandons the import, even if
                                             // earlier entries were already applied.
-                                            if (!ReadScanList(node3, gmtemps, project.GetData().GetOptions()))
+                                            if (!ReadScanList(node3, record, project.GetData().GetOptions()))
                                             {
                                                 Log.Error("16");
                                                 return false;
@@ -394,7 +394,7 @@ internal sealed partial class ProjectImporter
                             }
 
                             // установка заголовка главной формы
-                            string headn =
+                            string fileName =
                                 NextChildName(form, wizard.GetModel().ProductName);
 
                             // Only a successful commit opens the window and returns true. A failed
@@ -402,7 +402,7 @@ internal sealed partial class ProjectImporter
                             if (project.GetData().Commit(null))
                             {
                                 // открываем окно проекта с полученным заголовком
-                                OpenChild(form, project, headn);
+                                OpenChild(form, project, fileName);
                                 return true;
                             }
                             return false;
