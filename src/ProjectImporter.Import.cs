@@ -77,17 +77,17 @@ internal sealed partial class ProjectImporter
                 doc.Load(ms);
                 ms.Dispose();
 
-                ProductModel generators = null;
-                Dimensions res = null;
+                ProductModel model = null;
+                Dimensions dimensions = null;
                 try
                 {
                     Log.Info("2");
                     // This must succeed before the dialog is shown. The model and field size from
                     // the file are only the starting values the user confirms.
-                    if (ReadModelElement(ref doc, ref generators, ref res))
+                    if (ReadModelElement(ref doc, ref model, ref dimensions))
                     {
                         NewProjectDialog wizard =
-                            new NewProjectDialog(generators, res);
+                            new NewProjectDialog(model, dimensions);
                         // The project is built from the model and dimensions the user confirmed in
                         // the dialog. These may differ from what the file holds.
                         if (wizard.ShowDialog(form) == DialogResult.OK)
@@ -451,12 +451,12 @@ internal sealed partial class ProjectImporter
                 if (bytes.Length > 48)
                 {
                     // сравниваем байты в массиве с байтами шифрованного файла данных
-                    byte[] testbytes =
+                    byte[] signature =
                         new byte[16];
-                    Array.Copy(bytes, testbytes, 16);
+                    Array.Copy(bytes, signature, 16);
                     // The first 16 bytes must match exactly. A mismatch returns false at once, and
                     // no password is asked for.
-                    if (BytesEqual(testbytes, FileSignature))
+                    if (BytesEqual(signature, FileSignature))
                     {
                         // удаляем сигнатуру файла проекта
                         payload =
@@ -477,9 +477,9 @@ internal sealed partial class ProjectImporter
                 }
             }
 
-            bool cancel = false;
+            bool askPassword = false;
             // цикл на случай неверной попытки ввода старого пароля
-            PasswordDialog passes =
+            PasswordDialog passwordDialog =
                 new PasswordDialog();
             // The loop ends only on successful decryption or on cancel in the password dialog. The
             // first pass tries the password passed in. That is the one reused from an already open
@@ -491,22 +491,22 @@ internal sealed partial class ProjectImporter
                 // расшифровываем данные
                 data = RadioProgrammer.Decrypt(payload);
 
-                // Once the password is empty, the cancel flag is set and is never cleared. From
+                // Once the password is empty, the askPassword flag is set and is never cleared. From
                 // then on every failed attempt shows the password dialog instead of retrying
                 // silently.
                 if (string.IsNullOrEmpty(pass))
                 {
-                    cancel = true;
+                    askPassword = true;
                 }
 
                 // проверка успешности расшифровывания
                 if (data == null)
                 {
                     // A non-empty password that fails is cleared rather than shown to the user.
-                    // The next pass then runs with an empty password, sets the cancel flag and
+                    // The next pass then runs with an empty password, sets the askPassword flag and
                     // opens the dialog. For example, a wrong reused password costs one extra
                     // decrypt attempt before the first prompt.
-                    if (!cancel)
+                    if (!askPassword)
                     {
                         // неверный пароль, ошибка расшифровывания
                         // - сбрасываем пароль
@@ -519,14 +519,14 @@ internal sealed partial class ProjectImporter
                         Console.Beep();
                         // Closing the dialog with anything but OK leaves the loop, and the method
                         // returns false. The caller then stops without reading the file.
-                        if (passes.ShowDialog(form) != DialogResult.OK)
+                        if (passwordDialog.ShowDialog(form) != DialogResult.OK)
                         {
                             // если вышли по кнопке отмены - прерываем
                             break;
                         }
                         // The typed password is tried on the next pass. The same dialog instance
                         // is reused for every prompt.
-                        pass = passes.GetPassword();
+                        pass = passwordDialog.GetPassword();
                     }
                 }
                 else
@@ -609,13 +609,13 @@ internal sealed partial class ProjectImporter
     /// Считывает из файла проекта модель изделия и размеры поля.
     /// </summary>
     /// <param name="doc">Файл проекта.</param>
-    /// <param name="generators">Модель изделия.</param>
-    /// <param name="res">Размеры полей.</param>
+    /// <param name="model">Модель изделия.</param>
+    /// <param name="dimensions">Размеры полей.</param>
     /// <returns>Логическое значение успешности считывания.</returns>
-    static bool ReadModelElement(ref XmlDocument doc, ref ProductModel generators, ref Dimensions res)
+    static bool ReadModelElement(ref XmlDocument doc, ref ProductModel model, ref Dimensions dimensions)
     {
         XmlElement xml;
-        XmlNode node1;
+        XmlNode root;
         XmlNode node;
         XmlNode node2;
         try
@@ -623,16 +623,16 @@ internal sealed partial class ProjectImporter
             // работает XmlNode.SelectSingleNode(string xpath),
             // который возвращает первый дочерний узел
             // XmlNode, соответствующий выражению XPath xpath
-            node1 = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
+            root = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
 
-            node = node1.SelectSingleNode(StringDecoder.GetString(1914266774));
+            node = root.SelectSingleNode(StringDecoder.GetString(1914266774));
             xml = node[StringDecoder.GetString(1914267235)];
             string check = xml.InnerText;
 
             node2 = node.SelectSingleNode(StringDecoder.GetString(1914266759));
             xml = node2[StringDecoder.GetString(1914266763)];
-            string pass = xml.InnerText;
-            generators = ModelCatalog.FindModel(pass);
+            string modelCode = xml.InnerText;
+            model = ModelCatalog.FindModel(modelCode);
 
             node2 = node.SelectSingleNode(StringDecoder.GetString(1914266811));
             xml = node2[StringDecoder.GetString(1914266704)];
@@ -644,7 +644,7 @@ internal sealed partial class ProjectImporter
             int width =
                 int.Parse(xml.InnerText);
 
-            res =
+            dimensions =
                 new Dimensions(height, width);
 
             return true;
