@@ -4,26 +4,26 @@ using Pelratix.App.BaseClass.Datas;
 
 internal sealed partial class ProjectImporter
 {
-    private static bool ReadButtonSettings(ref XmlDocument doc, ButtonSettingsData buttons, FeatureSupport support, GeometryOptions options, byte oks)
+    private static bool ReadButtonSettings(ref XmlDocument doc, ButtonSettingsData buttons, FeatureSupport support, GeometryOptions options, byte version)
     {
         // Any exception aborts the section part-way and returns false. Setters that already ran
         // are not rolled back, so the button data can be left half updated.
         try
         {
-            XmlNode Servicesnode = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
-            XmlNode node = Servicesnode.SelectSingleNode(StringDecoder.GetString(1914268632));
+            XmlNode root = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
+            XmlNode node = root.SelectSingleNode(StringDecoder.GetString(1914268632));
             if (node == null) return true;
             XmlNode groupNode = null;
             XmlNode itemNode = null;
-            // If the section exists but has no marker element, att is null and reading InnerText
-            // throws. The catch then turns this into a false return.
-            XmlElement att = node[StringDecoder.GetString(1914267235)];
-            string atts = att.InnerText;
+            // If the section exists but has no marker element, versionElement is null and reading
+            // InnerText throws. The catch then turns this into a false return.
+            XmlElement versionElement = node[StringDecoder.GetString(1914267235)];
+            string versionText = versionElement.InnerText;
             // The marker must equal the byte's decimal text exactly, with an ordinal comparison:
-            // oks = 3 gives "3", so "03" or " 3" do not match. On a mismatch the whole section is
+            // version = 3 gives "3", so "03" or " 3" do not match. On a mismatch the whole section is
             // skipped but the method still reports success, leaving every existing button value as
             // it was.
-            if (!oks.ToString().Equals(atts)) return true;
+            if (!version.ToString().Equals(versionText)) return true;
             string value = null;
 
             if (support.IsFeatureTwoSupported())
@@ -194,24 +194,24 @@ internal sealed partial class ProjectImporter
         return false;
     }
 
-    private static bool ReadShortMessages(ref XmlDocument doc, Board board, TextSource source, byte oks)
+    private static bool ReadShortMessages(ref XmlDocument doc, Board board, TextSource source, byte version)
     {
         try
         {
-            XmlNode Servicesnode = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
-            XmlNode node = Servicesnode.SelectSingleNode(StringDecoder.GetString(1914267782));
+            XmlNode root = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
+            XmlNode node = root.SelectSingleNode(StringDecoder.GetString(1914267782));
             // A missing section counts as success and leaves all cell texts unchanged.
             if (node == null) return true;
-            XmlElement att = node[StringDecoder.GetString(1914267235)];
-            if (!oks.ToString().Equals(att.InnerText)) return true;
-            XmlNodeList anodes = node.SelectNodes(StringDecoder.GetString(1914267835));
-            foreach (XmlNode anode in anodes)
+            XmlElement versionElement = node[StringDecoder.GetString(1914267235)];
+            if (!version.ToString().Equals(versionElement.InnerText)) return true;
+            XmlNodeList messageNodes = node.SelectNodes(StringDecoder.GetString(1914267835));
+            foreach (XmlNode messageNode in messageNodes)
             {
                 // Each text node names its cell by id. A repeated id overwrites the earlier text,
                 // so the last occurrence wins.
-                int id = Convert.ToInt32(GetChildText(anode, StringDecoder.GetString(1914265526)));
-                Cell service = board.GetCell(id);
-                service.Text = GetChildText(anode, StringDecoder.GetString(1914264814));
+                int id = Convert.ToInt32(GetChildText(messageNode, StringDecoder.GetString(1914265526)));
+                Cell cell = board.GetCell(id);
+                cell.Text = GetChildText(messageNode, StringDecoder.GetString(1914264814));
             }
             return true;
         }
@@ -219,17 +219,17 @@ internal sealed partial class ProjectImporter
         return false;
     }
 
-    private static bool ReadMenuSettings(ref XmlDocument doc, MenuSettingsData menu, OptionAvailability ks, byte oks)
+    private static bool ReadMenuSettings(ref XmlDocument doc, MenuSettingsData menu, OptionAvailability ks, byte version)
     {
         // The value variable is declared outside the try block but is only used inside it.
         string value = null;
         try
         {
-            XmlNode Servicesnode = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
+            XmlNode root = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
             // Each flag below is read only when both its group test and its own test pass. A
             // device lacking a group never reads any of that group's elements.
-            XmlNode Node = Servicesnode.SelectSingleNode(StringDecoder.GetString(1914267734)); if (Node == null) return true;
-            XmlElement att = Node[StringDecoder.GetString(1914267235)]; string atts = att.InnerText; if (!oks.ToString().Equals(atts)) return true;
+            XmlNode Node = root.SelectSingleNode(StringDecoder.GetString(1914267734)); if (Node == null) return true;
+            XmlElement versionElement = Node[StringDecoder.GetString(1914267235)]; string versionText = versionElement.InnerText; if (!version.ToString().Equals(versionText)) return true;
 
             // The find-frequency setting is parsed as an integer, unlike the boolean flags that
             // follow it.
@@ -284,13 +284,13 @@ internal sealed partial class ProjectImporter
         catch (Exception ex) { ex.ToString(); } return false;
     }
 
-    private static bool ReadGpsSettings(ref XmlDocument doc, TimeZoneSetting zone, LineSource lines, byte oks)
+    private static bool ReadGpsSettings(ref XmlDocument doc, TimeZoneSetting zone, LineSource lines, byte version)
     {
         try
         {
-            XmlNode Servicesnode = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
-            XmlNode Node = Servicesnode.SelectSingleNode(StringDecoder.GetString(1914267961)); if (Node == null) return true;
-            XmlElement att = Node[StringDecoder.GetString(1914267235)]; string atts = att.InnerText; if (!oks.ToString().Equals(atts)) return true;
+            XmlNode root = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
+            XmlNode Node = root.SelectSingleNode(StringDecoder.GetString(1914267961)); if (Node == null) return true;
+            XmlElement versionElement = Node[StringDecoder.GetString(1914267235)]; string versionText = versionElement.InnerText; if (!version.ToString().Equals(versionText)) return true;
             string value = null;
 
             // All six line settings are read unconditionally, in this order. The first missing or
@@ -312,34 +312,34 @@ internal sealed partial class ProjectImporter
     /// This method has no version check of its own. It trusts that the caller has already selected
     /// and validated the node.
     /// </summary>
-    private static bool ReadSignalingValues(XmlNode AAs, SignalingSystemData signaling, BoolSource flags)
+    private static bool ReadSignalingValues(XmlNode node, SignalingSystemData signaling, BoolSource flags)
     {
         try
         {
             string value = null;
-            if (flags.IsRxRuleEnable()) { value = GetChildText(AAs, StringDecoder.GetString(1914269365)); signaling.SetRxRuleEnable(Convert.ToBoolean(value)); }
-            if (flags.IsTxRuleEnable()) { value = GetChildText(AAs, StringDecoder.GetString(1914269350)); signaling.SetTxRuleEnable(Convert.ToBoolean(value)); }
+            if (flags.IsRxRuleEnable()) { value = GetChildText(node, StringDecoder.GetString(1914269365)); signaling.SetRxRuleEnable(Convert.ToBoolean(value)); }
+            if (flags.IsTxRuleEnable()) { value = GetChildText(node, StringDecoder.GetString(1914269350)); signaling.SetTxRuleEnable(Convert.ToBoolean(value)); }
             // Both lines call SetRepeating, but the argument type picks a different overload. The
             // flag comes from a boolean and the count from an integer.
-            if (flags.IsRepeatingEnable()) { value = GetChildText(AAs, StringDecoder.GetString(1914269277)); signaling.SetRepeating(Convert.ToBoolean(value)); }
-            if (flags.IsRepeatingCount()) { value = GetChildText(AAs, StringDecoder.GetString(1914269303)); signaling.SetRepeating(Convert.ToInt32(value)); }
+            if (flags.IsRepeatingEnable()) { value = GetChildText(node, StringDecoder.GetString(1914269277)); signaling.SetRepeating(Convert.ToBoolean(value)); }
+            if (flags.IsRepeatingCount()) { value = GetChildText(node, StringDecoder.GetString(1914269303)); signaling.SetRepeating(Convert.ToInt32(value)); }
             return true;
 
         }
         catch (Exception ex) { ex.ToString(); } return false;
     }
 
-    private static bool ReadMdcEntries(XmlNode x, SignalingSystemData signaling, DefaultFeatureSet features, byte ks)
+    private static bool ReadMdcEntries(XmlNode parent, SignalingSystemData signaling, DefaultFeatureSet features, byte version)
     {
         try
         {
             string value = null;
-            // Unlike the service-level sections, a missing collection node here returns false
+            // Unlike the top-level sections, a missing collection node here returns false
             // rather than true. Callers therefore see an absent list as a failure.
-            XmlNode node = x.SelectSingleNode(StringDecoder.GetString(1914269291)); if (node == null) return false;
+            XmlNode node = parent.SelectSingleNode(StringDecoder.GetString(1914269291)); if (node == null) return false;
             // A version mismatch still returns true, so a stale list is ignored without flagging
             // an error.
-            XmlElement element = node[StringDecoder.GetString(1914267235)]; if (!ks.ToString().Equals(element.InnerText)) return true;
+            XmlElement element = node[StringDecoder.GetString(1914267235)]; if (!version.ToString().Equals(element.InnerText)) return true;
             XmlNodeList nodes = node.SelectNodes(StringDecoder.GetString(1914272532));
             foreach (XmlNode xn in nodes)
             {
@@ -372,13 +372,13 @@ internal sealed partial class ProjectImporter
         catch (Exception ex) { ex.ToString(); } return false;
     }
 
-    private static bool ReadConfigEntries(XmlNode x, SignalingSystemData signaling, EntrySource entries, byte ks)
+    private static bool ReadConfigEntries(XmlNode parent, SignalingSystemData signaling, EntrySource entries, byte version)
     {
         try {
             string value = null;
             // A missing list node returns false, while a version mismatch returns true.
-            XmlNode node = x.SelectSingleNode(StringDecoder.GetString(1914269457)); if (node == null) return false;
-            XmlElement element = node[StringDecoder.GetString(1914267235)]; if (!ks.ToString().Equals(element.InnerText)) return true;
+            XmlNode node = parent.SelectSingleNode(StringDecoder.GetString(1914269457)); if (node == null) return false;
+            XmlElement element = node[StringDecoder.GetString(1914267235)]; if (!version.ToString().Equals(element.InnerText)) return true;
             XmlNodeList nodes = node.SelectNodes(StringDecoder.GetString(1914269449));
             foreach(XmlNode xn in nodes)
             {
