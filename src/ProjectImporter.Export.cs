@@ -28,8 +28,7 @@ internal sealed partial class ProjectImporter
             var xmlRoot = document.SelectSingleNode(StringDecoder.GetString(1914267202));
             // The same decoded name is used both for this settings node and for the password child
             // read further down.
-            XmlNode settingsNode = xmlRoot.SelectSingleNode(StringDecoder.GetString(1914266977));
-            node = settingsNode;
+            node = xmlRoot.SelectSingleNode(StringDecoder.GetString(1914266977));
             if (node == null)
             {
                 result = true;
@@ -85,8 +84,7 @@ internal sealed partial class ProjectImporter
         ProjectEditorForm editor;
         if (form != null && form.IsMdiContainer && form.ActiveMdiChild != null && form.ActiveMdiChild is ProjectEditorForm)
         {
-            ProjectEditorForm activeEditor = form.ActiveMdiChild as ProjectEditorForm;
-            editor = activeEditor;
+            editor = form.ActiveMdiChild as ProjectEditorForm;
             if (editor != null)
             {
                 // This saves to the editor's current path without asking. An export failure shows
@@ -114,8 +112,7 @@ internal sealed partial class ProjectImporter
         {
             if (form.ActiveMdiChild is ProjectEditorForm)
             {
-                ProjectEditorForm activeEditor = form.ActiveMdiChild as ProjectEditorForm;
-                editor = activeEditor;
+                editor = form.ActiveMdiChild as ProjectEditorForm;
                 if (editor != null)
                 {
                     SaveFileDialog dialog = new SaveFileDialog
@@ -165,8 +162,7 @@ internal sealed partial class ProjectImporter
             }
             // FileMode.Create truncates an existing file or creates a new one. When data is null,
             // the result is an empty file.
-            FileStream fileStream = new FileStream(path, FileMode.Create);
-            using (FileStream stream = fileStream)
+            using (FileStream stream = new FileStream(path, FileMode.Create))
             {
                 if (data != null)
                 {
@@ -178,7 +174,7 @@ internal sealed partial class ProjectImporter
         catch (Exception exception)
         {
             // Errors are shown to the user, and false tells callers the file was not written.
-            MessageHelper.ShowMessage(form, exception.Message.ToString());
+            MessageHelper.ShowMessage(form, exception.Message);
         }
         return false;
     }
@@ -199,12 +195,10 @@ internal sealed partial class ProjectImporter
             // editor. In every other case it returns false without showing a dialog.
             if (form != null && form.IsMdiContainer && form.ActiveMdiChild != null && form.ActiveMdiChild is ProjectEditorForm)
             {
-                ProjectEditorForm activeEditor = form.ActiveMdiChild as ProjectEditorForm;
-                editor = activeEditor;
+                editor = form.ActiveMdiChild as ProjectEditorForm;
                 if (editor != null)
                 {
-                    SaveFileDialog saveDialog = new SaveFileDialog();
-                    dialog = saveDialog;
+                    dialog = new SaveFileDialog();
 
                     dialog.InitialDirectory = AppDataPaths.GetAppDataFolder();
                     dialog.FileName = Path.GetFileNameWithoutExtension(editor.GetFilePath());
@@ -218,10 +212,8 @@ internal sealed partial class ProjectImporter
                         // callers cannot tell the two apart.
                         return false;
                     }
-                    string selectedFileName = dialog.FileName;
-                    fileName = selectedFileName;
-                    MemoryStream memoryStream = new MemoryStream();
-                    stream = memoryStream;
+                    fileName = dialog.FileName;
+                    stream = new MemoryStream();
                     XmlWriter writer;
                     XmlWriterSettings settings = new XmlWriterSettings
                     {
@@ -280,7 +272,7 @@ internal sealed partial class ProjectImporter
         {
             // Exceptions are shown to the user, and result stays false unless the file was fully
             // written.
-            MessageHelper.ShowMessage(form, exception.Message.ToString());
+            MessageHelper.ShowMessage(form, exception.Message);
         }
         return result;
     }
@@ -376,8 +368,7 @@ internal sealed partial class ProjectImporter
 
                     foreach (MdcEntry entry in project.GetData().GetSignalingSystem().GetMdcEntries())
                     {
-                        MdcEntry mdcEntry = entry;
-                        success = WriteMdcEntry(writer, mdcEntry,
+                        success = WriteMdcEntry(writer, entry,
                                             project.GetData().GetOptions());
                         if (!success)
                         {
@@ -393,8 +384,7 @@ internal sealed partial class ProjectImporter
                     WriteElement(writer, StringDecoder.GetString(1914267235), project.GetData().GetConfigVersion().ToString());
                     foreach (ProgramConfig entry in project.GetData().GetSignalingSystem().GetConfigEntries())
                     {
-                        ProgramConfig configEntry = entry;
-                        success = WriteConfigEntry(writer, configEntry,
+                        success = WriteConfigEntry(writer, entry,
                                                      project.GetData().GetOptions());
                         if (!success)
                         {
@@ -416,8 +406,7 @@ internal sealed partial class ProjectImporter
                     WriteElement(writer, StringDecoder.GetString(1914267235), project.GetData().GetChannelVersion().ToString());
                     foreach (ChannelSetting channel in project.GetData().GetGeneralSettings().GetAnalogSignals())
                     {
-                        ChannelSetting channelSetting = channel;
-                        if (!WriteAddress(writer, channelSetting))
+                        if (!WriteAddress(writer, channel))
                         {
                             Log.Error(StringDecoder.GetString(1914245565));
                             return false;
@@ -431,8 +420,7 @@ internal sealed partial class ProjectImporter
                     WriteElement(writer, StringDecoder.GetString(1914267235), project.GetData().GetChannelVersion().ToString());
                     foreach (ChannelSetting channel in project.GetData().GetGeneralSettings().GetDigitalSignals())
                     {
-                        ChannelSetting channelSetting = channel;
-                        if (!WriteAddress(writer, channelSetting))
+                        if (!WriteAddress(writer, channel))
                         {
                             Log.Error(StringDecoder.GetString(1914245461));
                             return false;
@@ -449,8 +437,7 @@ internal sealed partial class ProjectImporter
                 WriteElement(writer, StringDecoder.GetString(1914267235), project.GetData().GetChannelOptionVersion().ToString());
                 foreach (ChannelOption option in project.GetData().GetChannelOptionSet().GetAll())
                 {
-                    ChannelOption channelOption = option;
-                    if (!WriteRxGroup(writer, channelOption))
+                    if (!WriteRxGroup(writer, option))
                     {
                         Log.Error(StringDecoder.GetString(1914267571));
                         return false;
@@ -465,12 +452,11 @@ internal sealed partial class ProjectImporter
                 // This version child holds GetCallGroupCount, while the second call group section
                 // below holds GetCallGroupVersion.
                 WriteElement(writer, StringDecoder.GetString(1914267235), project.GetData().GetCallGroupCount().ToString());
-                foreach (object item in project.GetData().GetCallGroups())
+                foreach (CallGroup callGroup in project.GetData().GetCallGroups())
                 {
                     // Each call group gets its own wrapper element. The result of WriteZone
                     // is not checked, so a failing group does not stop the export.
                     writer.WriteStartElement(StringDecoder.GetString(1914268835));
-                    CallGroup callGroup = (CallGroup) item;
                     WriteZone(writer, callGroup, project.GetData().GetCallGroupVersion());
 
                     writer.WriteEndElement();
@@ -485,9 +471,8 @@ internal sealed partial class ProjectImporter
                 writer.WriteStartElement(StringDecoder.GetString(1914267507));
                 WriteElement(writer, StringDecoder.GetString(1914267235), project.GetData().GetCallGroupVersion().ToString());
 
-                foreach (object item in project.GetData().GetCallGroups())
+                foreach (CallGroup callGroup in project.GetData().GetCallGroups())
                 {
-                    CallGroup callGroup = (CallGroup) item;
                     foreach (SignalItem signal in callGroup.GetSignals())
                     {
                         // Each signal type is written with its own settings, and only when signals
@@ -595,14 +580,11 @@ internal sealed partial class ProjectImporter
             // The product name comes from the AssemblyProductAttribute of this assembly. If the
             // attribute is missing, the cast gives null and the next access throws. That makes
             // this method return false, which stops the whole export.
-            var executingAssembly = Assembly.GetExecutingAssembly();
-            var assembly = executingAssembly;
+            Assembly assembly = Assembly.GetExecutingAssembly();
 
-            AssemblyProductAttribute productAttribute = (AssemblyProductAttribute) Attribute.GetCustomAttribute(assembly, typeof(AssemblyProductAttribute));
+            AssemblyProductAttribute attribute = (AssemblyProductAttribute) Attribute.GetCustomAttribute(assembly, typeof(AssemblyProductAttribute));
 
-            var attribute = productAttribute;
-            string productName = attribute.Product.ToString();
-            product = productName;
+            product = attribute.Product.ToString();
 
             WriteElement(writer, StringDecoder.GetString(1914245477), product);
             return true;
@@ -623,7 +605,6 @@ internal sealed partial class ProjectImporter
     private static bool WriteModelElement(XmlWriter writer, ArchiveEntryRecord model, byte version)
     {
         bool result;
-        int majorVersion;
         try
         {
             // The layout is a model element holding the data version, then a child with the model
@@ -641,8 +622,7 @@ internal sealed partial class ProjectImporter
             // siblings under the model element.
             writer.WriteEndElement();
             writer.WriteStartElement(StringDecoder.GetString(1914266811));
-            majorVersion = model.GetFirmwareVersion().GetMajor();
-            WriteElement(writer, StringDecoder.GetString(1914266704), majorVersion.ToString());
+            WriteElement(writer, StringDecoder.GetString(1914266704), model.GetFirmwareVersion().GetMajor().ToString());
 
             WriteElement(writer, StringDecoder.GetString(1914266694), model.GetFirmwareVersion().GetMinor().ToString());
             writer.WriteEndElement();
