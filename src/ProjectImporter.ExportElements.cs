@@ -13,15 +13,8 @@ internal sealed partial class ProjectImporter {
     /// </summary>
     private static bool WriteOneTouchCall(XmlWriter writer, OneTouchCallConfig config) {
         try {
-            XmlWriter idWriter = writer;
-            string idName = StringDecoder.GetString(1914267842);
-            int callId = config.GetCallId();
-            string idText = callId.ToString();
-            WriteElement(idWriter, idName, idText);
-            XmlWriter slotWriter = writer;
-            string slotName = StringDecoder.GetString(1914267881);
-            int slotNumber = config.GetSlotNumber();
-            WriteElement(slotWriter, slotName, slotNumber.ToString());
+            WriteElement(writer, StringDecoder.GetString(1914267842), config.GetCallId().ToString());
+            WriteElement(writer, StringDecoder.GetString(1914267881), config.GetSlotNumber().ToString());
             WriteElement(writer, StringDecoder.GetString(1914267890), config.GetCallType().ToString());
         }
         catch (Exception ex) {
@@ -39,15 +32,10 @@ internal sealed partial class ProjectImporter {
     /// </summary>
     private static bool WriteShortMessage(XmlWriter writer, Cell cell) {
         try {
-            XmlWriter idWriter = writer;
-            string idName = StringDecoder.GetString(1914265526);
-            int id = cell.ID;
-            string idText = id.ToString();
-            XmlWriter textWriter = writer;
-            string textName = StringDecoder.GetString(1914264814);
+            string idText = cell.ID.ToString();
             string text = cell.Text;
-            WriteElement(idWriter, idName, idText);
-            WriteElement(textWriter, textName, text);
+            WriteElement(writer, StringDecoder.GetString(1914265526), idText);
+            WriteElement(writer, StringDecoder.GetString(1914264814), text);
         }
         catch (Exception ex) {
             // ignored
