@@ -67,10 +67,9 @@ internal sealed class AppDataPaths {
             second
         };
 
-        string path = string.Format(
+        return string.Format(
             format,
             args);
-        return path;
     }
 
     public static string GetProjectExtension() {

@@ -82,6 +82,6 @@ public sealed class NamedEntry : IComparable<NamedEntry>, IEquatable<NamedEntry>
     /// </summary>
     public bool Equals(NamedEntry other)
     {
-        return (this.ID == other.ID && this.Name.Equals(other.Name)) ? true : false;
+        return this.ID == other.ID && this.Name.Equals(other.Name);
     }
 }

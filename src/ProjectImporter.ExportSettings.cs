@@ -160,8 +160,7 @@ sealed partial class ProjectImporter
         }
         catch (Exception err)
         {
-            string err2 = err.ToString();
-            Log.Write(err2);
+            Log.Write(err.ToString());
         }
         return false;
     }

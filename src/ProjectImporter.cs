@@ -475,9 +475,7 @@ internal sealed partial class ProjectImporter
                     result.AddRange(block);
                 }
 
-                byte[] data = result.ToArray();
-
-                return data;
+                return result.ToArray();
             }
         }
         catch
@@ -645,16 +643,12 @@ internal sealed partial class ProjectImporter
     /// </summary>
     private static void UpdateWindowMenu(object sender, FormClosedEventArgs e)
     {
-        ProjectEditorForm editor;
+        ProjectEditorForm editor = sender as ProjectEditorForm;
 
-        ProjectEditorForm closedEditor = sender as ProjectEditorForm;
-
-        if (closedEditor == null)
+        if (editor == null)
         {
             return;
         }
-
-        editor = closedEditor;
 
         if (e == null)
         {
