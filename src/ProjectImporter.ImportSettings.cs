@@ -219,7 +219,7 @@ internal sealed partial class ProjectImporter
         return false;
     }
 
-    private static bool ReadMenuSettings(ref XmlDocument doc, MenuSettingsData menu, OptionAvailability ks, byte version)
+    private static bool ReadMenuSettings(ref XmlDocument doc, MenuSettingsData menu, OptionAvailability availability, byte version)
     {
         // The value variable is declared outside the try block but is only used inside it.
         string value = null;
@@ -228,55 +228,55 @@ internal sealed partial class ProjectImporter
             XmlNode root = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
             // Each flag below is read only when both its group test and its own test pass. A
             // device lacking a group never reads any of that group's elements.
-            XmlNode Node = root.SelectSingleNode(StringDecoder.GetString(1914267734)); if (Node == null) return true;
-            XmlElement versionElement = Node[StringDecoder.GetString(1914267235)]; string versionText = versionElement.InnerText; if (!version.ToString().Equals(versionText)) return true;
+            XmlNode node = root.SelectSingleNode(StringDecoder.GetString(1914267734)); if (node == null) return true;
+            XmlElement versionElement = node[StringDecoder.GetString(1914267235)]; string versionText = versionElement.InnerText; if (!version.ToString().Equals(versionText)) return true;
 
             // The find-frequency setting is parsed as an integer, unlike the boolean flags that
             // follow it.
-            if (ks.IsFindFreq()) { value = GetChildText(Node, StringDecoder.GetString(1914267713)); menu.SetFindFreq(Convert.ToInt32(value)); }
+            if (availability.IsFindFreq()) { value = GetChildText(node, StringDecoder.GetString(1914267713)); menu.SetFindFreq(Convert.ToInt32(value)); }
 
             // Convert.ToBoolean accepts "True" or "False" in any letter case. Text such as "1" or
             // "yes" throws and stops all remaining flags.
-            if (ks.IsSquelchOnOff()) { value = GetChildText(Node, StringDecoder.GetString(1914267835)); menu.SetSquelchOnOff(Convert.ToBoolean(value)); }
+            if (availability.IsSquelchOnOff()) { value = GetChildText(node, StringDecoder.GetString(1914267835)); menu.SetSquelchOnOff(Convert.ToBoolean(value)); }
 
-            if (ks.HasBdfSettings())
+            if (availability.HasBdfSettings())
             {
-                if (ks.IsBdfFilter()) { value = GetChildText(Node, StringDecoder.GetString(1914267772)); menu.SetBdfFilter(Convert.ToBoolean(value)); }
-                if (ks.IsBdfAmp()) { value = GetChildText(Node, StringDecoder.GetString(1914267756)); menu.SetBdfAmp(Convert.ToBoolean(value)); }
-                if (ks.IsBdfAttn()) { value = GetChildText(Node, StringDecoder.GetString(1914267678)); menu.SetBdfAttn(Convert.ToBoolean(value)); }
-                if (ks.IsCompression()) { value = GetChildText(Node, StringDecoder.GetString(1914267658)); menu.SetCompression(Convert.ToBoolean(value)); }
-                if (ks.IsAuxFilter()) { value = GetChildText(Node, StringDecoder.GetString(1914267685)); menu.SetAuxFilter(Convert.ToBoolean(value)); }
-                if (ks.IsAuxAmp()) { value = GetChildText(Node, StringDecoder.GetString(1914267688)); menu.SetAuxAmp(Convert.ToBoolean(value)); }
-                if (ks.IsOverload()) { value = GetChildText(Node, StringDecoder.GetString(1914268121)); menu.SetOverload(Convert.ToBoolean(value)); }
+                if (availability.IsBdfFilter()) { value = GetChildText(node, StringDecoder.GetString(1914267772)); menu.SetBdfFilter(Convert.ToBoolean(value)); }
+                if (availability.IsBdfAmp()) { value = GetChildText(node, StringDecoder.GetString(1914267756)); menu.SetBdfAmp(Convert.ToBoolean(value)); }
+                if (availability.IsBdfAttn()) { value = GetChildText(node, StringDecoder.GetString(1914267678)); menu.SetBdfAttn(Convert.ToBoolean(value)); }
+                if (availability.IsCompression()) { value = GetChildText(node, StringDecoder.GetString(1914267658)); menu.SetCompression(Convert.ToBoolean(value)); }
+                if (availability.IsAuxFilter()) { value = GetChildText(node, StringDecoder.GetString(1914267685)); menu.SetAuxFilter(Convert.ToBoolean(value)); }
+                if (availability.IsAuxAmp()) { value = GetChildText(node, StringDecoder.GetString(1914267688)); menu.SetAuxAmp(Convert.ToBoolean(value)); }
+                if (availability.IsOverload()) { value = GetChildText(node, StringDecoder.GetString(1914268121)); menu.SetOverload(Convert.ToBoolean(value)); }
             }
 
-            if (ks.HasHfdSettings())
+            if (availability.HasHfdSettings())
             {
-                if (ks.IsHfdAttn()) { value = GetChildText(Node, StringDecoder.GetString(1914268149)); menu.SetHfdAttn(Convert.ToBoolean(value)); }
-                if (ks.IsHfdAmp()) { value = GetChildText(Node, StringDecoder.GetString(1914268132)); menu.SetHfdAmp(Convert.ToBoolean(value)); }
+                if (availability.IsHfdAttn()) { value = GetChildText(node, StringDecoder.GetString(1914268149)); menu.SetHfdAttn(Convert.ToBoolean(value)); }
+                if (availability.IsHfdAmp()) { value = GetChildText(node, StringDecoder.GetString(1914268132)); menu.SetHfdAmp(Convert.ToBoolean(value)); }
             }
 
-            if (ks.HasBoardSettings())
+            if (availability.HasBoardSettings())
             {
-                if (ks.IsBoardFilter()) { value = GetChildText(Node, StringDecoder.GetString(1914268052)); menu.SetBoardFilter(Convert.ToBoolean(value)); }
-                if (ks.IsBoardAmp()) { value = GetChildText(Node, StringDecoder.GetString(1914268059)); menu.SetBoardAmp(Convert.ToBoolean(value)); }
-                if (ks.IsBoardAttn()) { value = GetChildText(Node, StringDecoder.GetString(1914268040)); menu.SetBoardAttn(Convert.ToBoolean(value)); }
+                if (availability.IsBoardFilter()) { value = GetChildText(node, StringDecoder.GetString(1914268052)); menu.SetBoardFilter(Convert.ToBoolean(value)); }
+                if (availability.IsBoardAmp()) { value = GetChildText(node, StringDecoder.GetString(1914268059)); menu.SetBoardAmp(Convert.ToBoolean(value)); }
+                if (availability.IsBoardAttn()) { value = GetChildText(node, StringDecoder.GetString(1914268040)); menu.SetBoardAttn(Convert.ToBoolean(value)); }
             }
 
-            if (ks.HasSplbSettings())
+            if (availability.HasSplbSettings())
             {
-                if (ks.IsCompassTop()) { value = GetChildText(Node, StringDecoder.GetString(1914268095)); menu.SetCompassTop(Convert.ToBoolean(value)); }
-                if (ks.IsSplbExtra()) { value = GetChildText(Node, StringDecoder.GetString(1914270175)); menu.SetSplbExtra(Convert.ToBoolean(value)); }
-                if (ks.IsCompassMid()) { value = GetChildText(Node, StringDecoder.GetString(1914268079)); menu.SetCompassMid(Convert.ToBoolean(value)); }
-                if (ks.IsCompassBottom()) { value = GetChildText(Node, StringDecoder.GetString(1914267993)); menu.SetCompassBottom(Convert.ToBoolean(value)); }
-                if (ks.IsSplb()) { value = GetChildText(Node, StringDecoder.GetString(1914267978)); menu.SetSplb(Convert.ToBoolean(value)); }
-                if (ks.IsRecSelect()) { value = GetChildText(Node, StringDecoder.GetString(1914267061)); menu.SetRecSelect(Convert.ToBoolean(value)); }
-                if (ks.IsLinearExtDischarge()) { value = GetChildText(Node, StringDecoder.GetString(1914268005)); menu.SetLinearExtDischarge(Convert.ToBoolean(value)); }
-                if (ks.IsSimulator()) { value = GetChildText(Node, StringDecoder.GetString(1914266977)); menu.SetSimulator(Convert.ToBoolean(value)); }
-                if (ks.IsExternAt2506()) { value = GetChildText(Node, StringDecoder.GetString(1914268009)); menu.SetExternAt2506(Convert.ToBoolean(value)); }
-                if (ks.IsExtAnt()) { value = GetChildText(Node, StringDecoder.GetString(1914267935)); menu.SetExtAnt(Convert.ToBoolean(value)); }
-                if (ks.IsBypass()) { value = GetChildText(Node, StringDecoder.GetString(1914267912)); menu.SetBypass(Convert.ToBoolean(value)); }
-                if (ks.IsSplbAmp()) { value = GetChildText(Node, StringDecoder.GetString(1914268299)); menu.SetSplbAmp(Convert.ToBoolean(value)); }
+                if (availability.IsCompassTop()) { value = GetChildText(node, StringDecoder.GetString(1914268095)); menu.SetCompassTop(Convert.ToBoolean(value)); }
+                if (availability.IsSplbExtra()) { value = GetChildText(node, StringDecoder.GetString(1914270175)); menu.SetSplbExtra(Convert.ToBoolean(value)); }
+                if (availability.IsCompassMid()) { value = GetChildText(node, StringDecoder.GetString(1914268079)); menu.SetCompassMid(Convert.ToBoolean(value)); }
+                if (availability.IsCompassBottom()) { value = GetChildText(node, StringDecoder.GetString(1914267993)); menu.SetCompassBottom(Convert.ToBoolean(value)); }
+                if (availability.IsSplb()) { value = GetChildText(node, StringDecoder.GetString(1914267978)); menu.SetSplb(Convert.ToBoolean(value)); }
+                if (availability.IsRecSelect()) { value = GetChildText(node, StringDecoder.GetString(1914267061)); menu.SetRecSelect(Convert.ToBoolean(value)); }
+                if (availability.IsLinearExtDischarge()) { value = GetChildText(node, StringDecoder.GetString(1914268005)); menu.SetLinearExtDischarge(Convert.ToBoolean(value)); }
+                if (availability.IsSimulator()) { value = GetChildText(node, StringDecoder.GetString(1914266977)); menu.SetSimulator(Convert.ToBoolean(value)); }
+                if (availability.IsExternAt2506()) { value = GetChildText(node, StringDecoder.GetString(1914268009)); menu.SetExternAt2506(Convert.ToBoolean(value)); }
+                if (availability.IsExtAnt()) { value = GetChildText(node, StringDecoder.GetString(1914267935)); menu.SetExtAnt(Convert.ToBoolean(value)); }
+                if (availability.IsBypass()) { value = GetChildText(node, StringDecoder.GetString(1914267912)); menu.SetBypass(Convert.ToBoolean(value)); }
+                if (availability.IsSplbAmp()) { value = GetChildText(node, StringDecoder.GetString(1914268299)); menu.SetSplbAmp(Convert.ToBoolean(value)); }
             }
 
             return true;
@@ -289,19 +289,19 @@ internal sealed partial class ProjectImporter
         try
         {
             XmlNode root = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
-            XmlNode Node = root.SelectSingleNode(StringDecoder.GetString(1914267961)); if (Node == null) return true;
-            XmlElement versionElement = Node[StringDecoder.GetString(1914267235)]; string versionText = versionElement.InnerText; if (!version.ToString().Equals(versionText)) return true;
+            XmlNode node = root.SelectSingleNode(StringDecoder.GetString(1914267961)); if (node == null) return true;
+            XmlElement versionElement = node[StringDecoder.GetString(1914267235)]; string versionText = versionElement.InnerText; if (!version.ToString().Equals(versionText)) return true;
             string value = null;
 
             // All six line settings are read unconditionally, in this order. The first missing or
             // invalid one stops the rest, leaving earlier settings already applied.
-            value = GetChildText(Node, StringDecoder.GetString(1914267947)); zone.SetMode(Convert.ToInt32(value));
-            value = GetChildText(Node, StringDecoder.GetString(1914269406)); zone.SetStep(Convert.ToInt32(value));
+            value = GetChildText(node, StringDecoder.GetString(1914267947)); zone.SetMode(Convert.ToInt32(value));
+            value = GetChildText(node, StringDecoder.GetString(1914269406)); zone.SetStep(Convert.ToInt32(value));
             // The format setting is stored as raw text with no parsing.
-            zone.SetFormat(GetChildText(Node, StringDecoder.GetString(1914269389)));
-            value = GetChildText(Node, StringDecoder.GetString(1914269427)); zone.SetScale(Convert.ToInt32(value));
-            value = GetChildText(Node, StringDecoder.GetString(1914269422)); zone.SetPrecision(Convert.ToInt32(value));
-            value = GetChildText(Node, StringDecoder.GetString(1914269341)); zone.SetZoneIndex(Convert.ToInt32(value));
+            zone.SetFormat(GetChildText(node, StringDecoder.GetString(1914269389)));
+            value = GetChildText(node, StringDecoder.GetString(1914269427)); zone.SetScale(Convert.ToInt32(value));
+            value = GetChildText(node, StringDecoder.GetString(1914269422)); zone.SetPrecision(Convert.ToInt32(value));
+            value = GetChildText(node, StringDecoder.GetString(1914269341)); zone.SetZoneIndex(Convert.ToInt32(value));
 
             return true;
         }
