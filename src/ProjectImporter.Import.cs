@@ -100,7 +100,6 @@ internal sealed partial class ProjectImporter
                             if (project.GetData().GetOptions().HasPassword())
                             {
                                 project.GetData().GetBuffer().SetPassword(pass);
-                                // оператор о выполнении задачи получения дешифрированного файла
                                 if (!ReadGeneralSettings(ref doc, project.GetData().GetBuffer(), project.GetData().GetOptions(), project.GetData().GetGeneralSettingsVersion()))
                                 {
                                     Log.Error("3");
@@ -108,7 +107,6 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            // оператор открытия по имеющимся в выборе полям
                             if (project.GetData().GetOptions().HasPeriod())
                             {
                                 // Each optional section is read only when the options flag for it
@@ -123,7 +121,6 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            // ввод номера первого и последнего каналов зарисовки
                             if (project.GetData().GetOptions().HasChannels())
                             {
                                 if (!ReadShortMessages(ref doc, project.GetData().GetShortMessages(),
@@ -134,7 +131,6 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            // считываем секцию о том, установлены ли какие-либо курсоры времени при открытии
                             if (project.GetData().GetOptions().HasCursors())
                             {
                                 if (!ReadMenuSettings(ref doc, project.GetData().GetMenuSettings(),
@@ -155,9 +151,6 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            // вызываем метод, который считывает все установки, установленного
-                            // курсора времени (если таковой установлен в файле согласно
-                            // соответствующему флагу)
                             if (project.GetData().GetOptions().HasTimeCursor())
                             {
                                 // The "section" root is assumed to exist here. Header reading
@@ -196,8 +189,6 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            // вызываем метод, который считывает все установки, установленного
-                            // курсора и окна анализа
                             if (project.GetData().GetOptions().HasAnalysis())
                             {
                                 XmlNode node =
@@ -240,7 +231,6 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            // метод считывает параметры и настройки индикаторов параметров
                             int zonesVersion = 0;
                             XmlNode zonesNode;
                             XmlNode root;
@@ -266,7 +256,6 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            // метод считывает все установки графиков дополнительных параметров
                             if (project.GetData().GetOptions().HasParameters())
                             {
                                 root = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
@@ -331,7 +320,6 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            // считывание таблицы возможных проходов
                             if (project.GetData().GetOptions().HasPasses())
                             {
                                 if (!ReadScanSettings(ref doc, project.GetData().GetScanSettings(),
@@ -342,7 +330,6 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            // метод считывает все установки окна параметров
                             if (project.GetData().GetOptions().HasParamsView())
                             {
                                 XmlNode node =
@@ -393,7 +380,6 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            // установка заголовка главной формы
                             string fileName =
                                 NextChildName(form, wizard.GetModel().ProductName);
 
