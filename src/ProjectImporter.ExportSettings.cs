@@ -84,8 +84,8 @@ sealed partial class ProjectImporter
             if (visibility.ShowField16())
             {
                 // Every occurrence of the string decoded from 1914245481 is removed before
-                // writing. The same removal is applied at 101 and 457, so those values never
-                // contain it in the file.
+                // writing. The same removal is applied to a value further down and to the format
+                // in WriteGpsSettings, so those values never contain it in the file.
                 WriteElement(writer, StringDecoder.GetString(1914266977), settings.GetSetting05().Replace(StringDecoder.GetString(1914245481), string.Empty));
             }
             if (visibility.ShowField17())
