@@ -715,7 +715,7 @@ internal sealed partial class ProjectImporter
                 string fileName = dialog.FileName;
 
                 // The whole file is read into memory and the decoded result is passed to
-                // ImportProject; the stream is closed only when reading does not throw.
+                // OpenProjectData; the stream is closed only when reading does not throw.
                 stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
 
                 remaining = stream.Length;
@@ -746,7 +746,7 @@ internal sealed partial class ProjectImporter
 
                 stream.Close();
 
-                if (ImportProject(owner, data, fileName) == false)
+                if (OpenProjectData(owner, data, fileName) == false)
                 {
                     MessageHelper.ShowError(owner, LocalizedStrings.FindTextByCode(5650));
                 }
@@ -761,7 +761,7 @@ internal sealed partial class ProjectImporter
     /// <param name="data">Данные из устройства</param>
     /// <param name="fileName">Имя файла с параметрами</param>
     /// <returns>true - успех, false - нет</returns>
-    private static bool ImportProject(Form owner, byte[] data, string fileName)
+    private static bool OpenProjectData(Form owner, byte[] data, string fileName)
     {
         ProjectEditorForm activeEditor;
 
