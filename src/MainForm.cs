@@ -172,7 +172,7 @@ public class MainForm : Form
 
     private void menuFileExport_Click(object sender, EventArgs e)
     {
-        ProjectImporter.ExportSignedDocument(this);
+        ProjectImporter.ExportProject(this);
     }
 
     private void menuFileImport_Click(object sender, EventArgs e)

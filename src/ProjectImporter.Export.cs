@@ -182,7 +182,7 @@ internal sealed partial class ProjectImporter
     /// Сохранить в зашифрованном XML файле как...
     /// </summary>
     /// <param name="form">Форма, выполняющую сохранение</param>
-    public static bool ExportSignedDocument(Form form)
+    public static bool ExportProject(Form form)
     {
         SaveFileDialog dialog;
         MemoryStream stream;
