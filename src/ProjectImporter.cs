@@ -5,13 +5,13 @@ using System.IO;
 
 internal sealed partial class ProjectImporter
 {
-    private static readonly byte[] EncryptionKey = new byte[16];
+    private static readonly byte[] FileSignature = new byte[16];
 
     static ProjectImporter()
     {
         byte[] keyBytes = System.Text.ASCIIEncoding.ASCII.GetBytes(StringDecoder.GetString(1914265951));
 
-        keyBytes.CopyTo(EncryptionKey, 0);
+        keyBytes.CopyTo(FileSignature, 0);
     }
 
     /// <summary>
@@ -43,7 +43,7 @@ internal sealed partial class ProjectImporter
 
                 // The plain marker goes first so that TryOpenEncrypted can tell project files
                 // apart before decrypting anything.
-                result.AddRange(EncryptionKey);
+                result.AddRange(FileSignature);
 
                 // The device info block is encrypted alone so that it forms the header that
                 // TryOpenEncrypted reads as bytes 16 to 47.
@@ -105,7 +105,7 @@ internal sealed partial class ProjectImporter
 
                 // The first 16 bytes must match the marker that TryExport writes in plain form;
                 // any other file is refused before a password is asked for.
-                if (ProjectImporter.BytesEqual(header, ProjectImporter.EncryptionKey))
+                if (ProjectImporter.BytesEqual(header, ProjectImporter.FileSignature))
                 {
                     encryptedHeader = new byte[32];
 
@@ -475,9 +475,7 @@ internal sealed partial class ProjectImporter
                     result.AddRange(block);
                 }
 
-                byte[] data = result.ToArray();
-
-                return data;
+                return result.ToArray();
             }
         }
         catch
@@ -556,7 +554,7 @@ internal sealed partial class ProjectImporter
         {
             number++;
 
-            fileName = AppDataPaths.GetAppDataFolder() + defaultName + '-' + number + AppDataPaths.GetNameFirst();
+            fileName = AppDataPaths.GetAppDataFolder() + defaultName + '-' + number + AppDataPaths.GetProjectExtension();
 
             if (File.Exists(fileName) == false)
             {
@@ -645,16 +643,12 @@ internal sealed partial class ProjectImporter
     /// </summary>
     private static void UpdateWindowMenu(object sender, FormClosedEventArgs e)
     {
-        ProjectEditorForm editor;
+        ProjectEditorForm editor = sender as ProjectEditorForm;
 
-        ProjectEditorForm closedEditor = sender as ProjectEditorForm;
-
-        if (closedEditor == null)
+        if (editor == null)
         {
             return;
         }
-
-        editor = closedEditor;
 
         if (e == null)
         {
@@ -700,7 +694,7 @@ internal sealed partial class ProjectImporter
 
             dialog.InitialDirectory = AppDataPaths.GetAppDataFolder();
 
-            dialog.Filter = AppDataPaths.GetNameSecond();
+            dialog.Filter = AppDataPaths.GetProjectFilter();
 
             dialog.ValidateNames = true;
 
@@ -721,7 +715,7 @@ internal sealed partial class ProjectImporter
                 string fileName = dialog.FileName;
 
                 // The whole file is read into memory and the decoded result is passed to
-                // ImportProject; the stream is closed only when reading does not throw.
+                // OpenProjectData; the stream is closed only when reading does not throw.
                 stream = new FileStream(fileName, FileMode.Open, FileAccess.Read);
 
                 remaining = stream.Length;
@@ -752,7 +746,7 @@ internal sealed partial class ProjectImporter
 
                 stream.Close();
 
-                if (ImportProject(owner, data, fileName) == false)
+                if (OpenProjectData(owner, data, fileName) == false)
                 {
                     MessageHelper.ShowError(owner, LocalizedStrings.FindTextByCode(5650));
                 }
@@ -767,7 +761,7 @@ internal sealed partial class ProjectImporter
     /// <param name="data">Данные из устройства</param>
     /// <param name="fileName">Имя файла с параметрами</param>
     /// <returns>true - успех, false - нет</returns>
-    private static bool ImportProject(Form owner, byte[] data, string fileName)
+    private static bool OpenProjectData(Form owner, byte[] data, string fileName)
     {
         ProjectEditorForm activeEditor;
 

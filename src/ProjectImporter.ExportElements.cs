@@ -11,17 +11,10 @@ internal sealed partial class ProjectImporter {
     /// exception is swallowed and the result is always false, so callers cannot use the return
     /// value to detect success.
     /// </summary>
-    private static bool WriteSettings(XmlWriter writer, OneTouchCallConfig config) {
+    private static bool WriteOneTouchCall(XmlWriter writer, OneTouchCallConfig config) {
         try {
-            XmlWriter idWriter = writer;
-            string idName = StringDecoder.GetString(1914267842);
-            int callId = config.GetCallId();
-            string idText = callId.ToString();
-            WriteElement(idWriter, idName, idText);
-            XmlWriter slotWriter = writer;
-            string slotName = StringDecoder.GetString(1914267881);
-            int slotNumber = config.GetSlotNumber();
-            WriteElement(slotWriter, slotName, slotNumber.ToString());
+            WriteElement(writer, StringDecoder.GetString(1914267842), config.GetCallId().ToString());
+            WriteElement(writer, StringDecoder.GetString(1914267881), config.GetSlotNumber().ToString());
             WriteElement(writer, StringDecoder.GetString(1914267890), config.GetCallType().ToString());
         }
         catch (Exception ex) {
@@ -37,17 +30,12 @@ internal sealed partial class ProjectImporter {
     /// leaves nothing written for this entry. Always returns false, even when both elements were
     /// written.
     /// </summary>
-    private static bool WriteEntry(XmlWriter writer, Cell cell) {
+    private static bool WriteShortMessage(XmlWriter writer, Cell cell) {
         try {
-            XmlWriter idWriter = writer;
-            string idName = StringDecoder.GetString(1914265526);
-            int id = cell.ID;
-            string idText = id.ToString();
-            XmlWriter textWriter = writer;
-            string textName = StringDecoder.GetString(1914264814);
+            string idText = cell.ID.ToString();
             string text = cell.Text;
-            WriteElement(idWriter, idName, idText);
-            WriteElement(textWriter, textName, text);
+            WriteElement(writer, StringDecoder.GetString(1914265526), idText);
+            WriteElement(writer, StringDecoder.GetString(1914264814), text);
         }
         catch (Exception ex) {
             // ignored

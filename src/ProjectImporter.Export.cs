@@ -17,7 +17,7 @@ internal sealed partial class ProjectImporter
     /// <param name="document">Объект <see cref="XmlDocument"/></param>
     /// <param name="passwordData">Объект данных <see cref="PowerOnPwdData"/></param>
     /// <param name="version">Версия данных</param>
-    private static bool ReadSettingsNode(ref XmlDocument document, PowerOnPwdData passwordData, byte version)
+    private static bool ReadPowerOnPassword(ref XmlDocument document, PowerOnPwdData passwordData, byte version)
     {
         XmlNode node;
         bool result;
@@ -28,8 +28,7 @@ internal sealed partial class ProjectImporter
             var xmlRoot = document.SelectSingleNode(StringDecoder.GetString(1914267202));
             // The same decoded name is used both for this settings node and for the password child
             // read further down.
-            XmlNode settingsNode = xmlRoot.SelectSingleNode(StringDecoder.GetString(1914266977));
-            node = settingsNode;
+            node = xmlRoot.SelectSingleNode(StringDecoder.GetString(1914266977));
             if (node == null)
             {
                 result = true;
@@ -85,8 +84,7 @@ internal sealed partial class ProjectImporter
         ProjectEditorForm editor;
         if (form != null && form.IsMdiContainer && form.ActiveMdiChild != null && form.ActiveMdiChild is ProjectEditorForm)
         {
-            ProjectEditorForm activeEditor = form.ActiveMdiChild as ProjectEditorForm;
-            editor = activeEditor;
+            editor = form.ActiveMdiChild as ProjectEditorForm;
             if (editor != null)
             {
                 // This saves to the editor's current path without asking. An export failure shows
@@ -114,15 +112,14 @@ internal sealed partial class ProjectImporter
         {
             if (form.ActiveMdiChild is ProjectEditorForm)
             {
-                ProjectEditorForm activeEditor = form.ActiveMdiChild as ProjectEditorForm;
-                editor = activeEditor;
+                editor = form.ActiveMdiChild as ProjectEditorForm;
                 if (editor != null)
                 {
                     SaveFileDialog dialog = new SaveFileDialog
                     {
                         InitialDirectory = AppDataPaths.GetAppDataFolder(),
                         FileName = Path.GetFileNameWithoutExtension(editor.GetFilePath()),
-                        Filter = AppDataPaths.GetNameSecond(),
+                        Filter = AppDataPaths.GetProjectFilter(),
                         ValidateNames = true,
                         AddExtension = true,
                         CreatePrompt = false,
@@ -165,8 +162,7 @@ internal sealed partial class ProjectImporter
             }
             // FileMode.Create truncates an existing file or creates a new one. When data is null,
             // the result is an empty file.
-            FileStream fileStream = new FileStream(path, FileMode.Create);
-            using (FileStream stream = fileStream)
+            using (FileStream stream = new FileStream(path, FileMode.Create))
             {
                 if (data != null)
                 {
@@ -178,7 +174,7 @@ internal sealed partial class ProjectImporter
         catch (Exception exception)
         {
             // Errors are shown to the user, and false tells callers the file was not written.
-            MessageHelper.ShowMessage(form, exception.Message.ToString());
+            MessageHelper.ShowMessage(form, exception.Message);
         }
         return false;
     }
@@ -186,7 +182,7 @@ internal sealed partial class ProjectImporter
     /// Сохранить в зашифрованном XML файле как...
     /// </summary>
     /// <param name="form">Форма, выполняющую сохранение</param>
-    public static bool ExportSignedDocument(Form form)
+    public static bool ExportProject(Form form)
     {
         SaveFileDialog dialog;
         MemoryStream stream;
@@ -199,16 +195,14 @@ internal sealed partial class ProjectImporter
             // editor. In every other case it returns false without showing a dialog.
             if (form != null && form.IsMdiContainer && form.ActiveMdiChild != null && form.ActiveMdiChild is ProjectEditorForm)
             {
-                ProjectEditorForm activeEditor = form.ActiveMdiChild as ProjectEditorForm;
-                editor = activeEditor;
+                editor = form.ActiveMdiChild as ProjectEditorForm;
                 if (editor != null)
                 {
-                    SaveFileDialog saveDialog = new SaveFileDialog();
-                    dialog = saveDialog;
+                    dialog = new SaveFileDialog();
 
                     dialog.InitialDirectory = AppDataPaths.GetAppDataFolder();
                     dialog.FileName = Path.GetFileNameWithoutExtension(editor.GetFilePath());
-                    dialog.Filter = AppDataPaths.GetNameThird();
+                    dialog.Filter = AppDataPaths.GetExportFilter();
                     dialog.ValidateNames = true;
                     dialog.AddExtension = true;
                     dialog.CreatePrompt = false;
@@ -218,10 +212,8 @@ internal sealed partial class ProjectImporter
                         // callers cannot tell the two apart.
                         return false;
                     }
-                    string selectedFileName = dialog.FileName;
-                    fileName = selectedFileName;
-                    MemoryStream memoryStream = new MemoryStream();
-                    stream = memoryStream;
+                    fileName = dialog.FileName;
+                    stream = new MemoryStream();
                     XmlWriter writer;
                     XmlWriterSettings settings = new XmlWriterSettings
                     {
@@ -246,9 +238,9 @@ internal sealed partial class ProjectImporter
                         // written next do not depend on that key.
                         RadioProgrammer.SetEncryptionKey(editor.GetProject().GetData().GetGeneralSettings().GetEncryptionKey());
                         List<byte> fileBytes = new List<byte>();
-                        // The file layout is the EncryptionKey header bytes followed directly by
+                        // The file layout is the FileSignature header bytes followed directly by
                         // the encrypted XML, with no length field or separator between them.
-                        fileBytes.AddRange(EncryptionKey);
+                        fileBytes.AddRange(FileSignature);
                         byte[] xmlBytes = new byte[stream.Length];
                         stream.Seek(0, SeekOrigin.Begin);
                         stream.Read(xmlBytes, 0, (int) stream.Length);
@@ -280,7 +272,7 @@ internal sealed partial class ProjectImporter
         {
             // Exceptions are shown to the user, and result stays false unless the file was fully
             // written.
-            MessageHelper.ShowMessage(form, exception.Message.ToString());
+            MessageHelper.ShowMessage(form, exception.Message);
         }
         return result;
     }
@@ -311,7 +303,7 @@ internal sealed partial class ProjectImporter
             // Each optional section is written only when its option flag is set. A skipped section
             // leaves no element behind.
             if (project.GetData().GetOptions().IncludeGeneralSettings() &&
-                !WriteOptions(writer, project.GetData().GetGeneralSettings(),
+                !WriteGeneralSettings(writer, project.GetData().GetGeneralSettings(),
                               project.GetData().GetOptions(),
                               project.GetData().GetGeneralSettingsVersion()))
             {
@@ -319,7 +311,7 @@ internal sealed partial class ProjectImporter
                 return false;
             }
             if (project.GetData().GetOptions().IncludeButtonSettings() &&
-                !WriteGeometry(writer, project.GetData().GetButtonSettings(),
+                !WriteButtonSettings(writer, project.GetData().GetButtonSettings(),
                                project.GetData().GetOptions(),
                                project.GetData().GetOptions(),
                                project.GetData().GetButtonSettingsVersion()))
@@ -328,14 +320,14 @@ internal sealed partial class ProjectImporter
                 return false;
             }
             if (project.GetData().GetOptions().IncludeShortMessages() &&
-                !WriteItems(writer, project.GetData().GetShortMessages(),
+                !WriteShortMessages(writer, project.GetData().GetShortMessages(),
                             project.GetData().GetShortMessagesVersion()))
             {
                 Log.Error(StringDecoder.GetString(1914245123));
                 return false;
             }
             if (project.GetData().GetOptions().IncludeMenuSettings() &&
-                !WriteFeatures(writer, project.GetData().GetMenuSettings(),
+                !WriteMenuSettings(writer, project.GetData().GetMenuSettings(),
                                project.GetData().GetOptions(),
                                project.GetData().GetMenuSettingsVersion()))
             {
@@ -343,7 +335,7 @@ internal sealed partial class ProjectImporter
                 return false;
             }
             if (project.GetData().GetOptions().IncludeGpsSettings() &&
-                !WriteSummary(writer, project.GetData().GetGpsSettings(),
+                !WriteGpsSettings(writer, project.GetData().GetGpsSettings(),
                               project.GetData().GetOptions(),
                               project.GetData().GetGpsSettingsVersion()))
             {
@@ -357,7 +349,7 @@ internal sealed partial class ProjectImporter
                 // The MDC and config lists are written inside this element, which is closed only
                 // after both lists.
                 writer.WriteStartElement(StringDecoder.GetString(1914267253));
-                success = WriteStatus(writer, project.GetData().GetSignalingSystem(),
+                success = WriteSignalingValues(writer, project.GetData().GetSignalingSystem(),
                                       project.GetData().GetOptions(),
                                       project.GetData().GetSignalingSystemVersion());
                 if (!success)
@@ -371,13 +363,12 @@ internal sealed partial class ProjectImporter
                 {
                     writer.WriteStartElement(StringDecoder.GetString(1914269291));
                     // Each list section starts with a version child, using the same element name
-                    // that ReadSettingsNode reads its version from.
+                    // that ReadPowerOnPassword reads its version from.
                     WriteElement(writer, StringDecoder.GetString(1914267235), project.GetData().GetMdcVersion().ToString());
 
                     foreach (MdcEntry entry in project.GetData().GetSignalingSystem().GetMdcEntries())
                     {
-                        MdcEntry mdcEntry = entry;
-                        success = WriteNode(writer, mdcEntry,
+                        success = WriteMdcEntry(writer, entry,
                                             project.GetData().GetOptions());
                         if (!success)
                         {
@@ -393,8 +384,7 @@ internal sealed partial class ProjectImporter
                     WriteElement(writer, StringDecoder.GetString(1914267235), project.GetData().GetConfigVersion().ToString());
                     foreach (ProgramConfig entry in project.GetData().GetSignalingSystem().GetConfigEntries())
                     {
-                        ProgramConfig configEntry = entry;
-                        success = WriteItemWithFlags(writer, configEntry,
+                        success = WriteConfigEntry(writer, entry,
                                                      project.GetData().GetOptions());
                         if (!success)
                         {
@@ -416,8 +406,7 @@ internal sealed partial class ProjectImporter
                     WriteElement(writer, StringDecoder.GetString(1914267235), project.GetData().GetChannelVersion().ToString());
                     foreach (ChannelSetting channel in project.GetData().GetGeneralSettings().GetAnalogSignals())
                     {
-                        ChannelSetting channelSetting = channel;
-                        if (!WriteItem(writer, channelSetting))
+                        if (!WriteAddress(writer, channel))
                         {
                             Log.Error(StringDecoder.GetString(1914245565));
                             return false;
@@ -431,8 +420,7 @@ internal sealed partial class ProjectImporter
                     WriteElement(writer, StringDecoder.GetString(1914267235), project.GetData().GetChannelVersion().ToString());
                     foreach (ChannelSetting channel in project.GetData().GetGeneralSettings().GetDigitalSignals())
                     {
-                        ChannelSetting channelSetting = channel;
-                        if (!WriteItem(writer, channelSetting))
+                        if (!WriteAddress(writer, channel))
                         {
                             Log.Error(StringDecoder.GetString(1914245461));
                             return false;
@@ -449,8 +437,7 @@ internal sealed partial class ProjectImporter
                 WriteElement(writer, StringDecoder.GetString(1914267235), project.GetData().GetChannelOptionVersion().ToString());
                 foreach (ChannelOption option in project.GetData().GetChannelOptionSet().GetAll())
                 {
-                    ChannelOption channelOption = option;
-                    if (!WriteItemCollection(writer, channelOption))
+                    if (!WriteRxGroup(writer, option))
                     {
                         Log.Error(StringDecoder.GetString(1914267571));
                         return false;
@@ -465,13 +452,12 @@ internal sealed partial class ProjectImporter
                 // This version child holds GetCallGroupCount, while the second call group section
                 // below holds GetCallGroupVersion.
                 WriteElement(writer, StringDecoder.GetString(1914267235), project.GetData().GetCallGroupCount().ToString());
-                foreach (object item in project.GetData().GetCallGroups())
+                foreach (CallGroup callGroup in project.GetData().GetCallGroups())
                 {
-                    // Each call group gets its own wrapper element. The result of WriteItemGroup
+                    // Each call group gets its own wrapper element. The result of WriteZone
                     // is not checked, so a failing group does not stop the export.
                     writer.WriteStartElement(StringDecoder.GetString(1914268835));
-                    CallGroup callGroup = (CallGroup) item;
-                    WriteItemGroup(writer, callGroup, project.GetData().GetCallGroupVersion());
+                    WriteZone(writer, callGroup, project.GetData().GetCallGroupVersion());
 
                     writer.WriteEndElement();
                 }
@@ -485,9 +471,8 @@ internal sealed partial class ProjectImporter
                 writer.WriteStartElement(StringDecoder.GetString(1914267507));
                 WriteElement(writer, StringDecoder.GetString(1914267235), project.GetData().GetCallGroupVersion().ToString());
 
-                foreach (object item in project.GetData().GetCallGroups())
+                foreach (CallGroup callGroup in project.GetData().GetCallGroups())
                 {
-                    CallGroup callGroup = (CallGroup) item;
                     foreach (SignalItem signal in callGroup.GetSignals())
                     {
                         // Each signal type is written with its own settings, and only when signals
@@ -498,9 +483,9 @@ internal sealed partial class ProjectImporter
                             if (project.GetData().GetOptions().IncludeSignals())
                             {
                                 writer.WriteStartElement(StringDecoder.GetString(1914267499));
-                                // The result of WriteMemberBasic is not checked, so a signal
+                                // The result of WriteDigitalChannel is not checked, so a signal
                                 // that fails to write does not end the export.
-                                WriteMemberBasic(writer, signal,
+                                WriteDigitalChannel(writer, signal,
                                                  project.GetData().GetDigitalSettings());
                                 writer.WriteEndElement();
                             }
@@ -511,7 +496,7 @@ internal sealed partial class ProjectImporter
                             if (project.GetData().GetOptions().IncludeSignals())
                             {
                                 writer.WriteStartElement(StringDecoder.GetString(1914267499));
-                                WriteMemberExtended(writer, signal,
+                                WriteAnalogChannel(writer, signal,
                                                     project.GetData().GetAnalogSettings());
                                 writer.WriteEndElement();
                             }
@@ -522,7 +507,7 @@ internal sealed partial class ProjectImporter
                             if (project.GetData().GetOptions().IncludeSignals())
                             {
                                 writer.WriteStartElement(StringDecoder.GetString(1914267499));
-                                WriteMemberDetails(writer, signal,
+                                WriteMixedChannel(writer, signal,
                                                    project.GetData().GetMixedSettings());
                                 writer.WriteEndElement();
                             }
@@ -537,7 +522,7 @@ internal sealed partial class ProjectImporter
             {
                 writer.WriteStartElement(StringDecoder.GetString(1914245954));
                 if (
-                    !WriteTypeEntry(writer, project.GetData().GetScanSettings(),
+                    !WriteScanSettings(writer, project.GetData().GetScanSettings(),
                                     project.GetData().GetOptions(),
                                     project.GetData().GetScanSettingsVersion()))
                 {
@@ -555,7 +540,7 @@ internal sealed partial class ProjectImporter
 
                 foreach (ItemRecord record in project.GetData().GetItemRecords())
                 {
-                    if (!WriteTypeDetails(writer, record, project.GetData().GetOptions()))
+                    if (!WriteScanList(writer, record, project.GetData().GetOptions()))
                     {
                         Log.Error(StringDecoder.GetString(1914266816));
                         return false;
@@ -564,10 +549,10 @@ internal sealed partial class ProjectImporter
                 writer.WriteEndElement();
             }
 
-            // The power-on password is written last. ReadSettingsNode reads these values back and
+            // The power-on password is written last. ReadPowerOnPassword reads these values back and
             // checks their version.
             if (project.GetData().GetOptions().IncludePowerOnPassword() &&
-                !WriteAssemblyReference(writer, project.GetData().GetPowerOnPassword(),
+                !WritePowerOnPassword(writer, project.GetData().GetPowerOnPassword(),
                                         project.GetData().GetPowerOnPasswordVersion()))
             {
                 Log.Error(StringDecoder.GetString(1914266873));
@@ -595,14 +580,11 @@ internal sealed partial class ProjectImporter
             // The product name comes from the AssemblyProductAttribute of this assembly. If the
             // attribute is missing, the cast gives null and the next access throws. That makes
             // this method return false, which stops the whole export.
-            var executingAssembly = Assembly.GetExecutingAssembly();
-            var assembly = executingAssembly;
+            Assembly assembly = Assembly.GetExecutingAssembly();
 
-            AssemblyProductAttribute productAttribute = (AssemblyProductAttribute) Attribute.GetCustomAttribute(assembly, typeof(AssemblyProductAttribute));
+            AssemblyProductAttribute attribute = (AssemblyProductAttribute) Attribute.GetCustomAttribute(assembly, typeof(AssemblyProductAttribute));
 
-            var attribute = productAttribute;
-            string productName = attribute.Product.ToString();
-            product = productName;
+            product = attribute.Product.ToString();
 
             WriteElement(writer, StringDecoder.GetString(1914245477), product);
             return true;
@@ -623,7 +605,6 @@ internal sealed partial class ProjectImporter
     private static bool WriteModelElement(XmlWriter writer, ArchiveEntryRecord model, byte version)
     {
         bool result;
-        int majorVersion;
         try
         {
             // The layout is a model element holding the data version, then a child with the model
@@ -641,8 +622,7 @@ internal sealed partial class ProjectImporter
             // siblings under the model element.
             writer.WriteEndElement();
             writer.WriteStartElement(StringDecoder.GetString(1914266811));
-            majorVersion = model.GetFirmwareVersion().GetMajor();
-            WriteElement(writer, StringDecoder.GetString(1914266704), majorVersion.ToString());
+            WriteElement(writer, StringDecoder.GetString(1914266704), model.GetFirmwareVersion().GetMajor().ToString());
 
             WriteElement(writer, StringDecoder.GetString(1914266694), model.GetFirmwareVersion().GetMinor().ToString());
             writer.WriteEndElement();

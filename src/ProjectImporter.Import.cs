@@ -26,7 +26,7 @@ internal sealed partial class ProjectImporter
             // The dialog opens in the application data folder. The file filter comes from the same
             // paths helper.
             fileDialog.InitialDirectory = AppDataPaths.GetAppDataFolder();
-            fileDialog.Filter = AppDataPaths.GetNameThird();
+            fileDialog.Filter = AppDataPaths.GetExportFilter();
             fileDialog.ValidateNames = true;
             // With these checks set, the dialog returns only names of files that already exist.
             // The read that follows can therefore assume the path is valid.
@@ -37,7 +37,7 @@ internal sealed partial class ProjectImporter
             {
                 // This stays null when no editor window is active. It is only used to pick up a
                 // password.
-                ProjectEditorForm doc1 =
+                ProjectEditorForm activeEditor =
                     null;
                 string current = fileDialog.FileName;
                 string pass = string.Empty;
@@ -47,14 +47,14 @@ internal sealed partial class ProjectImporter
                 {
                     if (form.ActiveMdiChild is ProjectEditorForm)
                     {
-                        doc1 =
+                        activeEditor =
                             form.ActiveMdiChild as ProjectEditorForm;
                         // Paths are compared as plain strings. The same file reached by a
                         // different path or different letter case is treated as another file and
                         // gets no reused password.
-                        if (doc1.GetFilePath() == current)
+                        if (activeEditor.GetFilePath() == current)
                         {
-                            pass = doc1.GetProject().GetData().GetBuffer().GetPassword();
+                            pass = activeEditor.GetProject().GetData().GetBuffer().GetPassword();
                         }
                     }
                 }
@@ -77,88 +77,81 @@ internal sealed partial class ProjectImporter
                 doc.Load(ms);
                 ms.Dispose();
 
-                ProductModel generators = null;
-                Dimensions res = null;
+                ProductModel model = null;
+                Dimensions dimensions = null;
                 try
                 {
                     Log.Info("2");
                     // This must succeed before the dialog is shown. The model and field size from
                     // the file are only the starting values the user confirms.
-                    if (ReadLayoutHeader(ref doc, ref generators, ref res))
+                    if (ReadModelElement(ref doc, ref model, ref dimensions))
                     {
                         NewProjectDialog wizard =
-                            new NewProjectDialog(generators, res);
+                            new NewProjectDialog(model, dimensions);
                         // The project is built from the model and dimensions the user confirmed in
                         // the dialog. These may differ from what the file holds.
                         if (wizard.ShowDialog(form) == DialogResult.OK)
                         {
-                            Project projmngr =
+                            Project project =
                                 Project.Create(wizard.GetModel(), wizard.GetDimensions(), true);
                             // The password is stored in the buffer before any section is read. It
                             // must be set first so that the buffer carries it when the project is
                             // committed.
-                            if (projmngr.GetData().GetOptions().HasPassword())
+                            if (project.GetData().GetOptions().HasPassword())
                             {
-                                projmngr.GetData().GetBuffer().SetPassword(pass);
-                                // оператор о выполнении задачи получения дешифрированного файла
-                                if (!ReadSection(ref doc, projmngr.GetData().GetBuffer(), projmngr.GetData().GetOptions(), projmngr.GetData().GetGeneralSettingsVersion()))
+                                project.GetData().GetBuffer().SetPassword(pass);
+                                if (!ReadGeneralSettings(ref doc, project.GetData().GetBuffer(), project.GetData().GetOptions(), project.GetData().GetGeneralSettingsVersion()))
                                 {
                                     Log.Error("3");
                                     return false;
                                 }
                             }
 
-                            // оператор открытия по имеющимся в выборе полям
-                            if (projmngr.GetData().GetOptions().HasPeriod())
+                            if (project.GetData().GetOptions().HasPeriod())
                             {
                                 // Each optional section is read only when the options flag for it
                                 // is set. A failed read logs a code and abandons the whole import,
                                 // so no window is opened.
-                                if (!ReadTouchCallSettings(ref doc, projmngr.GetData().GetButtonSettings(),
-                                    projmngr.GetData().GetOptions(), projmngr.GetData().GetOptions(),
-                                        projmngr.GetData().GetButtonSettingsVersion()))
+                                if (!ReadButtonSettings(ref doc, project.GetData().GetButtonSettings(),
+                                    project.GetData().GetOptions(), project.GetData().GetOptions(),
+                                        project.GetData().GetButtonSettingsVersion()))
                                 {
                                     Log.Error("4");
                                     return false;
                                 }
                             }
 
-                            // ввод номера первого и последнего каналов зарисовки
-                            if (projmngr.GetData().GetOptions().HasChannels())
+                            if (project.GetData().GetOptions().HasChannels())
                             {
-                                if (!ReadTextSettings(ref doc, projmngr.GetData().GetShortMessages(),
-                                    projmngr.GetData().GetOptions(), projmngr.GetData().GetShortMessagesVersion()))
+                                if (!ReadShortMessages(ref doc, project.GetData().GetShortMessages(),
+                                    project.GetData().GetOptions(), project.GetData().GetShortMessagesVersion()))
                                 {
                                     Log.Error("5");
                                     return false;
                                 }
                             }
 
-                            // считываем секцию о том, установлены ли какие-либо курсоры времени при открытии
-                            if (projmngr.GetData().GetOptions().HasCursors())
+                            if (project.GetData().GetOptions().HasCursors())
                             {
-                                if (!ReadFlagSettings(ref doc, projmngr.GetData().GetMenuSettings(),
-                                    projmngr.GetData().GetOptions(), projmngr.GetData().GetMenuSettingsVersion()))
+                                if (!ReadMenuSettings(ref doc, project.GetData().GetMenuSettings(),
+                                    project.GetData().GetOptions(), project.GetData().GetMenuSettingsVersion()))
                                 {
                                     Log.Error("6");
                                     return false;
                                 }
                             }
 
-                            if (projmngr.GetData().GetOptions().HasMarkers())
+                            if (project.GetData().GetOptions().HasMarkers())
                             {
-                                if (!ReadLineSettings(ref doc, projmngr.GetData().GetGpsSettings(),
-                                    projmngr.GetData().GetOptions(), projmngr.GetData().GetGpsSettingsVersion()))
+                                if (!ReadGpsSettings(ref doc, project.GetData().GetGpsSettings(),
+                                    project.GetData().GetOptions(), project.GetData().GetGpsSettingsVersion()))
                                 {
                                     Log.Error(StringDecoder.GetString(1914267221));
                                     return false;
                                 }
                             }
 
-                            // вызываем метод, который считывает все установки, установленного
-                            // курсора времени (если таковой установлен в файле согласно
-                            // соответствующему флагу)
-                            if (projmngr.GetData().GetOptions().HasTimeCursor())
+                            if (project.GetData().GetOptions().HasTimeCursor())
                             {
                                 // The "section" root is assumed to exist here. Header reading
                                 // above has already required it.
@@ -173,20 +166,20 @@ internal sealed partial class ProjectImporter
                                     // version skips the section, as the section readers do.
                                     XmlElement xml = node2[StringDecoder.GetString(1914267235)];
                                     string value = xml.InnerText;
-                                    if (projmngr.GetData().GetSignalingSystemVersion().ToString() == value)
+                                    if (project.GetData().GetSignalingSystemVersion().ToString() == value)
                                     {
-                                        ReadBoolValue(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions());
-                                        if (projmngr.GetData().GetOptions().HasTimeCursorStart())
+                                        ReadSignalingValues(node2, project.GetData().GetSignalingSystem(), project.GetData().GetOptions());
+                                        if (project.GetData().GetOptions().HasTimeCursorStart())
                                         {
-                                            if (!ReadItemCollection(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions(), projmngr.GetData().GetMdcVersion()))
+                                            if (!ReadMdcEntries(node2, project.GetData().GetSignalingSystem(), project.GetData().GetOptions(), project.GetData().GetMdcVersion()))
                                             {
                                                 Log.Error("7");
                                                 return false;
                                             }
                                         }
-                                        if (projmngr.GetData().GetOptions().HasTimeCursorEnd())
+                                        if (project.GetData().GetOptions().HasTimeCursorEnd())
                                         {
-                                            if (!ReadEntryCollection(node2, projmngr.GetData().GetSignalingSystem(), projmngr.GetData().GetOptions(), projmngr.GetData().GetConfigVersion()))
+                                            if (!ReadConfigEntries(node2, project.GetData().GetSignalingSystem(), project.GetData().GetOptions(), project.GetData().GetConfigVersion()))
                                             {
                                                 Log.Error("8");
                                                 return false;
@@ -196,9 +189,7 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            // вызываем метод, который считывает все установки, установленного
-                            // курсора и окна анализа
-                            if (projmngr.GetData().GetOptions().HasAnalysis())
+                            if (project.GetData().GetOptions().HasAnalysis())
                             {
                                 XmlNode node =
                                     doc.SelectSingleNode(StringDecoder.GetString(1914267202));
@@ -206,24 +197,24 @@ internal sealed partial class ProjectImporter
                                     node.SelectSingleNode(StringDecoder.GetString(1914267193));
                                 if (node2 != null)
                                 {
-                                    if (projmngr.GetData().GetOptions().HasAnalysisParams())
+                                    if (project.GetData().GetOptions().HasAnalysisParams())
                                     {
                                         XmlNode node4 =
                                             node2.SelectSingleNode(StringDecoder.GetString(1914267601));
                                         // The last argument differs between the params and
                                         // position reads. It is passed through to the shared
                                         // reader.
-                                        if (!ReadSection(node4, projmngr.GetData().GetBuffer(), projmngr.GetData().GetOptions(), projmngr.GetData().GetChannelVersion(), false))
+                                        if (!ReadAddresses(node4, project.GetData().GetBuffer(), project.GetData().GetOptions(), project.GetData().GetChannelVersion(), false))
                                         {
                                             Log.Error("9");
                                             return false;
                                         }
                                     }
-                                    if (projmngr.GetData().GetOptions().HasAnalysisPosition())
+                                    if (project.GetData().GetOptions().HasAnalysisPosition())
                                     {
                                         XmlNode node4 =
                                             node2.SelectSingleNode(StringDecoder.GetString(1914267617));
-                                        if (!ReadSection(node4, projmngr.GetData().GetBuffer(), projmngr.GetData().GetOptions(), projmngr.GetData().GetChannelVersion(), true))
+                                        if (!ReadAddresses(node4, project.GetData().GetBuffer(), project.GetData().GetOptions(), project.GetData().GetChannelVersion(), true))
                                         {
                                             Log.Error("10");
                                             return false;
@@ -231,34 +222,33 @@ internal sealed partial class ProjectImporter
                                     }
                                 }
                             }
-                            if (projmngr.GetData().GetOptions().HasOpenSettings())
+                            if (project.GetData().GetOptions().HasOpenSettings())
                             {
-                                if (!ReadSection(ref doc, projmngr.GetData().GetChannelOptionSet(), projmngr.GetData().GetChannelOptionVersion()))
+                                if (!ReadRxGroups(ref doc, project.GetData().GetChannelOptionSet(), project.GetData().GetChannelOptionVersion()))
                                 {
                                     Log.Error("11");
                                     return false;
                                 }
                             }
 
-                            // метод считывает параметры и настройки индикаторов параметров
-                            int paramind = 0;
-                            XmlNode node5;
-                            XmlNode node6;
+                            int zonesVersion = 0;
+                            XmlNode zonesNode;
+                            XmlNode root;
                             XmlNodeList list;
 
                             // The version, the zones' layout version, comes from the project data, not from the file.
                             // It is passed to the reader together with the zones node.
-                            if (projmngr.GetData().GetOptions().HasParameters())
+                            if (project.GetData().GetOptions().HasParameters())
                             {
-                                paramind = projmngr.GetData().GetCallGroupCount();
-                                node6 = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
-                                node5 = node6.SelectSingleNode(StringDecoder.GetString(1914267565));
-                                if (node5 != null)
+                                zonesVersion = project.GetData().GetCallGroupCount();
+                                root = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
+                                zonesNode = root.SelectSingleNode(StringDecoder.GetString(1914267565));
+                                if (zonesNode != null)
                                 {
-                                    if (!ReadSection(node5,
-                                        paramind,
-                                        projmngr.GetData().GetCallGroups(),
-                                        projmngr.GetData().GetOptions()))
+                                    if (!ReadZones(zonesNode,
+                                        zonesVersion,
+                                        project.GetData().GetCallGroups(),
+                                        project.GetData().GetOptions()))
                                     {
                                         Log.Error("12");
                                         return false;
@@ -266,64 +256,63 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            // метод считывает все установки графиков дополнительных параметров
-                            if (projmngr.GetData().GetOptions().HasParameters())
+                            if (project.GetData().GetOptions().HasParameters())
                             {
-                                node6 = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
-                                XmlNode node7 = node6.SelectSingleNode(StringDecoder.GetString(1914267507));
-                                if (node7 != null)
+                                root = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
+                                XmlNode channelsNode = root.SelectSingleNode(StringDecoder.GetString(1914267507));
+                                if (channelsNode != null)
                                 {
-                                    list = node7.SelectNodes(StringDecoder.GetString(1914267499));
-                                    foreach (XmlNode node8 in list)
+                                    list = channelsNode.SelectNodes(StringDecoder.GetString(1914267499));
+                                    foreach (XmlNode channelNode in list)
                                     {
                                         // If the ID is missing, GetChildText returns null and
                                         // Convert.ToInt32 turns it into 0. Signal 0 is then looked
                                         // up.
-                                        int num2 = Convert.ToInt32(GetChildText(node8, StringDecoder.GetString(1914265526)));
-                                        SignalItem parameter = projmngr.GetData().GetCallGroups().GetSignalByNumber(num2);
+                                        int number = Convert.ToInt32(GetChildText(channelNode, StringDecoder.GetString(1914265526)));
+                                        SignalItem channel = project.GetData().GetCallGroups().GetSignalByNumber(number);
                                         // Entries whose number matches no known signal are skipped
                                         // without error.
-                                        if (parameter != null)
+                                        if (channel != null)
                                         {
-                                            parameter.SignalSource(GetChildText(node8, StringDecoder.GetString(1914265475)));
+                                            channel.SignalSource(GetChildText(channelNode, StringDecoder.GetString(1914265475)));
                                             // Enum.Parse throws on a missing or unknown type name.
                                             // The outer catch then makes the whole import return
                                             // false.
-                                            parameter.SignalSource((SignalTypes)Enum.Parse(typeof(SignalTypes), GetChildText(node8, StringDecoder.GetString(1914267417))));
+                                            channel.SignalSource((SignalTypes)Enum.Parse(typeof(SignalTypes), GetChildText(channelNode, StringDecoder.GetString(1914267417))));
                                             // For every source type, each entry is read when
                                             // signal settings are flagged and reset to defaults
                                             // otherwise.
-                                            if (parameter.SignalSource() == 0)
+                                            if (channel.SignalSource() == 0)
                                             {
-                                                if (projmngr.GetData().GetOptions().HasSignalSettings())
+                                                if (project.GetData().GetOptions().HasSignalSettings())
                                                 {
-                                                    ReadSection(node8, parameter, projmngr.GetData().GetDigitalSettings());
+                                                    ReadDigitalChannel(channelNode, channel, project.GetData().GetDigitalSettings());
                                                 }
                                                 else
                                                 {
-                                                    parameter.Reset();
+                                                    channel.Reset();
                                                 }
                                             }
-                                            else if (parameter.SignalSource() == SignalTypes.Analog)
+                                            else if (channel.SignalSource() == SignalTypes.Analog)
                                             {
-                                                if (projmngr.GetData().GetOptions().HasSignalSettings())
+                                                if (project.GetData().GetOptions().HasSignalSettings())
                                                 {
-                                                    ReadSection(node8, parameter, projmngr.GetData().GetAnalogSettings());
+                                                    ReadAnalogChannel(channelNode, channel, project.GetData().GetAnalogSettings());
                                                 }
                                                 else
                                                 {
-                                                    parameter.Reset();
+                                                    channel.Reset();
                                                 }
                                             }
                                             else
                                             {
-                                                if (projmngr.GetData().GetOptions().HasSignalSettings())
+                                                if (project.GetData().GetOptions().HasSignalSettings())
                                                 {
-                                                    ReadSection(node8, parameter, projmngr.GetData().GetMixedSettings());
+                                                    ReadMixedChannel(channelNode, channel, project.GetData().GetMixedSettings());
                                                 }
                                                 else
                                                 {
-                                                    parameter.Reset();
+                                                    channel.Reset();
                                                 }
                                             }
                                         }
@@ -331,19 +320,17 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            // считывание таблицы возможных проходов
-                            if (projmngr.GetData().GetOptions().HasPasses())
+                            if (project.GetData().GetOptions().HasPasses())
                             {
-                                if (!ReadSection(ref doc, projmngr.GetData().GetScanSettings(),
-                                    projmngr.GetData().GetOptions(), projmngr.GetData().GetScanSettingsVersion()))
+                                if (!ReadScanSettings(ref doc, project.GetData().GetScanSettings(),
+                                    project.GetData().GetOptions(), project.GetData().GetScanSettingsVersion()))
                                 {
                                     Log.Error("15");
                                     return false;
                                 }
                             }
 
-                            // метод считывает все установки окна параметров
-                            if (projmngr.GetData().GetOptions().HasParamsView())
+                            if (project.GetData().GetOptions().HasParamsView())
                             {
                                 XmlNode node =
                                     doc.SelectSingleNode(StringDecoder.GetString(1914267202));
@@ -355,7 +342,7 @@ internal sealed partial class ProjectImporter
                                     string value = xml.InnerText;
                                     // Another version skips the section, as the section
                                     // readers do.
-                                    if (projmngr.GetData().GetItemRecordVersion().ToString() == value)
+                                    if (project.GetData().GetItemRecordVersion().ToString() == value)
                                     {
                                         // Each record entry is matched to an item by its number.
                                         // If no item has that number, a new record is created and
@@ -365,16 +352,16 @@ internal sealed partial class ProjectImporter
                                         foreach (XmlNode node3 in list2)
                                         {
                                             index = Convert.ToInt32(GetChildText(node3, StringDecoder.GetString(1914265526)));
-                                            ItemRecord gmtemps =
-                                                projmngr.GetData().GetItems().FindRecord(Convert.ToInt32(index));
-                                            if (gmtemps == null)
+                                            ItemRecord record =
+                                                project.GetData().GetItems().FindRecord(Convert.ToInt32(index));
+                                            if (record == null)
                                             {
-                                                gmtemps = new ItemRecord();
-                                                projmngr.GetData().GetItems().AddRecord(gmtemps);
+                                                record = new ItemRecord();
+                                                project.GetData().GetItems().AddRecord(record);
                                             }
                                             // A failure on any one entry abandons the import, even if
                                             // earlier entries were already applied.
-                                            if (!ReadSection(node3, gmtemps, projmngr.GetData().GetOptions()))
+                                            if (!ReadScanList(node3, record, project.GetData().GetOptions()))
                                             {
                                                 Log.Error("16");
                                                 return false;
@@ -383,26 +370,25 @@ internal sealed partial class ProjectImporter
                                     }
                                 }
                             }
-                            if (projmngr.GetData().GetOptions().HasExtra())
+                            if (project.GetData().GetOptions().HasExtra())
                             {
-                                if (!ReadSettingsNode(ref doc, projmngr.GetData().GetPowerOnPassword(),
-                                        projmngr.GetData().GetPowerOnPasswordVersion()))
+                                if (!ReadPowerOnPassword(ref doc, project.GetData().GetPowerOnPassword(),
+                                        project.GetData().GetPowerOnPasswordVersion()))
                                 {
                                     Log.Error("17");
                                     return false;
                                 }
                             }
 
-                            // установка заголовка главной формы
-                            string headn =
+                            string fileName =
                                 NextChildName(form, wizard.GetModel().ProductName);
 
                             // Only a successful commit opens the window and returns true. A failed
                             // commit returns false and shows nothing.
-                            if (projmngr.GetData().Commit(null))
+                            if (project.GetData().Commit(null))
                             {
                                 // открываем окно проекта с полученным заголовком
-                                OpenChild(form, projmngr, headn);
+                                OpenChild(form, project, fileName);
                                 return true;
                             }
                             return false;
@@ -451,12 +437,12 @@ internal sealed partial class ProjectImporter
                 if (bytes.Length > 48)
                 {
                     // сравниваем байты в массиве с байтами шифрованного файла данных
-                    byte[] testbytes =
+                    byte[] signature =
                         new byte[16];
-                    Array.Copy(bytes, testbytes, 16);
+                    Array.Copy(bytes, signature, 16);
                     // The first 16 bytes must match exactly. A mismatch returns false at once, and
                     // no password is asked for.
-                    if (BytesEqual(testbytes, EncryptionKey))
+                    if (BytesEqual(signature, FileSignature))
                     {
                         // удаляем сигнатуру файла проекта
                         payload =
@@ -477,9 +463,9 @@ internal sealed partial class ProjectImporter
                 }
             }
 
-            bool cancel = false;
+            bool askPassword = false;
             // цикл на случай неверной попытки ввода старого пароля
-            PasswordDialog passes =
+            PasswordDialog passwordDialog =
                 new PasswordDialog();
             // The loop ends only on successful decryption or on cancel in the password dialog. The
             // first pass tries the password passed in. That is the one reused from an already open
@@ -491,22 +477,22 @@ internal sealed partial class ProjectImporter
                 // расшифровываем данные
                 data = RadioProgrammer.Decrypt(payload);
 
-                // Once the password is empty, the cancel flag is set and is never cleared. From
+                // Once the password is empty, the askPassword flag is set and is never cleared. From
                 // then on every failed attempt shows the password dialog instead of retrying
                 // silently.
                 if (string.IsNullOrEmpty(pass))
                 {
-                    cancel = true;
+                    askPassword = true;
                 }
 
                 // проверка успешности расшифровывания
                 if (data == null)
                 {
                     // A non-empty password that fails is cleared rather than shown to the user.
-                    // The next pass then runs with an empty password, sets the cancel flag and
+                    // The next pass then runs with an empty password, sets the askPassword flag and
                     // opens the dialog. For example, a wrong reused password costs one extra
                     // decrypt attempt before the first prompt.
-                    if (!cancel)
+                    if (!askPassword)
                     {
                         // неверный пароль, ошибка расшифровывания
                         // - сбрасываем пароль
@@ -519,14 +505,14 @@ internal sealed partial class ProjectImporter
                         Console.Beep();
                         // Closing the dialog with anything but OK leaves the loop, and the method
                         // returns false. The caller then stops without reading the file.
-                        if (passes.ShowDialog(form) != DialogResult.OK)
+                        if (passwordDialog.ShowDialog(form) != DialogResult.OK)
                         {
                             // если вышли по кнопке отмены - прерываем
                             break;
                         }
                         // The typed password is tried on the next pass. The same dialog instance
                         // is reused for every prompt.
-                        pass = passes.GetPassword();
+                        pass = passwordDialog.GetPassword();
                     }
                 }
                 else
@@ -609,13 +595,13 @@ internal sealed partial class ProjectImporter
     /// Считывает из файла проекта модель изделия и размеры поля.
     /// </summary>
     /// <param name="doc">Файл проекта.</param>
-    /// <param name="generators">Модель изделия.</param>
-    /// <param name="res">Размеры полей.</param>
+    /// <param name="model">Модель изделия.</param>
+    /// <param name="dimensions">Размеры полей.</param>
     /// <returns>Логическое значение успешности считывания.</returns>
-    static bool ReadLayoutHeader(ref XmlDocument doc, ref ProductModel generators, ref Dimensions res)
+    static bool ReadModelElement(ref XmlDocument doc, ref ProductModel model, ref Dimensions dimensions)
     {
         XmlElement xml;
-        XmlNode node1;
+        XmlNode root;
         XmlNode node;
         XmlNode node2;
         try
@@ -623,16 +609,16 @@ internal sealed partial class ProjectImporter
             // работает XmlNode.SelectSingleNode(string xpath),
             // который возвращает первый дочерний узел
             // XmlNode, соответствующий выражению XPath xpath
-            node1 = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
+            root = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
 
-            node = node1.SelectSingleNode(StringDecoder.GetString(1914266774));
+            node = root.SelectSingleNode(StringDecoder.GetString(1914266774));
             xml = node[StringDecoder.GetString(1914267235)];
             string check = xml.InnerText;
 
             node2 = node.SelectSingleNode(StringDecoder.GetString(1914266759));
             xml = node2[StringDecoder.GetString(1914266763)];
-            string pass = xml.InnerText;
-            generators = ModelCatalog.FindModel(pass);
+            string modelCode = xml.InnerText;
+            model = ModelCatalog.FindModel(modelCode);
 
             node2 = node.SelectSingleNode(StringDecoder.GetString(1914266811));
             xml = node2[StringDecoder.GetString(1914266704)];
@@ -644,7 +630,7 @@ internal sealed partial class ProjectImporter
             int width =
                 int.Parse(xml.InnerText);
 
-            res =
+            dimensions =
                 new Dimensions(height, width);
 
             return true;

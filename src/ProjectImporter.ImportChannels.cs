@@ -3,18 +3,19 @@ using System.Xml;
 using Pelratix.App.BaseClass.Datas;
 
 /// <summary>
-/// The import's readers of the sections that have no reader in .3.cs and .4.cs. Each reads back,
-/// element for element, what its writer in .4.cs to .6.cs writes; like the readers there, a
+/// The import's readers of the sections that have no reader in ProjectImporter.ImportSettings.cs
+/// and ProjectImporter.Export.cs. Each reads back, element for element, what its writer in
+/// ProjectImporter.Export.cs to ProjectImporter.ExportChannels.cs writes; like the readers there, a
 /// missing section counts as success, a version mismatch skips the section, and any exception
 /// returns false.
 /// </summary>
 internal sealed partial class ProjectImporter
 {
     /// <summary>
-    /// The general settings as WriteOptions writes them; each setting is read at its first
+    /// The general settings as WriteGeneralSettings writes them; each setting is read at its first
     /// position, as later positions repeat it or write it altered.
     /// </summary>
-    private static bool ReadSection(ref XmlDocument doc, GeneralSettingsData settings, FieldVisibility2 visibility, byte version)
+    private static bool ReadGeneralSettings(ref XmlDocument doc, GeneralSettingsData settings, FieldVisibility2 visibility, byte version)
     {
         try
         {
@@ -49,10 +50,10 @@ internal sealed partial class ProjectImporter
     }
 
     /// <summary>
-    /// One contact list as WriteProject and WriteItem write it: the first list holds the analog
+    /// One contact list as WriteProject and WriteAddress write it: the first list holds the analog
     /// contacts, the second the digital ones. Contacts are matched by ID, or created.
     /// </summary>
-    private static bool ReadSection(XmlNode node, GeneralSettingsData settings, FieldVisibility2 options, byte version, bool second)
+    private static bool ReadAddresses(XmlNode node, GeneralSettingsData settings, FieldVisibility2 options, byte version, bool second)
     {
         try
         {
@@ -78,9 +79,9 @@ internal sealed partial class ProjectImporter
     }
 
     /// <summary>
-    /// The RX groups as WriteProject and WriteItemCollection write them, matched by ID or created.
+    /// The RX groups as WriteProject and WriteRxGroup write them, matched by ID or created.
     /// </summary>
-    private static bool ReadSection(ref XmlDocument doc, PageCollection options, byte version)
+    private static bool ReadRxGroups(ref XmlDocument doc, PageCollection options, byte version)
     {
         try
         {
@@ -105,11 +106,11 @@ internal sealed partial class ProjectImporter
     }
 
     /// <summary>
-    /// The zones as WriteProject and WriteItemGroup write them, matched by number or created; a
+    /// The zones as WriteProject and WriteZone write them, matched by number or created; a
     /// member channel that no zone holds yet is created in the zone, and the channel section fills
     /// it.
     /// </summary>
-    private static bool ReadSection(XmlNode node, int version, ChannelCollection groups, FieldVisibility2 options)
+    private static bool ReadZones(XmlNode node, int version, ChannelCollection groups, FieldVisibility2 options)
     {
         try
         {
@@ -139,9 +140,9 @@ internal sealed partial class ProjectImporter
     }
 
     /// <summary>
-    /// The part of a channel WriteMemberWithFlags writes, element for element.
+    /// The part of a channel WriteChannelCommon writes, element for element.
     /// </summary>
-    private static void ReadMemberWithFlags(XmlNode node, SignalItem item, FieldVisibility visibility)
+    private static void ReadChannelCommon(XmlNode node, SignalItem item, FieldVisibility visibility)
     {
         item.SetLinkId(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914268763))));
         if (visibility.ShowsEnableFlags())
@@ -168,9 +169,9 @@ internal sealed partial class ProjectImporter
     }
 
     /// <summary>
-    /// The display fields WriteMemberExtended and WriteMemberDetails both write, in their order.
+    /// The display fields WriteAnalogChannel and WriteMixedChannel both write, in their order.
     /// </summary>
-    private static void ReadMemberDisplay(XmlNode node, SignalItem item, bool font, bool frontCharSet, bool backCharSet, bool frontPosition, bool backRow, bool backColumn)
+    private static void ReadChannelDisplay(XmlNode node, SignalItem item, bool font, bool frontCharSet, bool backCharSet, bool frontPosition, bool backRow, bool backColumn)
     {
         if (font)
         {
@@ -191,13 +192,13 @@ internal sealed partial class ProjectImporter
     }
 
     /// <summary>
-    /// A digital channel as WriteMemberBasic writes it after ID, Name and type.
+    /// A digital channel as WriteDigitalChannel writes it after ID, Name and type.
     /// </summary>
-    private static bool ReadSection(XmlNode node, SignalItem item, FeatureFlags flags)
+    private static bool ReadDigitalChannel(XmlNode node, SignalItem item, FeatureFlags flags)
     {
         try
         {
-            ReadMemberWithFlags(node, item, flags);
+            ReadChannelCommon(node, item, flags);
             if (flags.IsFixedSize()) item.SetLinkId(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914260012))));
             if (flags.IsPositioned()) item.SetFrontRow(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246086))));
             if (flags.IsString()) item.SetStyle(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246134))));
@@ -214,19 +215,19 @@ internal sealed partial class ProjectImporter
     }
 
     /// <summary>
-    /// An analog channel as WriteMemberExtended writes it after ID, Name and type.
+    /// An analog channel as WriteAnalogChannel writes it after ID, Name and type.
     /// </summary>
-    private static bool ReadSection(XmlNode node, SignalItem item, AnalogSettings settings)
+    private static bool ReadAnalogChannel(XmlNode node, SignalItem item, AnalogSettings settings)
     {
         try
         {
-            ReadMemberWithFlags(node, item, settings);
+            ReadChannelCommon(node, item, settings);
             if (settings.HasExtra()) item.SetExtra(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914268972))));
             if (settings.HasFrontColor()) item.SetFrontColor(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245855))));
             if (settings.HasBackColor()) item.SetBackColor(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245839))));
             if (settings.HasFrontShape()) item.SetFrontShape(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245873))));
             if (settings.HasBackShape()) item.SetBackShape(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245857))));
-            ReadMemberDisplay(node, item, settings.HasFont(), settings.HasFrontCharSet(), settings.HasBackCharSet(), settings.HasFrontPosition(), settings.HasBackRow(), settings.HasBackColumn());
+            ReadChannelDisplay(node, item, settings.HasFont(), settings.HasFrontCharSet(), settings.HasBackCharSet(), settings.HasFrontPosition(), settings.HasBackRow(), settings.HasBackColumn());
             if (settings.HasFillColor()) item.SetFillColor(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245693))));
             if (settings.HasStyle()) item.SetStyle(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246101))));
             return true;
@@ -236,13 +237,13 @@ internal sealed partial class ProjectImporter
     }
 
     /// <summary>
-    /// A channel of another type as WriteMemberDetails writes it after ID, Name and type.
+    /// A channel of another type as WriteMixedChannel writes it after ID, Name and type.
     /// </summary>
-    private static bool ReadSection(XmlNode node, SignalItem item, MixedSettings settings)
+    private static bool ReadMixedChannel(XmlNode node, SignalItem item, MixedSettings settings)
     {
         try
         {
-            ReadMemberWithFlags(node, item, settings);
+            ReadChannelCommon(node, item, settings);
             if (settings.HasLink()) item.SetLinked(Convert.ToBoolean(GetChildText(node, StringDecoder.GetString(1914260012))));
             if (settings.HasFrontRow()) item.SetFrontRow(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246086))));
             if (settings.HasStyleRow()) item.SetStyle(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246134))));
@@ -257,7 +258,7 @@ internal sealed partial class ProjectImporter
             if (settings.HasBackColor()) item.SetBackColor(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245839))));
             if (settings.HasFrontShapeAlt()) item.SetFrontShape(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245873))));
             if (settings.HasBackShapeAlt()) item.SetBackShape(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245857))));
-            ReadMemberDisplay(node, item, settings.HasFont(), settings.HasFrontCharSet(), settings.HasBackCharSet(), settings.HasFrontPosition(), settings.HasBackRow(), settings.HasBackColumn());
+            ReadChannelDisplay(node, item, settings.HasFont(), settings.HasFrontCharSet(), settings.HasBackCharSet(), settings.HasFrontPosition(), settings.HasBackRow(), settings.HasBackColumn());
             if (settings.HasFillColor()) item.SetFillColor(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245693))));
             if (settings.HasStyle()) item.SetStyle(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246101))));
             return true;
@@ -267,9 +268,9 @@ internal sealed partial class ProjectImporter
     }
 
     /// <summary>
-    /// The scan settings as WriteProject and WriteTypeEntry write them.
+    /// The scan settings as WriteProject and WriteScanSettings write them.
     /// </summary>
-    private static bool ReadSection(ref XmlDocument doc, ConnectionSettings settings, OptionalFeatures features, byte version)
+    private static bool ReadScanSettings(ref XmlDocument doc, ConnectionSettings settings, OptionalFeatures features, byte version)
     {
         try
         {
@@ -285,10 +286,10 @@ internal sealed partial class ProjectImporter
     }
 
     /// <summary>
-    /// One scan list as WriteTypeDetails writes it; the caller has matched it by ID or created it,
+    /// One scan list as WriteScanList writes it; the caller has matched it by ID or created it,
     /// and the ID is set from the entry's number.
     /// </summary>
-    private static bool ReadSection(XmlNode node, ItemRecord record, FieldVisibility2 filter)
+    private static bool ReadScanList(XmlNode node, ItemRecord record, FieldVisibility2 filter)
     {
         try
         {

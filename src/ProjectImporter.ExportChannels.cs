@@ -7,7 +7,7 @@ internal sealed partial class ProjectImporter {
 	/// written only when the source reports support for it, so the set of children depends on the
 	/// model while their order stays fixed.
 	/// </summary>
-	private static bool WriteItemWithFlags(XmlWriter writer, ProgramConfig config, EntrySource source) {
+	private static bool WriteConfigEntry(XmlWriter writer, ProgramConfig config, EntrySource source) {
 		bool result;
 		try {
 			writer.WriteStartElement(StringDecoder.GetString(1914269449));
@@ -35,7 +35,7 @@ internal sealed partial class ProjectImporter {
 	/// <summary>
 	/// Writes one channel element. All seven children are always written, with no per-model checks.
 	/// </summary>
-	private static bool WriteItem(XmlWriter writer, ChannelSetting setting) {
+	private static bool WriteAddress(XmlWriter writer, ChannelSetting setting) {
 		bool result;
 		try {
 			writer.WriteStartElement(StringDecoder.GetString(1914262867));
@@ -58,7 +58,7 @@ internal sealed partial class ProjectImporter {
 	/// <summary>
 	/// Writes one channel-option element with a nested list of entry values.
 	/// </summary>
-	private static bool WriteItemCollection(XmlWriter writer, ChannelOption option) {
+	private static bool WriteRxGroup(XmlWriter writer, ChannelOption option) {
 		bool result;
 		try {
 			writer.WriteStartElement(StringDecoder.GetString(1914268831));
@@ -83,7 +83,7 @@ internal sealed partial class ProjectImporter {
 	/// Opens no element of its own, so the caller must have the group element open. The length
 	/// argument is not written.
 	/// </summary>
-	private static bool WriteItemGroup(XmlWriter writer, CallGroup group, byte length) {
+	private static bool WriteZone(XmlWriter writer, CallGroup group, byte length) {
 		try {
 			WriteElement(writer, StringDecoder.GetString(1914265526), group.GetId().ToString());
 			WriteElement(writer, StringDecoder.GetString(1914265475), group.GetName().ToString());
@@ -106,7 +106,7 @@ internal sealed partial class ProjectImporter {
 	/// Opens no element. It writes into the element the caller has open, after the caller's ID,
 	/// Name and type fields.
 	/// </summary>
-	private static bool WriteMemberWithFlags(XmlWriter writer, SignalItem item, FieldVisibility visibility) {
+	private static bool WriteChannelCommon(XmlWriter writer, SignalItem item, FieldVisibility visibility) {
 		try {
 			WriteElement(writer, StringDecoder.GetString(1914268763), item.GetLinkId().ToString());
 			if (visibility.ShowsEnableFlags()) {
@@ -154,14 +154,14 @@ internal sealed partial class ProjectImporter {
 	/// Writes the full set of signalling-item fields with display settings. The shared fields come
 	/// first, then the display group in a fixed order.
 	/// </summary>
-	private static bool WriteMemberExtended(XmlWriter writer, SignalItem item, AnalogSettings settings) {
+	private static bool WriteAnalogChannel(XmlWriter writer, SignalItem item, AnalogSettings settings) {
 		try {
 			WriteElement(writer, StringDecoder.GetString(1914265526), item.GetId().ToString());
 			WriteElement(writer, StringDecoder.GetString(1914265475), item.GetName().ToString());
 			WriteElement(writer, StringDecoder.GetString(1914267417), item.GetSignalType().ToString());
 			// The result is not checked, so a failure inside the shared writer still lets the
 			// fields below be attempted.
-			WriteMemberWithFlags(writer, item, settings);
+			WriteChannelCommon(writer, item, settings);
 			if (settings.HasExtra()) {
 				WriteElement(writer, StringDecoder.GetString(1914268972), item.GetExtra().ToString());
 			}
@@ -217,17 +217,17 @@ internal sealed partial class ProjectImporter {
 	}
 
 	/// <summary>
-	/// Uses the same element names as WriteMemberDetails for link, row, style, option, border
+	/// Uses the same element names as WriteMixedChannel for link, row, style, option, border
 	/// colour, code, encoding and the two shapes. The two layouts therefore share names even where
 	/// their checks differ.
 	/// </summary>
-	private static bool WriteMemberBasic(XmlWriter writer, SignalItem item, FeatureFlags flags) {
+	private static bool WriteDigitalChannel(XmlWriter writer, SignalItem item, FeatureFlags flags) {
 		try {
 			WriteElement(writer, StringDecoder.GetString(1914265526), item.GetId().ToString());
 			WriteElement(writer, StringDecoder.GetString(1914265475), item.GetName().ToString());
 			WriteElement(writer, StringDecoder.GetString(1914267417), item.GetSignalType().ToString());
-			WriteMemberWithFlags(writer, item, flags);
-			// The value under this element name is GetLinkId here, while WriteMemberDetails writes
+			WriteChannelCommon(writer, item, flags);
+			// The value under this element name is GetLinkId here, while WriteMixedChannel writes
 			// IsLinked under the same name.
 			if (flags.IsFixedSize()) WriteElement(writer, StringDecoder.GetString(1914260012), item.GetLinkId().ToString());
 			if (flags.IsPositioned()) WriteElement(writer, StringDecoder.GetString(1914246086), item.GetFrontRow().ToString());
@@ -247,15 +247,15 @@ internal sealed partial class ProjectImporter {
 	}
 
 	/// <summary>
-	/// Combines the flag fields of WriteMemberBasic with the display fields of WriteMemberExtended,
+	/// Combines the flag fields of WriteDigitalChannel with the display fields of WriteAnalogChannel,
 	/// in that order.
 	/// </summary>
-	private static bool WriteMemberDetails(XmlWriter writer, SignalItem item, MixedSettings settings) {
+	private static bool WriteMixedChannel(XmlWriter writer, SignalItem item, MixedSettings settings) {
 		try {
 			WriteElement(writer, StringDecoder.GetString(1914265526), item.GetId().ToString());
 			WriteElement(writer, StringDecoder.GetString(1914265475), item.GetName().ToString());
 			WriteElement(writer, StringDecoder.GetString(1914267417), item.GetSignalType().ToString());
-			WriteMemberWithFlags(writer, item, settings);
+			WriteChannelCommon(writer, item, settings);
 			if (settings.HasLink()) WriteElement(writer, StringDecoder.GetString(1914260012), item.IsLinked().ToString());
 			if (settings.HasFrontRow()) {
 				WriteElement(writer, StringDecoder.GetString(1914246086), item.GetFrontRow().ToString());
@@ -317,7 +317,7 @@ internal sealed partial class ProjectImporter {
 	/// Opens no element, so the caller supplies the wrapper. Length is always written first.
 	/// Timeout comes before the enabled flag, each under its own feature check.
 	/// </summary>
-	private static bool WriteTypeEntry(XmlWriter writer, ConnectionSettings connection, OptionalFeatures features, byte length) {
+	private static bool WriteScanSettings(XmlWriter writer, ConnectionSettings connection, OptionalFeatures features, byte length) {
 		bool result;
 		try {
 			// A byte prints as plain digits, for example 16 becomes "16".
@@ -340,7 +340,7 @@ internal sealed partial class ProjectImporter {
 	/// Writes one item-record element. Optional fields follow the filter, then a child-id list that
 	/// is written even when the count is zero.
 	/// </summary>
-	private static bool WriteTypeDetails(XmlWriter writer, ItemRecord record, GroupFilter filter) {
+	private static bool WriteScanList(XmlWriter writer, ItemRecord record, GroupFilter filter) {
 		int index;
 		bool result;
 		try {
@@ -381,13 +381,13 @@ internal sealed partial class ProjectImporter {
 		return result;
 	}
 
-	private static bool WriteAssemblyReference(XmlWriter writer, PowerOnPwdData password, byte length) {
+	private static bool WritePowerOnPassword(XmlWriter writer, PowerOnPwdData password, byte length) {
 		bool result;
 		try {
 			// The password value below uses the same element name as this wrapper, so it sits
 			// nested inside an element of the same name.
 			writer.WriteStartElement(StringDecoder.GetString(1914266977));
-			// Length uses the same element name as in WriteTypeEntry.
+			// Length uses the same element name as in WriteScanSettings.
 			WriteElement(writer, StringDecoder.GetString(1914267235), length.ToString());
 			WriteElement(writer, StringDecoder.GetString(1914245254), password.IsPasswordEnabled().ToString());
 			WriteElement(writer, StringDecoder.GetString(1914266977), password.GetPassword().ToString());

@@ -10,7 +10,7 @@ sealed partial class ProjectImporter
     /// the visibility object allows. Returns true on success. On any exception it logs the
     /// exception text and returns false, and the section element opened first is left unclosed.
     /// </summary>
-    private static bool WriteOptions(XmlWriter writer, GeneralSettingsData settings, FieldVisibility2 visibility, byte version)
+    private static bool WriteGeneralSettings(XmlWriter writer, GeneralSettingsData settings, FieldVisibility2 visibility, byte version)
     {
         try
         {
@@ -84,8 +84,8 @@ sealed partial class ProjectImporter
             if (visibility.ShowField16())
             {
                 // Every occurrence of the string decoded from 1914245481 is removed before
-                // writing. The same removal is applied at 101 and 457, so those values never
-                // contain it in the file.
+                // writing. The same removal is applied to a value further down and to the format
+                // in WriteGpsSettings, so those values never contain it in the file.
                 WriteElement(writer, StringDecoder.GetString(1914266977), settings.GetSetting05().Replace(StringDecoder.GetString(1914245481), string.Empty));
             }
             if (visibility.ShowField17())
@@ -160,8 +160,7 @@ sealed partial class ProjectImporter
         }
         catch (Exception err)
         {
-            string err2 = err.ToString();
-            Log.Write(err2);
+            Log.Write(err.ToString());
         }
         return false;
     }
@@ -171,7 +170,7 @@ sealed partial class ProjectImporter
     /// blocks, and the one-touch list. Each block is gated by the supplied support and options
     /// objects. Returns true only if every write completes.
     /// </summary>
-    private static bool WriteGeometry(XmlWriter writer, ButtonSettingsData settings, FeatureSupport support, GeometryOptions options, byte version)
+    private static bool WriteButtonSettings(XmlWriter writer, ButtonSettingsData settings, FeatureSupport support, GeometryOptions options, byte version)
     {
         try
         {
@@ -299,14 +298,14 @@ sealed partial class ProjectImporter
                 writer.WriteEndElement();
             }
             // Each item of GetPrimaryButtons() becomes one child element, written by
-            // WriteSettings. An empty collection still yields the empty outer element.
+            // WriteOneTouchCall. An empty collection still yields the empty outer element.
             if (support.IsFeatureFourSupported())
             {
                 writer.WriteStartElement(StringDecoder.GetString(1914268466));
                 foreach (OneTouchCallConfig config in settings.GetPrimaryButtons())
                 {
                     writer.WriteStartElement(StringDecoder.GetString(1914267863));
-                    WriteSettings(writer, config);
+                    WriteOneTouchCall(writer, config);
                     writer.WriteEndElement();
                 }
                 writer.WriteEndElement();
@@ -327,7 +326,7 @@ sealed partial class ProjectImporter
     /// Writes one child element per occupied cell, in the order GetOccupiedCells() yields them. An
     /// empty board produces a section holding only the version.
     /// </summary>
-    private static bool WriteItems(XmlWriter writer, Board board, byte version)
+    private static bool WriteShortMessages(XmlWriter writer, Board board, byte version)
     {
         try
         {
@@ -336,7 +335,7 @@ sealed partial class ProjectImporter
             foreach (Cell cell in board.GetOccupiedCells())
             {
                 writer.WriteStartElement(StringDecoder.GetString(1914267835));
-                WriteEntry(writer, cell);
+                WriteShortMessage(writer, cell);
                 writer.WriteEndElement();
             }
             writer.WriteEndElement();
@@ -353,7 +352,7 @@ sealed partial class ProjectImporter
     /// Writes the menu section. Options in groups 1 to 4 need both their group flag and their own
     /// availability flag. Options 01 and 02 depend only on their own flag.
     /// </summary>
-    private static bool WriteFeatures(XmlWriter writer, MenuSettingsData settings, OptionAvailability availability, byte version)
+    private static bool WriteMenuSettings(XmlWriter writer, MenuSettingsData settings, OptionAvailability availability, byte version)
     {
         try
         {
@@ -365,7 +364,7 @@ sealed partial class ProjectImporter
             }
             if (availability.IsOptionAvailable02())
             {
-                // This element name id also names each cell element in WriteItems; the two are
+                // This element name id also names each cell element in WriteShortMessages; the two are
                 // told apart only by their enclosing section.
                 WriteElement(writer, StringDecoder.GetString(1914267835), settings.GetMenuValue02().ToString());
             }
@@ -493,7 +492,7 @@ sealed partial class ProjectImporter
     /// Writes the clock section. Every value is written unconditionally, so all of its children are
     /// always present for every model.
     /// </summary>
-    private static bool WriteSummary(XmlWriter writer, TimeZoneSetting setting, LineSource source, byte version)
+    private static bool WriteGpsSettings(XmlWriter writer, TimeZoneSetting setting, LineSource source, byte version)
     {
         try
         {
@@ -522,7 +521,7 @@ sealed partial class ProjectImporter
     /// Writes the signalling values as flat children of the caller's element. Each value after the
     /// version depends on its own HasValueNN check, with no group check.
     /// </summary>
-    private static bool WriteStatus(XmlWriter writer, SignalingSystemData data, BoolSource source, byte version)
+    private static bool WriteSignalingValues(XmlWriter writer, SignalingSystemData data, BoolSource source, byte version)
     {
         try
         {
@@ -559,7 +558,7 @@ sealed partial class ProjectImporter
     /// version child. The ID and name are always written; every later value is written only when
     /// its IsFeatureDisabledNN check returns true.
     /// </summary>
-    private static bool WriteNode(XmlWriter writer, MdcEntry entry, DefaultFeatureSet features)
+    private static bool WriteMdcEntry(XmlWriter writer, MdcEntry entry, DefaultFeatureSet features)
     {
         try
         {
