@@ -19,7 +19,7 @@ internal static partial class StringDecoder
     static BinaryStreamReader reader;
     static short keyLength;
     static StringCache cache;
-    static ci callerFlags;
+    static CallerFlags callerFlags;
 
     #region Код : StackFrame
     static int callerCheck;
@@ -43,22 +43,22 @@ internal static partial class StringDecoder
         if (type == typeof(RuntimeMethodHandle))
         {
             trap ^= (787327661 ^ seed ^ mix) + depth;
-            callerFlags |= ci.Hack;
+            callerFlags |= CallerFlags.Hack;
         }
         else if (type == null)
         {
             trap ^= ~-(-~~-(-~~-~(-292420146 - seed + mix)));
-            callerFlags = ci.Unknow | callerFlags;
+            callerFlags = CallerFlags.Unknown | callerFlags;
         }
         else if (type.Assembly != typeof(StringDecoder).Assembly)
         {
-            callerFlags |= ci.Assembly;
+            callerFlags |= CallerFlags.Assembly;
             trap ^= (1134044317 ^ seed) - mix;
         }
         else
         {
             trap ^= -~~-~-~-~(-821203995 + seed + mix) - depth;
-            callerFlags |= ci.Manager;
+            callerFlags |= CallerFlags.Manager;
         }
         callerCheck = trap + callerCheck;
     }

@@ -4,10 +4,10 @@ using System;
 /// Who called StringDecoder's static constructor.
 /// </summary>
 [Flags]
-internal enum ci
+internal enum CallerFlags
 {
     Hack = 1,
-    Unknow = 2,
+    Unknown = 2,
     Assembly = 4,
     Manager = 8
 }
