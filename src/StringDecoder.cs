@@ -172,7 +172,7 @@ internal static partial class StringDecoder
             // once.
             int _sk = callerCheck;
             callerCheck = 0;
-            long marker = gi.brp();
+            long marker = KeyMarker.Get();
 
             _sk ^= (int)(uint)marker;
             _sk ^= seed + -679705052 + mix;

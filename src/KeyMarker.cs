@@ -1,9 +1,9 @@
 /// <summary>
 /// Supplies the marker that StringDecoder mixes into its key.
 /// </summary>
-internal static class gi
+internal static class KeyMarker
 {
-    public static long brp()
+    public static long Get()
     {
         return 0;
     }
