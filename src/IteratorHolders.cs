@@ -1,28 +1,27 @@
 /// <summary>
-/// A cursor that IsReady() moves to its next value; false once there is none.
+/// A cursor that MoveNext() moves to its next value; false once there is none.
 /// </summary>
-internal interface IStatusReporter
+internal interface ICursor
 {
-    bool IsReady();
+    bool MoveNext();
 }
 
 /// <summary>
-/// A cursor over values of T: __n8874505bce0de269cbcb4ded() returns the current one, Refresh()
-/// releases the cursor.
+/// A cursor over values of T: GetCurrent() returns the current one, Release() releases the cursor.
 /// </summary>
-internal interface dw<T> : IStatusReporter
+internal interface ICursor<T> : ICursor
 {
-    T __n8874505bce0de269cbcb4ded();
+    T GetCurrent();
 
-    void Refresh();
+    void Release();
 }
 
 /// <summary>
 /// A sequence of values of T that hands out a cursor over them.
 /// </summary>
-internal interface jo<T>
+internal interface ISequence<T>
 {
-    dw<T> __n0497ea4561be0d27ff0a6e23();
+    ICursor<T> GetCursor();
 }
 
 internal static class IteratorHolders
@@ -30,7 +29,7 @@ internal static class IteratorHolders
     /// <summary>
     /// Yields the value given to the constructor limit times; it is its own cursor.
     /// </summary>
-    internal sealed class RepeatingIterator : jo<int>, dw<int>
+    internal sealed class RepeatingIterator : ISequence<int>, ICursor<int>
     {
         private readonly int value;
 
@@ -41,12 +40,12 @@ internal static class IteratorHolders
             this.value = value;
         }
 
-        public dw<int> __n0497ea4561be0d27ff0a6e23()
+        public ICursor<int> GetCursor()
         {
             return this;
         }
 
-        public bool IsReady()
+        public bool MoveNext()
         {
             if (limit <= 0)
             {
@@ -56,12 +55,12 @@ internal static class IteratorHolders
             return true;
         }
 
-        public int __n8874505bce0de269cbcb4ded()
+        public int GetCurrent()
         {
             return value;
         }
 
-        public void Refresh()
+        public void Release()
         {
             limit = 0;
         }

@@ -182,13 +182,13 @@ internal static partial class StringDecoder
             int step = seed + 1943659654 + mix;
             IteratorHolders.RepeatingIterator iterator = new IteratorHolders.RepeatingIterator(seed ^ -1671027599 | mix);
             iterator.limit = mixed;
-            dw<int> values = ((jo<int>)iterator).__n0497ea4561be0d27ff0a6e23();
+            ICursor<int> values = ((ISequence<int>)iterator).GetCursor();
             // The finally block releases the enumerator even if stepping through it throws.
             try
             {
-                while (((IStatusReporter)values).IsReady())
+                while (((ICursor)values).MoveNext())
                 {
-                    int value = values.__n8874505bce0de269cbcb4ded();
+                    int value = values.GetCurrent();
                     mixed ^= value - step;
                     step -= 3 + mixed >> 8;
                 }
@@ -196,7 +196,7 @@ internal static partial class StringDecoder
             finally
             {
                 if (values != null)
-                    values.Refresh();
+                    values.Release();
             }
 
             int adjust = (-477668316 - seed + mix) * mixed % ((1646266778 ^ seed) - mix);
