@@ -9,11 +9,11 @@ internal sealed class Declaration : ResultSource
 {
     private bool required;
     private bool readOnly;
-    private jm defaultValue;
+    private DeclarationValue defaultValue;
     private string name;
-    private jm[] parameters;
-    private jm[] results;
-    private jm returnValue;
+    private DeclarationValue[] parameters;
+    private DeclarationValue[] results;
+    private DeclarationValue returnValue;
 
     public bool GetRequired()
     {
@@ -35,12 +35,12 @@ internal sealed class Declaration : ResultSource
         readOnly = value;
     }
 
-    public jm GetDefault()
+    public DeclarationValue GetDefault()
     {
         return defaultValue;
     }
 
-    public void SetDefault(jm value)
+    public void SetDefault(DeclarationValue value)
     {
         defaultValue = value;
     }
@@ -55,32 +55,32 @@ internal sealed class Declaration : ResultSource
         name = value;
     }
 
-    public jm[] GetParameters()
+    public DeclarationValue[] GetParameters()
     {
         return parameters;
     }
 
-    public void SetParameters(jm[] value)
+    public void SetParameters(DeclarationValue[] value)
     {
         parameters = value;
     }
 
-    public jm[] GetResults()
+    public DeclarationValue[] GetResults()
     {
         return results;
     }
 
-    public void SetResults(jm[] value)
+    public void SetResults(DeclarationValue[] value)
     {
         results = value;
     }
 
-    public jm GetReturn()
+    public DeclarationValue GetReturn()
     {
         return returnValue;
     }
 
-    public void SetReturn(jm value)
+    public void SetReturn(DeclarationValue value)
     {
         returnValue = value;
     }
