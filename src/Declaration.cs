@@ -86,8 +86,8 @@ internal sealed class Declaration : ResultSource
     }
 
     [SpecialName]
-    public override ResultValue __n3fcff390b19bacb45eb02d51()
+    public override ResultKind GetResultKind()
     {
-        return ResultValue.Name;
+        return ResultKind.Name;
     }
 }

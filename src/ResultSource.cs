@@ -3,10 +3,10 @@
 /// </summary>
 internal abstract class ResultSource
 {
-    public abstract ResultValue __n3fcff390b19bacb45eb02d51();
+    public abstract ResultKind GetResultKind();
 }
 
-internal enum ResultValue
+internal enum ResultKind
 {
     Name
 }
