@@ -32,24 +32,24 @@ internal static class TypeSpecHelper
     /// Walks from the outermost wrapper inward. For int[,]* that records Pointer, then Array with
     /// rank 2, and stops at int.
     /// </summary>
-    public static SpecStack<ChannelEntry> GetTypeSpecs(Type type)
+    public static SpecStack<TypeSpec> GetTypeSpecs(Type type)
     {
-        SpecStack<ChannelEntry> list = new SpecStack<ChannelEntry>();
+        SpecStack<TypeSpec> list = new SpecStack<TypeSpec>();
         for (;;)
         {
             if (type.IsArray)
             {
-                list.aso(new ChannelEntry
+                list.aso(new TypeSpec
                 {
-                    index = type.GetArrayRank(),
-                    channel = ChannelRecord.Array
+                    rank = type.GetArrayRank(),
+                    kind = TypeSpecKind.Array
                 });
             }
             else if (type.IsByRef)
             {
-                list.aso(new ChannelEntry
+                list.aso(new TypeSpec
                 {
-                    channel = ChannelRecord.ByRef
+                    kind = TypeSpecKind.ByRef
                 });
             }
             else
@@ -58,9 +58,9 @@ internal static class TypeSpecHelper
                 {
                     break;
                 }
-                list.aso(new ChannelEntry
+                list.aso(new TypeSpec
                 {
-                    channel = ChannelRecord.Pointer
+                    kind = TypeSpecKind.Pointer
                 });
             }
             // Every wrapper kind has an element type, so this never yields null before the loop
@@ -74,16 +74,16 @@ internal static class TypeSpecHelper
     /// Records only the by-ref and pointer suffixes found at the end of the name; the loop stops at
     /// the first trailing text matching neither, so array suffixes are never recorded here.
     /// </summary>
-    public static SpecStack<ChannelEntry> ParseTypeSpecs(string fullTypeName)
+    public static SpecStack<TypeSpec> ParseTypeSpecs(string fullTypeName)
     {
-        SpecStack<ChannelEntry> list = new SpecStack<ChannelEntry>();
+        SpecStack<TypeSpec> list = new SpecStack<TypeSpec>();
         for (;;)
         {
             if (fullTypeName.EndsWith(StringDecoder.GetString(1914262356), StringComparison.Ordinal))
             {
-                list.aso(new ChannelEntry
+                list.aso(new TypeSpec
                 {
-                    channel = ChannelRecord.ByRef
+                    kind = TypeSpecKind.ByRef
                 });
                 // Each match drops exactly one trailing character, so the suffixes being tested
                 // are assumed to be one character long.
@@ -94,9 +94,9 @@ internal static class TypeSpecHelper
             {
                 break;
             }
-            list.aso(new ChannelEntry
+            list.aso(new TypeSpec
             {
-                channel = ChannelRecord.Pointer
+                kind = TypeSpecKind.Pointer
             });
             fullTypeName = fullTypeName.Substring(0, fullTypeName.Length - 1);
         }
@@ -107,29 +107,29 @@ internal static class TypeSpecHelper
     /// Empties the given stack as it goes, so it cannot be reused afterwards. Each entry wraps the
     /// type built so far, in the order asn hands entries back.
     /// </summary>
-    public static Type ApplyTypeSpecs(Type type, SpecStack<ChannelEntry> specialTypeQueue)
+    public static Type ApplyTypeSpecs(Type type, SpecStack<TypeSpec> specialTypeQueue)
     {
         while (specialTypeQueue.Count > 0)
         {
-            ChannelEntry entry = specialTypeQueue.asn();
-            switch (entry.channel)
+            TypeSpec entry = specialTypeQueue.asn();
+            switch (entry.kind)
             {
-                case ChannelRecord.ByRef:
+                case TypeSpecKind.ByRef:
                     type = type.MakeByRefType();
                     break;
-                case ChannelRecord.Array:
+                case TypeSpecKind.Array:
                     // Rank 1 uses the parameterless overload because MakeArrayType(1) builds a
                     // multidimensional rank-1 array type (T[*]), not the ordinary vector T[].
-                    if (entry.index == 1)
+                    if (entry.rank == 1)
                     {
                         type = type.MakeArrayType();
                     }
                     else
                     {
-                        type = type.MakeArrayType(entry.index);
+                        type = type.MakeArrayType(entry.rank);
                     }
                     break;
-                case ChannelRecord.Pointer:
+                case TypeSpecKind.Pointer:
                     type = type.MakePointerType();
                     break;
             }
