@@ -1,16 +1,16 @@
 using System.Collections.Generic;
 
 /// <summary>
-/// A last-in first-out stack: aso pushes, asn pops.
+/// A last-in first-out stack of the wrappers of a type.
 /// </summary>
 internal sealed class SpecStack<T> : Stack<T>
 {
-    public void aso(T item)
+    public void PushItem(T item)
     {
         Push(item);
     }
 
-    public T asn()
+    public T PopItem()
     {
         return Pop();
     }

@@ -39,7 +39,7 @@ internal static class TypeSpecHelper
         {
             if (type.IsArray)
             {
-                list.aso(new TypeSpec
+                list.PushItem(new TypeSpec
                 {
                     rank = type.GetArrayRank(),
                     kind = TypeSpecKind.Array
@@ -47,7 +47,7 @@ internal static class TypeSpecHelper
             }
             else if (type.IsByRef)
             {
-                list.aso(new TypeSpec
+                list.PushItem(new TypeSpec
                 {
                     kind = TypeSpecKind.ByRef
                 });
@@ -58,7 +58,7 @@ internal static class TypeSpecHelper
                 {
                     break;
                 }
-                list.aso(new TypeSpec
+                list.PushItem(new TypeSpec
                 {
                     kind = TypeSpecKind.Pointer
                 });
@@ -81,7 +81,7 @@ internal static class TypeSpecHelper
         {
             if (fullTypeName.EndsWith(StringDecoder.GetString(1914262356), StringComparison.Ordinal))
             {
-                list.aso(new TypeSpec
+                list.PushItem(new TypeSpec
                 {
                     kind = TypeSpecKind.ByRef
                 });
@@ -94,7 +94,7 @@ internal static class TypeSpecHelper
             {
                 break;
             }
-            list.aso(new TypeSpec
+            list.PushItem(new TypeSpec
             {
                 kind = TypeSpecKind.Pointer
             });
@@ -105,13 +105,13 @@ internal static class TypeSpecHelper
 
     /// <summary>
     /// Empties the given stack as it goes, so it cannot be reused afterwards. Each entry wraps the
-    /// type built so far, in the order asn hands entries back.
+    /// type built so far, in the order PopItem hands entries back.
     /// </summary>
     public static Type ApplyTypeSpecs(Type type, SpecStack<TypeSpec> specialTypeQueue)
     {
         while (specialTypeQueue.Count > 0)
         {
-            TypeSpec entry = specialTypeQueue.asn();
+            TypeSpec entry = specialTypeQueue.PopItem();
             switch (entry.kind)
             {
                 case TypeSpecKind.ByRef:
