@@ -107,11 +107,11 @@ internal static class TypeSpecHelper
     /// Empties the given stack as it goes, so it cannot be reused afterwards. Each entry wraps the
     /// type built so far, in the order PopItem hands entries back.
     /// </summary>
-    public static Type ApplyTypeSpecs(Type type, SpecStack<TypeSpec> specialTypeQueue)
+    public static Type ApplyTypeSpecs(Type type, SpecStack<TypeSpec> specs)
     {
-        while (specialTypeQueue.Count > 0)
+        while (specs.Count > 0)
         {
-            TypeSpec entry = specialTypeQueue.PopItem();
+            TypeSpec entry = specs.PopItem();
             switch (entry.kind)
             {
                 case TypeSpecKind.ByRef:
