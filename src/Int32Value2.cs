@@ -17,14 +17,14 @@ internal sealed class Int32Value2 : ValueNode
     }
 
     /// <summary>
-    /// The copy carries both the byte and the value returned by jx(), so it keeps the same state as
+    /// The copy carries both the byte and the tag, so it keeps the same state as
     /// the original and not only the number.
     /// </summary>
     public override ValueNode Clone()
     {
         Int32Value2 s1 = new Int32Value2();
         s1.SetValue(byteValue);
-        s1.jx(jx());
+        s1.Tag(Tag());
         return s1;
     }
 
@@ -114,12 +114,12 @@ internal sealed class Int32Value2 : ValueNode
     }
 
     /// <summary>
-    /// The jx() value is taken from the source before the switch, so it is copied even when the
+    /// The tag is taken from the source before the switch, so it is copied even when the
     /// switch then throws for an unknown kind.
     /// </summary>
     public override ValueNode ConvertFrom(ValueNode source)
     {
-        jx(source.jx());
+        Tag(source.Tag());
         switch (source.Kind)
         {
             case ItemKind.Boolean:

@@ -71,7 +71,7 @@ internal sealed class UInt64Value : ValueNode
     {
         UInt64Value copy = new UInt64Value();
         copy.SetValue(ulongValue);
-        copy.jx(jx());
+        copy.Tag(Tag());
         return copy;
     }
 
@@ -89,7 +89,7 @@ internal sealed class UInt64Value : ValueNode
     /// </summary>
     public override ValueNode ConvertFrom(ValueNode source)
     {
-        jx(source.jx());
+        Tag(source.Tag());
         switch (source.Kind)
         {
             case ItemKind.Boolean:

@@ -55,12 +55,12 @@ internal abstract class ValueNode
     /// <summary>
     /// The tag, also read and written as GetTag, GetNativeId and GetName.
     /// </summary>
-    public object jx()
+    public object Tag()
     {
         return tag;
     }
 
-    public void jx(object value)
+    public void Tag(object value)
     {
         tag = value;
     }
