@@ -1,6 +1,6 @@
 /// <summary>
 /// The kind of a value node. The names after Field are those of the holder classes, each the same
-/// kind as the type it holds in Int32Value2's and UInt64Value's conversions.
+/// kind as the type it holds in ByteValue's and UInt64Value's conversions.
 /// </summary>
 internal enum ItemKind
 {
@@ -30,7 +30,7 @@ internal enum ItemKind
     Integer,
     Field,
     BoolNode = Boolean,
-    Int32Value2 = Byte,
+    ByteValue = Byte,
     Int32Value = SByte,
     Int16Value = Int16,
     LongValue = UInt16,

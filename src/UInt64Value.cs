@@ -96,7 +96,7 @@ internal sealed class UInt64Value : ValueNode
                 SetValue((ulong)System.Convert.ToByte(((BoolNode)source).aoy()));
                 break;
             case ItemKind.Byte:
-                SetValue((ulong)((Int32Value2)source).GetValue());
+                SetValue((ulong)((ByteValue)source).GetValue());
                 break;
             case ItemKind.SByte:
                 SetValue((ulong)((Int32Value)source).wr());

@@ -91,8 +91,8 @@ internal sealed class UShortValue : ValueNode {
             case ItemKind.BoolNode:
                 SetUShortValue(Convert.ToByte(((BoolNode) source).GetValue()));
                 break;
-            case ItemKind.Int32Value2:
-                SetUShortValue((ushort) ((Int32Value2) source).GetValue());
+            case ItemKind.ByteValue:
+                SetUShortValue((ushort) ((ByteValue) source).GetValue());
                 break;
             case ItemKind.Int32Value:
                 SetUShortValue((ushort) ((Int32Value) source).GetValue());

@@ -54,7 +54,7 @@ namespace Pelratix
 				this.Address(((NativeIntValue)source).Address());
 				break;
 			case ItemKind.Int32:
-				this.Address((UIntPtr)(uint)((Int32Value2)source).GetValue());
+				this.Address((UIntPtr)(uint)((ByteValue)source).GetValue());
 				break;
 			case ItemKind.Int16:
 				// A short goes through ulong, so a negative value sign-extends to 64 bits; on a

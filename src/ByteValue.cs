@@ -2,7 +2,7 @@
 /// Holds a single byte. Every incoming value, whatever its kind, is narrowed to that byte, so the
 /// result depends on how each source kind is cast.
 /// </summary>
-internal sealed class Int32Value2 : ValueNode
+internal sealed class ByteValue : ValueNode
 {
     byte byteValue;
 
@@ -22,7 +22,7 @@ internal sealed class Int32Value2 : ValueNode
     /// </summary>
     public override ValueNode Clone()
     {
-        Int32Value2 s1 = new Int32Value2();
+        ByteValue s1 = new ByteValue();
         s1.SetValue(byteValue);
         s1.Tag(Tag());
         return s1;
@@ -126,7 +126,7 @@ internal sealed class Int32Value2 : ValueNode
                 SetValue(System.Convert.ToByte(((BoolNode)source).aoy()));
                 break;
             case ItemKind.Byte:
-                SetValue(((Int32Value2)source).GetValue());
+                SetValue(((ByteValue)source).GetValue());
                 break;
             case ItemKind.SByte:
                 SetValue((byte)((Int32Value)source).wr());
