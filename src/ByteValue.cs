@@ -22,10 +22,10 @@ internal sealed class ByteValue : ValueNode
     /// </summary>
     public override ValueNode Clone()
     {
-        ByteValue s1 = new ByteValue();
-        s1.SetValue(byteValue);
-        s1.Tag(Tag());
-        return s1;
+        ByteValue copy = new ByteValue();
+        copy.SetValue(byteValue);
+        copy.Tag(Tag());
+        return copy;
     }
 
     public override object Value
