@@ -163,7 +163,7 @@ internal sealed class ByteValue : ValueNode
                 SetValue((byte)((UShortValue)source).GetUShortValue());
                 break;
             case ItemKind.Int64:
-                SetValue((byte)((IntPtrValue2)source).cdj());
+                SetValue((byte)((UIntPtrValue)source).cdj());
                 break;
             case ItemKind.UInt64:
                 SetValue((byte)((UInt64Value)source).GetValue());

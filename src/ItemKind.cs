@@ -36,7 +36,7 @@ internal enum ItemKind
     LongValue = UInt16,
     Int64Value = Int32,
     UShortValue = UInt32,
-    IntPtrValue2 = Int64,
+    UIntPtrValue = Int64,
     UInt64Value = UInt64,
     BooleanValue = Single,
     DecimalValue = Double,

@@ -139,7 +139,7 @@ internal sealed class UInt64Value : ValueNode
                 SetValue((ulong)((UShortValue)source).GetUShortValue());
                 break;
             case ItemKind.Int64:
-                SetValue((ulong)((IntPtrValue2)source).cdj());
+                SetValue((ulong)((UIntPtrValue)source).cdj());
                 break;
             default:
                 throw new System.ArgumentOutOfRangeException();

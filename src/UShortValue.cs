@@ -106,8 +106,8 @@ internal sealed class UShortValue : ValueNode {
             case ItemKind.UShortValue:
                 SetUShortValue(((UShortValue) source).GetUShortValue());
                 break;
-            case ItemKind.IntPtrValue2:
-                SetUShortValue((ushort) ((IntPtrValue2) source).GetValue());
+            case ItemKind.UIntPtrValue:
+                SetUShortValue((ushort) ((UIntPtrValue) source).GetValue());
                 break;
             case ItemKind.LongValue:
                 SetUShortValue((ushort) ((LongValue) source).GetValue());

@@ -118,13 +118,13 @@ internal sealed class LongValue : ValueHolder<long>
     }
 }
 
-internal sealed class IntPtrValue2 : ValueHolder<System.UIntPtr>
+internal sealed class UIntPtrValue : ValueHolder<System.UIntPtr>
 {
     public override ItemKind Kind
     {
         get
         {
-            return ItemKind.IntPtrValue2;
+            return ItemKind.UIntPtrValue;
         }
     }
 

@@ -65,7 +65,7 @@ namespace Pelratix
 				this.Address((UIntPtr)(uint)((UShortValue)source).GetUShortValue());
 				break;
 			case ItemKind.IntPtr:
-				this.Address((UIntPtr)((IntPtrValue2)source).GetPointer());
+				this.Address((UIntPtr)((UIntPtrValue)source).GetPointer());
 				break;
 			case ItemKind.Int64:
 				this.Address((UIntPtr)(ulong)((LongValue)source).GetLongValue());
