@@ -123,38 +123,38 @@ internal sealed class ByteValue : ValueNode
         switch (source.Kind)
         {
             case ItemKind.Boolean:
-                SetValue(System.Convert.ToByte(((BoolNode)source).aoy()));
+                SetValue(System.Convert.ToByte(((BoolNode)source).ReadValue()));
                 break;
             case ItemKind.Byte:
                 SetValue(((ByteValue)source).GetValue());
                 break;
             case ItemKind.SByte:
-                SetValue((byte)((Int32Value)source).wr());
+                SetValue((byte)((Int32Value)source).ReadValue());
                 break;
             case ItemKind.Int16:
-                SetValue((byte)((Int16Value)source).apa());
+                SetValue((byte)((Int16Value)source).ReadValue());
                 break;
             case ItemKind.UInt16:
-                SetValue((byte)((LongValue)source).bnn());
+                SetValue((byte)((LongValue)source).ReadValue());
                 break;
             case ItemKind.Int32:
-                SetValue((byte)((Int64Value)source).bak());
+                SetValue((byte)((Int64Value)source).ReadValue());
                 break;
             case ItemKind.Single:
                 // Both Single and Double go through Convert.ToByte, so they round and can throw on
                 // values outside 0–255, where the integer cases wrap silently.
-                SetValue(System.Convert.ToByte((object)((BooleanValue)source).bai()));
+                SetValue(System.Convert.ToByte((object)((BooleanValue)source).ReadValue()));
                 break;
             case ItemKind.Char:
-                SetValue((byte)((DoubleNode)source).bza());
+                SetValue((byte)((DoubleNode)source).ReadValue());
                 break;
             case ItemKind.SChar:
-                SetValue((byte)((FloatNode)source).cdh());
+                SetValue((byte)((FloatNode)source).ReadValue());
                 break;
             case ItemKind.IntPtr:
                 // A native pointer is narrowed to int first and then to byte, so only its low byte
                 // is kept.
-                SetValue((byte)(int)(System.IntPtr)((IntPtrValue)source).apd());
+                SetValue((byte)(int)(System.IntPtr)((IntPtrValue)source).ReadValue());
                 break;
             case ItemKind.UIntPtr:
                 SetValue((byte)(uint)(System.UIntPtr)((NativeIntValue)source).Address());
@@ -163,13 +163,13 @@ internal sealed class ByteValue : ValueNode
                 SetValue((byte)((UShortValue)source).GetUShortValue());
                 break;
             case ItemKind.Int64:
-                SetValue((byte)((UIntPtrValue)source).cdj());
+                SetValue((byte)((UIntPtrValue)source).ReadValue());
                 break;
             case ItemKind.UInt64:
                 SetValue((byte)((UInt64Value)source).GetValue());
                 break;
             case ItemKind.Double:
-                SetValue(System.Convert.ToByte(((DecimalValue)source).cdm()));
+                SetValue(System.Convert.ToByte(((DecimalValue)source).ReadValue()));
                 break;
             // A source kind with no case here throws ArgumentOutOfRangeException and the value is
             // left unchanged.

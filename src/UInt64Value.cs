@@ -93,28 +93,28 @@ internal sealed class UInt64Value : ValueNode
         switch (source.Kind)
         {
             case ItemKind.Boolean:
-                SetValue((ulong)System.Convert.ToByte(((BoolNode)source).aoy()));
+                SetValue((ulong)System.Convert.ToByte(((BoolNode)source).ReadValue()));
                 break;
             case ItemKind.Byte:
                 SetValue((ulong)((ByteValue)source).GetValue());
                 break;
             case ItemKind.SByte:
-                SetValue((ulong)((Int32Value)source).wr());
+                SetValue((ulong)((Int32Value)source).ReadValue());
                 break;
             case ItemKind.Int16:
-                SetValue((ulong)((Int16Value)source).apa());
+                SetValue((ulong)((Int16Value)source).ReadValue());
                 break;
             case ItemKind.Int32:
-                SetValue((ulong)((Int64Value)source).bak());
+                SetValue((ulong)((Int64Value)source).ReadValue());
                 break;
             case ItemKind.Char:
-                SetValue((ulong)((DoubleNode)source).bza());
+                SetValue((ulong)((DoubleNode)source).ReadValue());
                 break;
             case ItemKind.SChar:
-                SetValue((ulong)((FloatNode)source).cdh());
+                SetValue((ulong)((FloatNode)source).ReadValue());
                 break;
             case ItemKind.UInt16:
-                SetValue((ulong)((LongValue)source).bnn());
+                SetValue((ulong)((LongValue)source).ReadValue());
                 break;
             case ItemKind.UInt64:
                 SetValue(((UInt64Value)source).GetValue());
@@ -122,15 +122,15 @@ internal sealed class UInt64Value : ValueNode
             case ItemKind.Single:
                 // Single and Double use Convert, so a negative source throws here, where the
                 // signed integer cases wrap instead.
-                SetValue(System.Convert.ToUInt64((object)((BooleanValue)source).bai()));
+                SetValue(System.Convert.ToUInt64((object)((BooleanValue)source).ReadValue()));
                 break;
             case ItemKind.Double:
-                SetValue(System.Convert.ToUInt64(((DecimalValue)source).cdm()));
+                SetValue(System.Convert.ToUInt64(((DecimalValue)source).ReadValue()));
                 break;
             case ItemKind.IntPtr:
                 // A signed native pointer is widened to long before the cast, so a negative
                 // pointer wraps.
-                SetValue((ulong)(long)(System.IntPtr)((IntPtrValue)source).apd());
+                SetValue((ulong)(long)(System.IntPtr)((IntPtrValue)source).ReadValue());
                 break;
             case ItemKind.UIntPtr:
                 SetValue((ulong)(System.UIntPtr)((NativeIntValue)source).Address());
@@ -139,7 +139,7 @@ internal sealed class UInt64Value : ValueNode
                 SetValue((ulong)((UShortValue)source).GetUShortValue());
                 break;
             case ItemKind.Int64:
-                SetValue((ulong)((UIntPtrValue)source).cdj());
+                SetValue((ulong)((UIntPtrValue)source).ReadValue());
                 break;
             default:
                 throw new System.ArgumentOutOfRangeException();

@@ -38,7 +38,7 @@ internal sealed class BoolNode : ValueHolder<bool>
         }
     }
 
-    public bool aoy()
+    public bool ReadValue()
     {
         return GetValue();
     }
@@ -54,7 +54,7 @@ internal sealed class Int32Value : ValueHolder<int>
         }
     }
 
-    public int wr()
+    public int ReadValue()
     {
         return GetValue();
     }
@@ -70,7 +70,7 @@ internal sealed class Int16Value : ValueHolder<short>
         }
     }
 
-    public short apa()
+    public short ReadValue()
     {
         return GetValue();
     }
@@ -91,7 +91,7 @@ internal sealed class Int64Value : ValueHolder<long>
         }
     }
 
-    public long bak()
+    public long ReadValue()
     {
         return GetValue();
     }
@@ -107,7 +107,7 @@ internal sealed class LongValue : ValueHolder<long>
         }
     }
 
-    public long bnn()
+    public long ReadValue()
     {
         return GetValue();
     }
@@ -128,7 +128,7 @@ internal sealed class UIntPtrValue : ValueHolder<System.UIntPtr>
         }
     }
 
-    public System.UIntPtr cdj()
+    public System.UIntPtr ReadValue()
     {
         return GetValue();
     }
@@ -149,7 +149,7 @@ internal sealed class BooleanValue : ValueHolder<bool>
         }
     }
 
-    public bool bai()
+    public bool ReadValue()
     {
         return GetValue();
     }
@@ -170,7 +170,7 @@ internal sealed class DecimalValue : ValueHolder<object>
         }
     }
 
-    public object cdm()
+    public object ReadValue()
     {
         return GetValue();
     }
@@ -191,7 +191,7 @@ internal sealed class IntPtrValue : ValueHolder<System.IntPtr>
         }
     }
 
-    public System.IntPtr apd()
+    public System.IntPtr ReadValue()
     {
         return GetValue();
     }
@@ -207,7 +207,7 @@ internal sealed class FloatNode : ValueHolder<float>
         }
     }
 
-    public float cdh()
+    public float ReadValue()
     {
         return GetValue();
     }
@@ -228,7 +228,7 @@ internal sealed class DoubleNode : ValueHolder<double>
         }
     }
 
-    public double bza()
+    public double ReadValue()
     {
         return GetValue();
     }
