@@ -5,7 +5,7 @@ namespace Pelratix
 	/// <summary>
 	/// Points at one slot of an array, so reads and writes go straight to that array.
 	/// </summary>
-	internal sealed class ArrayElement : EquatableBase
+	internal sealed class ArrayElement : ElementNode
 	{
 		public Array GetArray()
 		{
@@ -75,7 +75,7 @@ namespace Pelratix
 		/// Two elements match only when they share the same array instance and the same index; the
 		/// cast throws for other types.
 		/// </summary>
-		public override bool IsSameElement(EquatableBase other)
+		public override bool IsSameElement(ElementNode other)
 		{
 			ArrayElement element = (ArrayElement)other;
 			// Arrays are compared by reference, so equal contents in different arrays do not

@@ -1,7 +1,7 @@
 /// <summary>
 /// A node whose value lives in a slot elsewhere: Value reads and writes that slot.
 /// </summary>
-internal abstract class EquatableBase : ValueNode
+internal abstract class ElementNode : ValueNode
 {
     private object container;
 
@@ -9,7 +9,7 @@ internal abstract class EquatableBase : ValueNode
 
     public abstract void WriteElement(object value);
 
-    public abstract bool IsSameElement(EquatableBase other);
+    public abstract bool IsSameElement(ElementNode other);
 
     public object GetContainer()
     {
