@@ -22,15 +22,15 @@ internal sealed class FieldValueHolder : UnsupportedValue {
   /// Tag is copied before the kind check, so a non-field source still overwrites this node's tag
   /// before the exception is thrown.
   /// </summary>
-  public override ValueNode CopyFrom(ValueNode g) {
-    this.SetTag(g.GetTag());
-    switch (g.GetKind()) {
+  public override ValueNode CopyFrom(ValueNode source) {
+    this.SetTag(source.GetTag());
+    switch (source.GetKind()) {
       case ItemKind.Field: {
         // The cast relies on Field kind meaning a FieldValueHolder; another type reporting Field
         // would throw InvalidCastException.
-        FieldValueHolder f = (FieldValueHolder) g;
-        this.SetValue(f.GetValue());
-        this.SetField(f.GetField());
+        FieldValueHolder holder = (FieldValueHolder) source;
+        this.SetValue(holder.GetValue());
+        this.SetField(holder.GetField());
         break;
       }
       default: {
@@ -43,10 +43,10 @@ internal sealed class FieldValueHolder : UnsupportedValue {
   /// Shallow: the clone shares the same value object and FieldInfo.
   /// </summary>
   public override ValueNode Clone() {
-    FieldValueHolder d = new FieldValueHolder();
-    d.SetValue(value);
-    d.SetField(field);
-    d.SetTag(this.GetTag());
-    return d;
+    FieldValueHolder copy = new FieldValueHolder();
+    copy.SetValue(value);
+    copy.SetField(field);
+    copy.SetTag(this.GetTag());
+    return copy;
   }
 }
