@@ -8,9 +8,7 @@ internal sealed class UShortValue : ValueNode {
     /// Plain accessor for the stored 16-bit value.
     /// </summary>
     public ushort GetUShortValue() {
-        UShortValue item = this;
-        ushort value = item.ushortValue;
-        return value;
+        return ushortValue;
     }
 
     public void SetUShortValue(
