@@ -21,7 +21,7 @@ internal static partial class StringDecoder
     static StringCache cache;
     static CallerFlags callerFlags;
 
-    #region Код : StackFrame
+    #region Code : StackFrame
     static int callerCheck;
     static byte[] sharedKey;
 
@@ -405,7 +405,7 @@ internal static partial class StringDecoder
     }
     #endregion
 
-    #region Class : PickStreamer // Buffering binary reader
+    #region Class : BinaryStreamReader // Buffering binary reader
     /// <summary>
     /// A minimal little-endian reader over the resource stream. Fill loops because Stream.Read can
     /// return fewer bytes than requested.
@@ -512,7 +512,7 @@ internal static partial class StringDecoder
     }
     #endregion
 
-    #region Class : HashCachespace
+    #region Class : StringCache
     /// <summary>
     /// Open-addressing hash table keyed by an int id, with linear probing. The table length stays a
     /// power of two, so "hash &amp; (length - 1)" always yields a valid slot.
