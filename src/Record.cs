@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-
 /// <summary>
 /// Holds one integer value with no validation.
 /// </summary>
@@ -16,5 +14,4 @@ internal sealed class Record
     {
         this.value = value;
     }
-
 }
