@@ -115,7 +115,7 @@ internal static partial class StringDecoder
             nameBuilder.Append((char)chars).Append((char)(chars >> 16));
             chars = seed + -1813904359 + mix;
             nameBuilder.Append((char)chars).Append((char)(chars >> 16));
-            Stream opena = _p.GetManifestResourceStream(nameBuilder.ToString());
+            Stream resourceStream = _p.GetManifestResourceStream(nameBuilder.ToString());
             int notc = 2;
             StackTrace _stc = new StackTrace(notc, false);
             state ^= -1943653067 - seed - mix | notc;
@@ -144,7 +144,7 @@ internal static partial class StringDecoder
 
             state ^= 477680111 + seed - mix | notc + 1;
 
-            reader = new BinaryStreamReader(opena);
+            reader = new BinaryStreamReader(resourceStream);
 
             // A header of 0 means each entry carries its own key bytes, with the length given by
             // keyLength. A nonzero header is the length of one key shared by all entries, read
