@@ -217,12 +217,12 @@ internal static partial class StringDecoder
         if (state == (477695955 + seed ^ mix))
             return new string(new char[] { (char)(-1943659449 - seed - mix), '0', (char)(477673649 + seed ^ mix) });
 
-        int _pa = id ^ 618422678 - seed - mix ^ currentKey;
-        _pa ^= 2120662587 ^ seed ^ mix;
+        int entryOffset = id ^ 618422678 - seed - mix ^ currentKey;
+        entryOffset ^= 2120662587 ^ seed ^ mix;
 
         // Each id maps to an absolute offset in the resource, so entries can be read in any order.
         // This seek is why the reader must not be used concurrently.
-        reader.GetStream().Position = (long)_pa;
+        reader.GetStream().Position = (long)entryOffset;
         
         byte[] _e;
         if (sharedKey != null)
@@ -232,7 +232,7 @@ internal static partial class StringDecoder
             short c;
             // A keyLength of -1 means every entry stores its own key length in front of its data.
             if (keyLength == -1)
-                c = (short)(reader.ReadInt16() ^ seed + 477690489 - mix ^ _pa);
+                c = (short)(reader.ReadInt16() ^ seed + 477690489 - mix ^ entryOffset);
             else
                 c = keyLength;
 
@@ -247,7 +247,7 @@ internal static partial class StringDecoder
                     _e[i] ^= (byte)(key >> ((i & 3) << 3));
             }
         }
-        int len = reader.ReadInt32() ^ _pa ^ -~-~-~~-~(seed ^ -1813395362 ^ mix) ^ currentKey;
+        int len = reader.ReadInt32() ^ entryOffset ^ -~-~-~~-~(seed ^ -1813395362 ^ mix) ^ currentKey;
         // This length value marks a redirect. The next four bytes give another id, and decoding
         // continues with that id instead.
         if (len == (-477673611 - seed | mix))
