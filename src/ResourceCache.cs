@@ -11,7 +11,7 @@ internal sealed class ResourceCache
 	/// one shared engine.
 	/// </summary>
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
-	public static ScriptHost GetSharedCache()
+	public static ScriptHost GetSharedEngineHost()
 	{
 		if (_sharedEngine != null)
 		{
