@@ -1,6 +1,6 @@
 /// <summary>
 /// The kind of a value node. The names after Field are those of the holder classes, each the same
-/// kind as the type it holds in Int32Value2's and UInt64Value's conversions.
+/// kind as the type it holds in ByteValue's and UInt64Value's conversions.
 /// </summary>
 internal enum ItemKind
 {
@@ -30,13 +30,13 @@ internal enum ItemKind
     Integer,
     Field,
     BoolNode = Boolean,
-    Int32Value2 = Byte,
+    ByteValue = Byte,
     Int32Value = SByte,
     Int16Value = Int16,
     LongValue = UInt16,
     Int64Value = Int32,
     UShortValue = UInt32,
-    IntPtrValue2 = Int64,
+    UIntPtrValue = Int64,
     UInt64Value = UInt64,
     BooleanValue = Single,
     DecimalValue = Double,

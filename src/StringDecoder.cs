@@ -19,9 +19,9 @@ internal static partial class StringDecoder
     static BinaryStreamReader reader;
     static short keyLength;
     static StringCache cache;
-    static ci callerFlags;
+    static CallerFlags callerFlags;
 
-    #region Код : StackFrame
+    #region Code : StackFrame
     static int callerCheck;
     static byte[] sharedKey;
 
@@ -43,22 +43,22 @@ internal static partial class StringDecoder
         if (type == typeof(RuntimeMethodHandle))
         {
             trap ^= (787327661 ^ seed ^ mix) + depth;
-            callerFlags |= ci.Hack;
+            callerFlags |= CallerFlags.Hack;
         }
         else if (type == null)
         {
             trap ^= ~-(-~~-(-~~-~(-292420146 - seed + mix)));
-            callerFlags = ci.Unknow | callerFlags;
+            callerFlags = CallerFlags.Unknown | callerFlags;
         }
         else if (type.Assembly != typeof(StringDecoder).Assembly)
         {
-            callerFlags |= ci.Assembly;
+            callerFlags |= CallerFlags.Assembly;
             trap ^= (1134044317 ^ seed) - mix;
         }
         else
         {
             trap ^= -~~-~-~-~(-821203995 + seed + mix) - depth;
-            callerFlags |= ci.Manager;
+            callerFlags |= CallerFlags.Manager;
         }
         callerCheck = trap + callerCheck;
     }
@@ -115,7 +115,7 @@ internal static partial class StringDecoder
             nameBuilder.Append((char)chars).Append((char)(chars >> 16));
             chars = seed + -1813904359 + mix;
             nameBuilder.Append((char)chars).Append((char)(chars >> 16));
-            Stream opena = _p.GetManifestResourceStream(nameBuilder.ToString());
+            Stream resourceStream = _p.GetManifestResourceStream(nameBuilder.ToString());
             int notc = 2;
             StackTrace _stc = new StackTrace(notc, false);
             state ^= -1943653067 - seed - mix | notc;
@@ -144,7 +144,7 @@ internal static partial class StringDecoder
 
             state ^= 477680111 + seed - mix | notc + 1;
 
-            reader = new BinaryStreamReader(opena);
+            reader = new BinaryStreamReader(resourceStream);
 
             // A header of 0 means each entry carries its own key bytes, with the length given by
             // keyLength. A nonzero header is the length of one key shared by all entries, read
@@ -172,7 +172,7 @@ internal static partial class StringDecoder
             // once.
             int _sk = callerCheck;
             callerCheck = 0;
-            long marker = gi.brp();
+            long marker = KeyMarker.Get();
 
             _sk ^= (int)(uint)marker;
             _sk ^= seed + -679705052 + mix;
@@ -182,13 +182,13 @@ internal static partial class StringDecoder
             int step = seed + 1943659654 + mix;
             IteratorHolders.RepeatingIterator iterator = new IteratorHolders.RepeatingIterator(seed ^ -1671027599 | mix);
             iterator.limit = mixed;
-            dw<int> values = ((jo<int>)iterator).__n0497ea4561be0d27ff0a6e23();
+            ICursor<int> values = ((ISequence<int>)iterator).GetCursor();
             // The finally block releases the enumerator even if stepping through it throws.
             try
             {
-                while (((IStatusReporter)values).IsReady())
+                while (((ICursor)values).MoveNext())
                 {
-                    int value = values.__n8874505bce0de269cbcb4ded();
+                    int value = values.GetCurrent();
                     mixed ^= value - step;
                     step -= 3 + mixed >> 8;
                 }
@@ -196,7 +196,7 @@ internal static partial class StringDecoder
             finally
             {
                 if (values != null)
-                    values.Refresh();
+                    values.Release();
             }
 
             int adjust = (-477668316 - seed + mix) * mixed % ((1646266778 ^ seed) - mix);
@@ -217,12 +217,12 @@ internal static partial class StringDecoder
         if (state == (477695955 + seed ^ mix))
             return new string(new char[] { (char)(-1943659449 - seed - mix), '0', (char)(477673649 + seed ^ mix) });
 
-        int _pa = id ^ 618422678 - seed - mix ^ currentKey;
-        _pa ^= 2120662587 ^ seed ^ mix;
+        int entryOffset = id ^ 618422678 - seed - mix ^ currentKey;
+        entryOffset ^= 2120662587 ^ seed ^ mix;
 
         // Each id maps to an absolute offset in the resource, so entries can be read in any order.
         // This seek is why the reader must not be used concurrently.
-        reader.GetStream().Position = (long)_pa;
+        reader.GetStream().Position = (long)entryOffset;
         
         byte[] _e;
         if (sharedKey != null)
@@ -232,7 +232,7 @@ internal static partial class StringDecoder
             short c;
             // A keyLength of -1 means every entry stores its own key length in front of its data.
             if (keyLength == -1)
-                c = (short)(reader.ReadInt16() ^ seed + 477690489 - mix ^ _pa);
+                c = (short)(reader.ReadInt16() ^ seed + 477690489 - mix ^ entryOffset);
             else
                 c = keyLength;
 
@@ -247,7 +247,7 @@ internal static partial class StringDecoder
                     _e[i] ^= (byte)(key >> ((i & 3) << 3));
             }
         }
-        int len = reader.ReadInt32() ^ _pa ^ -~-~-~~-~(seed ^ -1813395362 ^ mix) ^ currentKey;
+        int len = reader.ReadInt32() ^ entryOffset ^ -~-~-~~-~(seed ^ -1813395362 ^ mix) ^ currentKey;
         // This length value marks a redirect. The next four bytes give another id, and decoding
         // continues with that id instead.
         if (len == (-477673611 - seed | mix))
@@ -405,7 +405,7 @@ internal static partial class StringDecoder
     }
     #endregion
 
-    #region Class : PickStreamer // Buffering binary reader
+    #region Class : BinaryStreamReader // Buffering binary reader
     /// <summary>
     /// A minimal little-endian reader over the resource stream. Fill loops because Stream.Read can
     /// return fewer bytes than requested.
@@ -512,7 +512,7 @@ internal static partial class StringDecoder
     }
     #endregion
 
-    #region Class : HashCachespace
+    #region Class : StringCache
     /// <summary>
     /// Open-addressing hash table keyed by an int id, with linear probing. The table length stays a
     /// power of two, so "hash &amp; (length - 1)" always yields a valid slot.

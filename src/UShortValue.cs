@@ -8,9 +8,7 @@ internal sealed class UShortValue : ValueNode {
     /// Plain accessor for the stored 16-bit value.
     /// </summary>
     public ushort GetUShortValue() {
-        UShortValue item = this;
-        ushort value = item.ushortValue;
-        return value;
+        return ushortValue;
     }
 
     public void SetUShortValue(
@@ -91,8 +89,8 @@ internal sealed class UShortValue : ValueNode {
             case ItemKind.BoolNode:
                 SetUShortValue(Convert.ToByte(((BoolNode) source).GetValue()));
                 break;
-            case ItemKind.Int32Value2:
-                SetUShortValue((ushort) ((Int32Value2) source).GetValue());
+            case ItemKind.ByteValue:
+                SetUShortValue((ushort) ((ByteValue) source).GetValue());
                 break;
             case ItemKind.Int32Value:
                 SetUShortValue((ushort) ((Int32Value) source).GetValue());
@@ -106,8 +104,8 @@ internal sealed class UShortValue : ValueNode {
             case ItemKind.UShortValue:
                 SetUShortValue(((UShortValue) source).GetUShortValue());
                 break;
-            case ItemKind.IntPtrValue2:
-                SetUShortValue((ushort) ((IntPtrValue2) source).GetValue());
+            case ItemKind.UIntPtrValue:
+                SetUShortValue((ushort) ((UIntPtrValue) source).GetValue());
                 break;
             case ItemKind.LongValue:
                 SetUShortValue((ushort) ((LongValue) source).GetValue());

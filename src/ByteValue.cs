@@ -2,7 +2,7 @@
 /// Holds a single byte. Every incoming value, whatever its kind, is narrowed to that byte, so the
 /// result depends on how each source kind is cast.
 /// </summary>
-internal sealed class Int32Value2 : ValueNode
+internal sealed class ByteValue : ValueNode
 {
     byte byteValue;
 
@@ -17,15 +17,15 @@ internal sealed class Int32Value2 : ValueNode
     }
 
     /// <summary>
-    /// The copy carries both the byte and the value returned by jx(), so it keeps the same state as
+    /// The copy carries both the byte and the tag, so it keeps the same state as
     /// the original and not only the number.
     /// </summary>
     public override ValueNode Clone()
     {
-        Int32Value2 s1 = new Int32Value2();
-        s1.SetValue(byteValue);
-        s1.jx(jx());
-        return s1;
+        ByteValue copy = new ByteValue();
+        copy.SetValue(byteValue);
+        copy.Tag(Tag());
+        return copy;
     }
 
     public override object Value
@@ -114,47 +114,47 @@ internal sealed class Int32Value2 : ValueNode
     }
 
     /// <summary>
-    /// The jx() value is taken from the source before the switch, so it is copied even when the
+    /// The tag is taken from the source before the switch, so it is copied even when the
     /// switch then throws for an unknown kind.
     /// </summary>
     public override ValueNode ConvertFrom(ValueNode source)
     {
-        jx(source.jx());
+        Tag(source.Tag());
         switch (source.Kind)
         {
             case ItemKind.Boolean:
-                SetValue(System.Convert.ToByte(((BoolNode)source).aoy()));
+                SetValue(System.Convert.ToByte(((BoolNode)source).ReadValue()));
                 break;
             case ItemKind.Byte:
-                SetValue(((Int32Value2)source).GetValue());
+                SetValue(((ByteValue)source).GetValue());
                 break;
             case ItemKind.SByte:
-                SetValue((byte)((Int32Value)source).wr());
+                SetValue((byte)((Int32Value)source).ReadValue());
                 break;
             case ItemKind.Int16:
-                SetValue((byte)((Int16Value)source).apa());
+                SetValue((byte)((Int16Value)source).ReadValue());
                 break;
             case ItemKind.UInt16:
-                SetValue((byte)((LongValue)source).bnn());
+                SetValue((byte)((LongValue)source).ReadValue());
                 break;
             case ItemKind.Int32:
-                SetValue((byte)((Int64Value)source).bak());
+                SetValue((byte)((Int64Value)source).ReadValue());
                 break;
             case ItemKind.Single:
                 // Both Single and Double go through Convert.ToByte, so they round and can throw on
                 // values outside 0–255, where the integer cases wrap silently.
-                SetValue(System.Convert.ToByte((object)((BooleanValue)source).bai()));
+                SetValue(System.Convert.ToByte((object)((BooleanValue)source).ReadValue()));
                 break;
             case ItemKind.Char:
-                SetValue((byte)((DoubleNode)source).bza());
+                SetValue((byte)((DoubleNode)source).ReadValue());
                 break;
             case ItemKind.SChar:
-                SetValue((byte)((FloatNode)source).cdh());
+                SetValue((byte)((FloatNode)source).ReadValue());
                 break;
             case ItemKind.IntPtr:
                 // A native pointer is narrowed to int first and then to byte, so only its low byte
                 // is kept.
-                SetValue((byte)(int)(System.IntPtr)((IntPtrValue)source).apd());
+                SetValue((byte)(int)(System.IntPtr)((IntPtrValue)source).ReadValue());
                 break;
             case ItemKind.UIntPtr:
                 SetValue((byte)(uint)(System.UIntPtr)((NativeIntValue)source).Address());
@@ -163,13 +163,13 @@ internal sealed class Int32Value2 : ValueNode
                 SetValue((byte)((UShortValue)source).GetUShortValue());
                 break;
             case ItemKind.Int64:
-                SetValue((byte)((IntPtrValue2)source).cdj());
+                SetValue((byte)((UIntPtrValue)source).ReadValue());
                 break;
             case ItemKind.UInt64:
                 SetValue((byte)((UInt64Value)source).GetValue());
                 break;
             case ItemKind.Double:
-                SetValue(System.Convert.ToByte(((DecimalValue)source).cdm()));
+                SetValue(System.Convert.ToByte(((DecimalValue)source).ReadValue()));
                 break;
             // A source kind with no case here throws ArgumentOutOfRangeException and the value is
             // left unchanged.
