@@ -119,7 +119,7 @@ public sealed class IdWriterForm : Form {
         else {
             ProjectEditorForm editorForm = mainForm.ActiveMdiChild as ProjectEditorForm;
             if (editorForm == null) {
-                MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5648));
+                MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5648));
                 this.Close();
                 return;
             }
@@ -141,22 +141,22 @@ public sealed class IdWriterForm : Form {
             return;
         }
         if (ConnectionValidator.cam() == false) {
-            MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5662));
+            MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5662));
             this.buttonCancel.Enabled = true; this.buttonOK.Enabled = true;
             return;
         }
         if (RadioProgrammer.IsPortConfigured() == false) {
-            MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5659));
+            MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5659));
             this.buttonCancel.Enabled = true; this.buttonOK.Enabled = true;
             return;
         }
         if (this.backgroundWorkerExecute == null) {
-            MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5657));
+            MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5657));
             this.buttonCancel.Enabled = true; this.buttonOK.Enabled = true;
             return;
         }
         if (this.backgroundWorkerExecute.IsBusy == true) {
-            MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5657));
+            MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5657));
             this.buttonCancel.Enabled = true; this.buttonOK.Enabled = true;
             return;
         }
@@ -178,7 +178,7 @@ public sealed class IdWriterForm : Form {
         e.Result = false;
         try {
             if (RadioProgrammer.OpenPort(out this.dataChannel) == false) {
-                MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5659));
+                MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5659));
                 return;
             }
             if (ConnectionValidator.cam(this, this.dataChannel)) {
@@ -187,7 +187,7 @@ public sealed class IdWriterForm : Form {
                     || (this.GetMode() == WriteMode.Read && RadioProgrammer.TryHandshake(this.dataChannel))) {
                     ArchiveEntryRecord recordRead = RadioProgrammer.ReadProgrammingData(this.dataChannel);
                     if (recordRead == null) {
-                        MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5638));
+                        MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5638));
                     }
                     else if (recordRead.aps().ModelCode == this.formPrincipal.GetProject().__n0df7316afe3fff4bdb235b5d().__n5907418f6ebb1ce5db75adf1().aps().ModelCode) {
                         if (this.GetMode() == WriteMode.Write) {
@@ -199,16 +199,16 @@ public sealed class IdWriterForm : Form {
                     }
                     else {
                         RadioProgrammer.TryAcknowledge(this.dataChannel);
-                        MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5668));
+                        MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5668));
                     }
                 }
                 else {
-                    MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5637));
+                    MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5637));
                 }
             }
         }
         catch {
-            MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5673), LocalizedStrings.FindTextByCode(5674));
+            MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5673), LocalizedStrings.FindTextByCode(5674));
         }
         finally {
             if (this.dataChannel != null) {
@@ -223,15 +223,15 @@ public sealed class IdWriterForm : Form {
                 if (RadioProgrammer.WriteRadioConfig(this, this.formPrincipal.GetProject(), recordRead, this.dataChannel)) {
                     return true;
                 }
-                MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5633));
+                MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5633));
             }
             else {
                 RadioProgrammer.TryAcknowledge(this.dataChannel);
-                MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5665));
+                MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5665));
             }
         }
         catch {
-            MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5673), LocalizedStrings.FindTextByCode(5675));
+            MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5673), LocalizedStrings.FindTextByCode(5675));
         }
         return false;
     }
@@ -244,7 +244,7 @@ public sealed class IdWriterForm : Form {
                 }
                 else {
                     RadioProgrammer.TryAcknowledge(this.dataChannel);
-                    MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5665));
+                    MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5665));
                     return false;
                 }
             }
@@ -256,10 +256,10 @@ public sealed class IdWriterForm : Form {
                 deviceConfig.__n5907418f6ebb1ce5db75adf1().aps(identity);
                 return RadioProgrammer.TryReadRadio(this, this.formPrincipal.GetProject(), deviceConfig, this.dataChannel);
             }
-            MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5667));
+            MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5667));
         }
         catch {
-            MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5673), LocalizedStrings.FindTextByCode(5676));
+            MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5673), LocalizedStrings.FindTextByCode(5676));
         }
         return false;
     }

@@ -21,14 +21,14 @@ internal static class MessageHelper
         Show(owner, text, string.Empty);
     }
 
-    public static void xh(Form owner, string text, string caption)
+    public static void ShowWarning(Form owner, string text, string caption)
     {
         Show(owner, text, caption, MessageBoxButtons.OK, MessageBoxIcon.Warning);
     }
 
-    public static void xh(Form owner, string text)
+    public static void ShowWarning(Form owner, string text)
     {
-        xh(owner, text, string.Empty);
+        ShowWarning(owner, text, string.Empty);
     }
 
     public static void ShowError(Form owner, string text)
