@@ -4,8 +4,7 @@ using System.Windows.Forms;
 using Pelratix.App.Properties;
 
 /// <summary>
-/// The saved user font and applying it to controls. The short names are the same operations
-/// under the names other files call.
+/// The saved user font and applying it to controls.
 /// </summary>
 internal static class ControlHelper
 {
@@ -15,16 +14,6 @@ internal static class ControlHelper
     public static Font LoadDefaultFont()
     {
         return Settings.Default.CurFont;
-    }
-
-    public static Font ApplyFont()
-    {
-        return LoadDefaultFont();
-    }
-
-    public static Font bng()
-    {
-        return LoadDefaultFont();
     }
 
     /// <summary>
@@ -38,15 +27,5 @@ internal static class ControlHelper
             control.Font = font;
             ChangeFont(control.Controls);
         }
-    }
-
-    public static void ApplyFont(Control.ControlCollection controls)
-    {
-        ChangeFont(controls);
-    }
-
-    public static void bng(Control.ControlCollection controls)
-    {
-        ChangeFont(controls);
     }
 }

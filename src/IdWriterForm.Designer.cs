@@ -51,12 +51,12 @@ public sealed class IdWriterForm : Form {
     }
     private void SetReloadFont() {
         try {
-            System.Drawing.Font font = ControlHelper.bng();
+            System.Drawing.Font font = ControlHelper.LoadDefaultFont();
             System.Drawing.Font fontPrevious = this.Font;
             if (font == fontPrevious) {
                 return;
             }
-            ControlHelper.bng(this.Controls);
+            ControlHelper.ChangeFont(this.Controls);
         }
         catch {
         }

@@ -187,8 +187,8 @@ public sealed class ProjectEditorForm : Form
 			// same instance still gets reapplied.
 			if ((object)lhsFont != (object)newFont)
 			{
-				ControlHelper.ApplyFont();
-				ControlHelper.ApplyFont(this.Controls);
+				ControlHelper.LoadDefaultFont();
+				ControlHelper.ChangeFont(this.Controls);
 			}
 		}
 		catch 
