@@ -29,12 +29,12 @@ public class Dimensions : IEquatable<Dimensions>
         return CreateDefault();
     }
 
-    public int cyz()
+    public int GetFirst()
     {
         return first;
     }
 
-    public int bzy()
+    public int GetSecond()
     {
         return second;
     }

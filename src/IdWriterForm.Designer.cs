@@ -239,7 +239,7 @@ public sealed class IdWriterForm : Form {
     private bool ReadRecord(ArchiveEntryRecord recordRead) {
         try {
             if (!this.formPrincipal.GetProject().__n0df7316afe3fff4bdb235b5d().__n5907418f6ebb1ce5db75adf1().csm().Equals(recordRead.csm())) {
-                if (this.formPrincipal.GetProject().__n0df7316afe3fff4bdb235b5d().__n5907418f6ebb1ce5db75adf1().aps().HasEntry(recordRead.csm().cyz(), recordRead.csm().bzy())) {
+                if (this.formPrincipal.GetProject().__n0df7316afe3fff4bdb235b5d().__n5907418f6ebb1ce5db75adf1().aps().HasEntry(recordRead.csm().GetFirst(), recordRead.csm().GetSecond())) {
                     this.formPrincipal.GetProject().__n0df7316afe3fff4bdb235b5d().__n5907418f6ebb1ce5db75adf1().aps(recordRead.csm());
                 }
                 else {
