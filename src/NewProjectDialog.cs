@@ -55,11 +55,6 @@ public sealed class NewProjectDialog : Form
         return this.comboBoxVersion.SelectedItem as Dimensions;
     }
 
-    public Dimensions GetDimensions()
-    {
-        return GetVersion();
-    }
-
     private void comboBoxModel_SelectedIndexChanged(object sender, EventArgs e)
     {
         this.comboBoxVersion.Items.Clear();

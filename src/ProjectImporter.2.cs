@@ -93,7 +93,7 @@ internal sealed partial class ProjectImporter
                         if (wizard.ShowDialog(form) == DialogResult.OK)
                         {
                             Project projmngr =
-                                Project.Create(wizard.GetModel(), wizard.GetDimensions(), true);
+                                Project.Create(wizard.GetModel(), wizard.GetVersion(), true);
                             // The password is stored in the buffer before any section is read. It
                             // must be set first so that the buffer carries it when the project is
                             // committed.
