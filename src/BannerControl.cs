@@ -17,9 +17,9 @@ public sealed class BannerControl : UserControl
         return string.Empty;
     }
 
-    public void SetCaption(string lActiveStringParam)
+    public void SetCaption(string caption)
     {
-        LocalizedStrings.SetLabelText(captionLabel, lActiveStringParam);
+        LocalizedStrings.SetLabelText(captionLabel, caption);
     }
 
     protected override void Dispose(bool disposing)
