@@ -40,7 +40,8 @@ public sealed class BannerControl : UserControl
         // 
         this.captionLabel.BackColor = Color.Silver;
         this.captionLabel.Dock = DockStyle.Top;
-        this.captionLabel.Font = new Font(StringDecoder.GetString(1914265347), 15.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134))); this.captionLabel.Location = new Point(0, 0);
+        this.captionLabel.Font = new Font(StringDecoder.GetString(1914265347), 15.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+        this.captionLabel.Location = new Point(0, 0);
         this.captionLabel.Name = StringDecoder.GetString(1914265398);
         this.captionLabel.Size = new Size(263, 21);
         this.captionLabel.TabIndex = 0;
@@ -50,7 +51,8 @@ public sealed class BannerControl : UserControl
         // BannerControl
         // 
         this.AutoScaleDimensions = new SizeF(6F, 12F);
-        this.AutoScaleMode = AutoScaleMode.Font; this.Controls.Add(this.captionLabel);
+        this.AutoScaleMode = AutoScaleMode.Font;
+        this.Controls.Add(this.captionLabel);
         this.DoubleBuffered = true;
         this.Name = StringDecoder.GetString(1914264779);
         this.Size = new Size(263, 236);
