@@ -1191,7 +1191,7 @@ public sealed class ProjectEditorForm : Form
 	{
 		// Every item and separator starts hidden and disabled; the checks below turn on only the
 		// items that apply to the selected node.
-		ActivateMenuItem(cmTreeView);
+		HideMenuItems(cmTreeView);
 		// The checks run in order and stop at the first match, so each node type gets exactly one
 		// set of menu items.
 		if (IsMdcSelected())
@@ -1591,14 +1591,14 @@ public sealed class ProjectEditorForm : Form
 		return tvMainMenu.SelectedNode != null && tvMainMenu.SelectedNode.Equals(mnMdc);
 	}
 
-	private void ActivateMenuItem(object sender)
+	private void HideMenuItems(object sender)
 	{
 		ContextMenuStrip strip = sender as ContextMenuStrip;
 		if (strip != null)
 		{
 			for (int i = 0; i < strip.Items.Count; i++)
 			{
-				ActivateMenuItem(strip.Items[i]);
+				HideMenuItems(strip.Items[i]);
 			}
 			return;
 		}
@@ -1610,7 +1610,7 @@ public sealed class ProjectEditorForm : Form
 			// enabled from the previous opening.
 			for (int i = 0; i < mi.DropDownItems.Count; i++)
 			{
-				ActivateMenuItem(mi.DropDownItems[i]);
+				HideMenuItems(mi.DropDownItems[i]);
 			}
 
 			mi.Enabled = false;
