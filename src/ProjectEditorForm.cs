@@ -205,14 +205,14 @@ public sealed class ProjectEditorForm : Form
 		this.SuspendLayout();
 		// The output panel starts collapsed, so the editor panel takes the full height.
 		scEditor.Panel2Collapsed = true;
-		InitPopUpMneu();
+		InitPopUpMenu();
 		InitTvMainMenu();
 		InitTreeMenu();
 		LoadTvMainMenu();
 		// The snapshot is taken after the tree is built and before the change handlers are bound,
 		// so the state at load time is the baseline for the unsaved-changes prompt on close.
 		TakeSnapshot();
-		BindMessaget();
+		BindMessages();
 		scEditor.ResumeLayout(false);
 		scEditor.PerformLayout();
 		scMain.ResumeLayout(false);
@@ -261,7 +261,7 @@ public sealed class ProjectEditorForm : Form
 
 	private void Editor_FormClosed(object sender, FormClosedEventArgs e)
 	{
-		UnBindMessage();
+		UnbindMessages();
 	}
 
 	private void InitTvMainMenu()
@@ -301,7 +301,7 @@ public sealed class ProjectEditorForm : Form
 		this.PerformLayout();
 	}
 
-	private void InitPopUpMneu()
+	private void InitPopUpMenu()
 	{
 	}
 
@@ -2562,7 +2562,7 @@ public sealed class ProjectEditorForm : Form
 		return !GetSavedState().Equals(ByteConverter.ToHexString(ProjectImporter.Serialize(mProject)));
 	}
 
-	private void BindMessaget()
+	private void BindMessages()
 	{
 		// Selection handling is bound here, after load has built the tree and selected the head
 		// node, so the initial selection does not run the panel switch.
@@ -2574,7 +2574,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void UnBindMessage()
+	private void UnbindMessages()
 	{
 		// Delegates for the same method on the same instance compare equal, so this detaches the
 		// AfterSelect handler bound at load.
@@ -2582,7 +2582,7 @@ public sealed class ProjectEditorForm : Form
 		if (mProject != null)
 		{
 			// A new delegate built from the same instance method compares equal to the one added
-			// in BindMessaget, so this removes that handler as long as the project data's remove
+			// in BindMessages, so this removes that handler as long as the project data's remove
 			// uses standard delegate equality.
 			mProject.GetData().RemoveChangedHandler(new MethodInvoker(RefreshProjectView));
 			mProject.GetData().RemoveReloadedHandler(new MethodInvoker(ReloadProjectView));
