@@ -888,7 +888,7 @@ public sealed class ProjectEditorForm : Form
 	{
 		// The panel shown before this selection is kept, so it can be hidden once the new one is
 		// in front.
-		Control newCtrl = mActiveCtrl;
+		Control previousCtrl = mActiveCtrl;
 		scEditor.Panel1.SuspendLayout();
 		if (null != e.Node)
 		{
@@ -900,14 +900,14 @@ public sealed class ProjectEditorForm : Form
 
 		// If the selection leads to the same panel, nothing is shown or hidden; the panel has
 		// already received its new item.
-		if (mActiveCtrl != null && mActiveCtrl != newCtrl)
+		if (mActiveCtrl != null && mActiveCtrl != previousCtrl)
 		{
 			mActiveCtrl.Show();
 			mActiveCtrl.BringToFront();
 
-			if (newCtrl != null)
+			if (previousCtrl != null)
 			{
-				newCtrl.Hide();
+				previousCtrl.Hide();
 			}
 		}
 		scEditor.Panel1.ResumeLayout();
