@@ -919,8 +919,8 @@ public sealed class ProjectEditorForm : Form
 	/// </summary>
 	private bool SelectPanelByName(TreeNode node)
 	{
-		string s2 = node.Name;
-		if (s2 == null)
+		string name = node.Name;
+		if (name == null)
 		{
 			return false;
 		}
@@ -949,13 +949,13 @@ public sealed class ProjectEditorForm : Form
 			};
 		}
 
-		int kValue;
-		if (!LookupTables.PrimaryIndex.TryGetValue(s2, out kValue))
+		int section;
+		if (!LookupTables.PrimaryIndex.TryGetValue(name, out section))
 		{
 			return false;
 		}
 
-		switch (kValue)
+		switch (section)
 		{
 			case 0:
 				mActiveCtrl = mOverview;
@@ -1024,8 +1024,8 @@ public sealed class ProjectEditorForm : Form
 	{
 		if (node.Parent != null)
 		{
-			string s = node.Parent.Name;
-			if (s != null)
+			string parentName = node.Parent.Name;
+			if (parentName != null)
 			{
 				if (LookupTables.SecondaryIndex == null)
 				{
@@ -1041,10 +1041,10 @@ public sealed class ProjectEditorForm : Form
 					};
 				}
 
-				int kValue;
-				if (LookupTables.SecondaryIndex.TryGetValue(s, out kValue))
+				int section;
+				if (LookupTables.SecondaryIndex.TryGetValue(parentName, out section))
 				{
-					switch (kValue)
+					switch (section)
 					{
 						case 0:
 						{
@@ -1145,27 +1145,27 @@ public sealed class ProjectEditorForm : Form
 			{
 				if (node.Parent.Parent.Name.Equals(StringDecoder.GetString(1914247647)))
 				{
-					SignalItem ds = mProject.GetData().GetCallGroups()[node.Parent.Text].GetSignals().GetByName(node.Text);
-					if (ds != null)
+					SignalItem signal = mProject.GetData().GetCallGroups()[node.Parent.Text].GetSignals().GetByName(node.Text);
+					if (signal != null)
 					{
-						if (ds.GetSignalType() == SignalTypes.Digital)
+						if (signal.GetSignalType() == SignalTypes.Digital)
 						{
-							u_Digital.SetSignal(ds);
+							u_Digital.SetSignal(signal);
 							mActiveCtrl = u_Digital;
 						}
-						else if (ds.GetSignalType() == SignalTypes.Analog)
+						else if (signal.GetSignalType() == SignalTypes.Analog)
 						{
-							u_Analog.SetSignal(ds);
+							u_Analog.SetSignal(signal);
 							mActiveCtrl = u_Analog;
 						}
-						else if (ds.GetSignalType() == SignalTypes.AnalogCompDigital)
+						else if (signal.GetSignalType() == SignalTypes.AnalogCompDigital)
 						{
-							u_AnalogAndDigital.SetSignal(ds);
+							u_AnalogAndDigital.SetSignal(signal);
 							mActiveCtrl = u_AnalogAndDigital;
 						}
-						else if (ds.GetSignalType() == SignalTypes.DigitalCompAnalog)
+						else if (signal.GetSignalType() == SignalTypes.DigitalCompAnalog)
 						{
-							u_DigitalAndAnalog.SetSignal(ds);
+							u_DigitalAndAnalog.SetSignal(signal);
 							mActiveCtrl = u_DigitalAndAnalog;
 						}
 					}
