@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// </summary>
 internal static class LookupTables
 {
-    public static Dictionary<string, int> PrimaryIndex;
+    public static Dictionary<string, int> SectionsByName;
 
-    public static Dictionary<string, int> SecondaryIndex;
+    public static Dictionary<string, int> SectionsByParentName;
 }

@@ -927,9 +927,9 @@ public sealed class ProjectEditorForm : Form
 
 		// The lookup table is built once and stored in a shared static field, so later selections
 		// reuse it.
-		if (LookupTables.PrimaryIndex == null)
+		if (LookupTables.SectionsByName == null)
 		{
-			LookupTables.PrimaryIndex = new Dictionary<string, int>(15)
+			LookupTables.SectionsByName = new Dictionary<string, int>(15)
 			{
 				{StringDecoder.GetString(1914248057), 0},
 				{StringDecoder.GetString(1914247954), 1},
@@ -950,7 +950,7 @@ public sealed class ProjectEditorForm : Form
 		}
 
 		int section;
-		if (!LookupTables.PrimaryIndex.TryGetValue(name, out section))
+		if (!LookupTables.SectionsByName.TryGetValue(name, out section))
 		{
 			return false;
 		}
@@ -1027,9 +1027,9 @@ public sealed class ProjectEditorForm : Form
 			string parentName = node.Parent.Name;
 			if (parentName != null)
 			{
-				if (LookupTables.SecondaryIndex == null)
+				if (LookupTables.SectionsByParentName == null)
 				{
-					LookupTables.SecondaryIndex = new Dictionary<string, int>(7)
+					LookupTables.SectionsByParentName = new Dictionary<string, int>(7)
 					{
 						{StringDecoder.GetString(1914247354), 0},
 						{StringDecoder.GetString(1914247252), 1},
@@ -1042,7 +1042,7 @@ public sealed class ProjectEditorForm : Form
 				}
 
 				int section;
-				if (LookupTables.SecondaryIndex.TryGetValue(parentName, out section))
+				if (LookupTables.SectionsByParentName.TryGetValue(parentName, out section))
 				{
 					switch (section)
 					{
