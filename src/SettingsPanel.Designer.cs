@@ -408,7 +408,7 @@ public sealed partial class SettingsPanel : UserControl
         this.mainPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 20F));
         this.mainPanel.Size = new System.Drawing.Size(311, 847);
         this.mainPanel.TabIndex = 0;
-        this.mainPanel.Click += new System.EventHandler(this.HiddenFocus);
+        this.mainPanel.Click += new System.EventHandler(this.mainPanel_Click);
         //
         // lblAutoClearTime
         //

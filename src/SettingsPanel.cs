@@ -616,7 +616,7 @@ public sealed partial class SettingsPanel : UserControl
     }
     #endregion
     #region "패널을 클릭했을 경우 beakground에 focus 주기"
-    private void HiddenFocus(object sender, EventArgs e)
+    private void mainPanel_Click(object sender, EventArgs e)
     {
         TableLayoutPanel tb = sender as TableLayoutPanel;
         if (tb != null)
