@@ -1789,7 +1789,7 @@ public sealed class SignalConfigControl : UserControl
     /// </summary>
     /// <param name="sender">object, component</param>
     /// <param name="e">event parameter</param>
-    private void SignalEntityConfiguration_Click(object sender, EventArgs e)
+    private void mainlayout_Click(object sender, EventArgs e)
     {
         TableLayoutPanel tb = sender as TableLayoutPanel;
         if (tb != null)
@@ -2091,7 +2091,7 @@ public sealed class SignalConfigControl : UserControl
         mainlayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 8F));
         mainlayout.Size = new System.Drawing.Size(662, 856);
         mainlayout.TabIndex = 0;
-        mainlayout.Click += new EventHandler(SignalEntityConfiguration_Click);
+        mainlayout.Click += new EventHandler(mainlayout_Click);
         // 
         // label33
         // 
