@@ -2724,9 +2724,8 @@ public sealed class ProjectEditorForm : Form
 
 		// The signal's group and then the signal itself are found by name, and only the tooltip is
 		// refreshed, so the tree keeps its place and selection.
-		foreach (object item in mnCallGroups.Nodes)
+		foreach (TreeNode node in mnCallGroups.Nodes)
 		{
-			TreeNode node = (TreeNode)item;
 			if (grp.GetName() == node.Text)
 			{
 				node_Parent = node;
@@ -2740,9 +2739,8 @@ public sealed class ProjectEditorForm : Form
 			return;
 		}
 
-		foreach (object item in node_Parent.Nodes)
+		foreach (TreeNode node in node_Parent.Nodes)
 		{
-			TreeNode node = (TreeNode)item;
 			if (signal.GetName() == node.Text)
 			{
 				tvNode = node;
