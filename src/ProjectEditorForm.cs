@@ -181,11 +181,11 @@ public sealed class ProjectEditorForm : Form
 		// Font errors are swallowed so a bad saved font cannot stop the form from showing.
 		try
 		{
-			Font lhsFont = this.Font;
+			Font currentFont = this.Font;
 			Font newFont = Pelratix.App.Properties.Settings.Default.CurFont;
 			// The fonts are compared by reference, so a font object equal in value but not the
 			// same instance still gets reapplied.
-			if ((object)lhsFont != (object)newFont)
+			if (currentFont != newFont)
 			{
 				ControlHelper.LoadDefaultFont();
 				ControlHelper.ChangeFont(this.Controls);

@@ -1378,7 +1378,7 @@ public sealed class SignalConfigControl : UserControl
     {
         // Invert is disabled while the "none" record is selected. This compares references, so the
         // shared empty instance must be the item in the list.
-        checkBox3.Enabled = comboBox1.SelectedItem != (object)m_EmptyItemRecord;
+        checkBox3.Enabled = comboBox1.SelectedItem != m_EmptyItemRecord;
     }
 
     /// <summary>
