@@ -1196,63 +1196,63 @@ public sealed class ProjectEditorForm : Form
 		// set of menu items.
 		if (IsMdcSelected())
 		{
-			MdcMenuChecked();
+			ShowMdcMenuItems();
 		}
 		else if (IsMdcItemSelected())
 		{
-			MdcItemMenuChecked();
+			ShowMdcItemMenuItems();
 		}
 		else if (IsConfigSelected())
 		{
-			ConfigMenuChecked();
+			ShowConfigMenuItems();
 		}
 		else if (IsConfigItemSelected())
 		{
-			ConfigItemMenuChecked();
+			ShowConfigItemMenuItems();
 		}
 		else if (IsAnalogSelected())
 		{
-			AnalogMenuChecked();
+			ShowAnalogMenuItems();
 		}
 		else if (IsAnalogItemSelected())
 		{
-			AnalogItemMenuChecked();
+			ShowAnalogItemMenuItems();
 		}
 		else if (IsDigitalSelected())
 		{
-			DigitalMenuChecked();
+			ShowDigitalMenuItems();
 		}
 		else if (IsDigitalItemSelected())
 		{
-			DigitalItemMenuChecked();
+			ShowDigitalItemMenuItems();
 		}
 		else if (IsOptionSelected())
 		{
-			OptionMenuChecked();
+			ShowOptionMenuItems();
 		}
 		else if (IsOptionItemSelected())
 		{
-			OptionItemMenuChecked();
+			ShowOptionItemMenuItems();
 		}
 		else if (IsCallGroupsSelected())
 		{
-			CallGroupMenuChecked();
+			ShowCallGroupMenuItems();
 		}
 		else if (IsCallGroupItemSelected())
 		{
-			CallGroupItemMenuChecked();
+			ShowCallGroupItemMenuItems();
 		}
 		else if (IsSignalItemSelected())
 		{
-			SignalItemMenuChecked();
+			ShowSignalItemMenuItems();
 		}
 		else if (IsRecordsSelected())
 		{
-			RecordMenuChecked();
+			ShowRecordMenuItems();
 		}
 		else if (IsRecordItemSelected())
 		{
-			RecordItemMenuChecked();
+			ShowRecordItemMenuItems();
 		}
 		else
 		{
@@ -1276,7 +1276,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void RecordItemMenuChecked()
+	private void ShowRecordItemMenuItems()
 	{
 		// Deleting is offered only while more than one record exists, so the list is never emptied
 		// from the menu; tmDelete_Click checks the same count again.
@@ -1290,7 +1290,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void RecordMenuChecked()
+	private void ShowRecordMenuItems()
 	{
 		if (mProject.GetData().GetItemRecords() != null)
 		{
@@ -1305,7 +1305,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void SignalItemMenuChecked()
+	private void ShowSignalItemMenuItems()
 	{
 		if (mProject.GetData().GetCallGroups() != null)
 		{
@@ -1329,7 +1329,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void CallGroupItemMenuChecked()
+	private void ShowCallGroupItemMenuItems()
 	{
 		if (mProject.GetData().GetCallGroups() != null)
 		{
@@ -1375,7 +1375,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void CallGroupMenuChecked()
+	private void ShowCallGroupMenuItems()
 	{
 		if (mProject.GetData().GetCallGroups() != null)
 		{
@@ -1395,7 +1395,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void OptionItemMenuChecked()
+	private void ShowOptionItemMenuItems()
 	{
 		if (mProject.GetData().GetChannelOptions().Count > 1)
 		{
@@ -1407,7 +1407,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void OptionMenuChecked()
+	private void ShowOptionMenuItems()
 	{
 		if (mProject.GetData().GetChannelOptions() != null)
 		{
@@ -1422,7 +1422,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void DigitalItemMenuChecked()
+	private void ShowDigitalItemMenuItems()
 	{
 		if (mProject.GetData().GetChannelData().DigitalCount() > 1)
 		{
@@ -1434,15 +1434,15 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void DigitalMenuChecked()
+	private void ShowDigitalMenuItems()
 	{
 		if (mProject.GetData().GetChannelData() != null)
 		{
-			ChannelMenuChecked(SignalTypes.Digital);
+			ShowChannelMenuItems(SignalTypes.Digital);
 		}
 	}
 
-	private void AnalogItemMenuChecked()
+	private void ShowAnalogItemMenuItems()
 	{
 		if (mProject.GetData().GetChannelData().AnalogCount() > 1)
 		{
@@ -1454,15 +1454,15 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void AnalogMenuChecked()
+	private void ShowAnalogMenuItems()
 	{
 		if (mProject.GetData().GetChannelData() != null)
 		{
-			ChannelMenuChecked(SignalTypes.Analog);
+			ShowChannelMenuItems(SignalTypes.Analog);
 		}
 	}
 
-	private void ConfigItemMenuChecked()
+	private void ShowConfigItemMenuItems()
 	{
 		if (mProject.GetData().GetMdcData().GetConfigCount() > 1)
 		{
@@ -1474,7 +1474,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void ConfigMenuChecked()
+	private void ShowConfigMenuItems()
 	{
 		if (mProject.GetData().GetMdcData() != null)
 		{
@@ -1489,7 +1489,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void MdcItemMenuChecked()
+	private void ShowMdcItemMenuItems()
 	{
 		if (mProject.GetData().GetMdcData().GetEntryCount() > 1)
 		{
@@ -1501,7 +1501,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void MdcMenuChecked()
+	private void ShowMdcMenuItems()
 	{
 		if (mProject.GetData().GetMdcData() != null)
 		{
@@ -1632,7 +1632,7 @@ public sealed class ProjectEditorForm : Form
 		item.Visible = true;
 	}
 
-	private void ChannelMenuChecked(SignalTypes type)
+	private void ShowChannelMenuItems(SignalTypes type)
 	{
 		bool canAdd;
 		bool canSort;
@@ -1651,7 +1651,7 @@ public sealed class ProjectEditorForm : Form
 
 		if (canAdd)
 		{
-			NewChannelMenuChecked(type);
+			ShowNewChannelMenuItems(type);
 		}
 
 		if (canSort && mProject.GetData().GetFeatures().CanSortChannels())
@@ -1668,7 +1668,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void NewChannelMenuChecked(SignalTypes type)
+	private void ShowNewChannelMenuItems(SignalTypes type)
 	{
 		List<CallTypes> callTypes;
 		bool hasAllCall;
