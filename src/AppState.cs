@@ -9,7 +9,7 @@ internal sealed class AppState
 
     private object clipboardData;
 
-    public static AppState GetCurrentConfig()
+    public static AppState GetCurrent()
     {
         return current;
     }

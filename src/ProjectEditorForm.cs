@@ -1345,7 +1345,7 @@ public sealed class ProjectEditorForm : Form
 					ActivateTvMenuItem(tmAnalog);
 					// Paste is offered only when the clipboard holds a signal, since a group node
 					// can only receive signals.
-					if (AppState.GetCurrentConfig().GetClipboardData() is SignalItem)
+					if (AppState.GetCurrent().GetClipboardData() is SignalItem)
 					{
 						ActivateTvMenuItem(tmPast);
 					}
@@ -1383,7 +1383,7 @@ public sealed class ProjectEditorForm : Form
 			{
 				ActivateTvMenuItem(tmNew);
 				// At the call-groups node, paste is offered only for a copied call group.
-				if (AppState.GetCurrentConfig().GetClipboardData() is CallGroup)
+				if (AppState.GetCurrent().GetClipboardData() is CallGroup)
 				{
 					ActivateTvMenuItem(tmPast);
 				}
@@ -1962,9 +1962,9 @@ public sealed class ProjectEditorForm : Form
 
 	private void Ctxt_Paste_Click(object sender, EventArgs e)
 	{
-		if (AppState.GetCurrentConfig().GetClipboardData() is CallGroup)
+		if (AppState.GetCurrent().GetClipboardData() is CallGroup)
 		{
-			CallGroup grp = AppState.GetCurrentConfig().GetClipboardData() as CallGroup;
+			CallGroup grp = AppState.GetCurrent().GetClipboardData() as CallGroup;
 			if (grp != null)
 			{
 				// The clipboard object is cloned again on paste, so pasting the same copy several
@@ -1974,7 +1974,7 @@ public sealed class ProjectEditorForm : Form
 
 			// Only copy mode is handled; other clipboard modes leave the tree and project
 			// unchanged.
-			if (AppState.GetCurrentConfig().GetClipboardMode() == SelectionMode.Copy && mProject.GetData().GetCallGroups().TryAddChannel(grp))
+			if (AppState.GetCurrent().GetClipboardMode() == SelectionMode.Copy && mProject.GetData().GetCallGroups().TryAddChannel(grp))
 			{
 				TreeNode node = new TreeNode(grp.GetName());
 				node.ImageIndex = 9;
@@ -1987,7 +1987,7 @@ public sealed class ProjectEditorForm : Form
 				tvMainMenu.SelectedNode.Expand();
 			}
 		}
-		else if (AppState.GetCurrentConfig().GetClipboardData() is SignalItem)
+		else if (AppState.GetCurrent().GetClipboardData() is SignalItem)
 		{
 			TreeNode grpNode = tvMainMenu.SelectedNode;
 			// The selected node is taken as the target group; the menu only offers signal paste on
@@ -1995,13 +1995,13 @@ public sealed class ProjectEditorForm : Form
 			CallGroup grp = mProject.GetData().GetCallGroups()[grpNode.Text];
 			if (grp != null)
 			{
-				SignalItem signal = AppState.GetCurrentConfig().GetClipboardData() as SignalItem;
+				SignalItem signal = AppState.GetCurrent().GetClipboardData() as SignalItem;
 				if (signal != null)
 				{
 					signal = signal.Clone() as SignalItem;
 				}
 
-				if (AppState.GetCurrentConfig().GetClipboardMode() == SelectionMode.Copy && grp.GetSignals().Add(signal))
+				if (AppState.GetCurrent().GetClipboardMode() == SelectionMode.Copy && grp.GetSignals().Add(signal))
 				{
 					TreeNode node = CreateSignalNode(signal);
 					grpNode.Nodes.Add(node);
@@ -2018,13 +2018,13 @@ public sealed class ProjectEditorForm : Form
 		{
 			// A clone is stored, so later edits to the original group do not change what gets
 			// pasted.
-			AppState.GetCurrentConfig().SetClipboard(SelectionMode.Copy, mProject.GetData().GetCallGroups()[tvMainMenu.SelectedNode.Text].Clone());
+			AppState.GetCurrent().SetClipboard(SelectionMode.Copy, mProject.GetData().GetCallGroups()[tvMainMenu.SelectedNode.Text].Clone());
 			return;
 		}
 
 		if (tvMainMenu.SelectedNode != null && tvMainMenu.SelectedNode.Parent != null && tvMainMenu.SelectedNode.Parent.Parent != null && tvMainMenu.SelectedNode.Parent.Parent.Equals(mnCallGroups))
 		{
-			AppState.GetCurrentConfig().SetClipboard(SelectionMode.Copy, mProject.GetData().GetCallGroups()[tvMainMenu.SelectedNode.Parent.Text].GetSignals().GetByName(tvMainMenu.SelectedNode.Text).Clone());
+			AppState.GetCurrent().SetClipboard(SelectionMode.Copy, mProject.GetData().GetCallGroups()[tvMainMenu.SelectedNode.Parent.Text].GetSignals().GetByName(tvMainMenu.SelectedNode.Text).Clone());
 		}
 	}
 
