@@ -24,11 +24,6 @@ public class Dimensions : IEquatable<Dimensions>
         return new Dimensions(0, 0);
     }
 
-    public static Dimensions GetDefault()
-    {
-        return CreateDefault();
-    }
-
     public int GetFirst()
     {
         return first;

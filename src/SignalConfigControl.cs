@@ -236,7 +236,7 @@ public sealed class SignalConfigControl : UserControl
         // threshold clamping still has a range.
         if (m_Project == null || m_Project.GetRepository() == null ||
             m_Project.GetRepository().GetHardware() == null)
-            return Dimensions.GetDefault();
+            return Dimensions.CreateDefault();
         return m_Project.GetRepository().GetHardware().GetDimensions();
     }
 
