@@ -115,7 +115,7 @@ public sealed class ProjectEditorForm : Form
 
 	private ToolStripMenuItem tmClone;
 
-	private ToolStripMenuItem tmPast;
+	private ToolStripMenuItem tmPaste;
 
 	private ToolStripMenuItem tmRename;
 
@@ -316,7 +316,7 @@ public sealed class ProjectEditorForm : Form
 		tmAddPC.Text 			= LocalizedStrings.FindTextByCode(1300);
 		tmAnalog.Text 			= LocalizedStrings.FindTextByCode(1321);
 		tmDigital.Text 			= LocalizedStrings.FindTextByCode(1320);
-		tmPast.Text 			= LocalizedStrings.FindTextByCode(1301);
+		tmPaste.Text 			= LocalizedStrings.FindTextByCode(1301);
 		tmClone.Text 			= LocalizedStrings.FindTextByCode(1303);
 		tmDelete.Text 			= LocalizedStrings.FindTextByCode(1304);
 		tmRename.Text 			= LocalizedStrings.FindTextByCode(1305);
@@ -1261,7 +1261,7 @@ public sealed class ProjectEditorForm : Form
 			e.Cancel = true;
 		}
 
-		bool one = tmNew.Enabled || tmClone.Enabled || tmPast.Enabled;
+		bool one = tmNew.Enabled || tmClone.Enabled || tmPaste.Enabled;
 		bool two = tmDelete.Enabled || tmRename.Enabled;
 		bool three = tmSort.Enabled;
 		// The first separator is shown only when the add/copy/paste block and at least one block
@@ -1347,7 +1347,7 @@ public sealed class ProjectEditorForm : Form
 					// can only receive signals.
 					if (AppState.GetCurrent().GetClipboardData() is SignalItem)
 					{
-						ActivateTvMenuItem(tmPast);
+						ActivateTvMenuItem(tmPaste);
 					}
 				}
 				ActivateTvMenuItem(tmClone);
@@ -1385,7 +1385,7 @@ public sealed class ProjectEditorForm : Form
 				// At the call-groups node, paste is offered only for a copied call group.
 				if (AppState.GetCurrent().GetClipboardData() is CallGroup)
 				{
-					ActivateTvMenuItem(tmPast);
+					ActivateTvMenuItem(tmPaste);
 				}
 			}
 			if (mProject.GetData().GetCallGroups().Count > 1 && mProject.GetData().GetFeatures().CanSortGroups())
@@ -2795,7 +2795,7 @@ public sealed class ProjectEditorForm : Form
 		this.tmDigital = new System.Windows.Forms.ToolStripMenuItem();
 		this.tmAnalog = new System.Windows.Forms.ToolStripMenuItem();
 		this.tmClone = new System.Windows.Forms.ToolStripMenuItem();
-		this.tmPast = new System.Windows.Forms.ToolStripMenuItem();
+		this.tmPaste = new System.Windows.Forms.ToolStripMenuItem();
 		this.tmAddSpert = new System.Windows.Forms.ToolStripSeparator();
 		this.tmDelete = new System.Windows.Forms.ToolStripMenuItem();
 		this.tmRename = new System.Windows.Forms.ToolStripMenuItem();
@@ -2860,7 +2860,7 @@ public sealed class ProjectEditorForm : Form
 		this.cmTreeView.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 		this.tmNew,
 		this.tmClone,
-		this.tmPast,
+		this.tmPaste,
 		this.tmAddSpert,
 		this.tmDelete,
 		this.tmRename,
@@ -2949,12 +2949,12 @@ public sealed class ProjectEditorForm : Form
 		this.tmClone.Text = StringDecoder.GetString(1914249176);
 		this.tmClone.Click += new System.EventHandler(this.Ctxt_Clone_Click);
 		// 
-		// tmPast
+		// tmPaste
 		// 
-		this.tmPast.Name = StringDecoder.GetString(1914249163);
-		this.tmPast.Size = new System.Drawing.Size(132, 22);
-		this.tmPast.Text = StringDecoder.GetString(1914249211);
-		this.tmPast.Click += new System.EventHandler(this.Ctxt_Paste_Click);
+		this.tmPaste.Name = StringDecoder.GetString(1914249163);
+		this.tmPaste.Size = new System.Drawing.Size(132, 22);
+		this.tmPaste.Text = StringDecoder.GetString(1914249211);
+		this.tmPaste.Click += new System.EventHandler(this.Ctxt_Paste_Click);
 		// 
 		// tmAddSpert
 		// 
