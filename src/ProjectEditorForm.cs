@@ -111,7 +111,7 @@ public sealed class ProjectEditorForm : Form
 
 	private ToolStripMenuItem tmAddPC;
 
-	private ToolStripSeparator tmAddSpert;
+	private ToolStripSeparator tmAddSeparator;
 
 	private ToolStripMenuItem tmClone;
 
@@ -125,7 +125,7 @@ public sealed class ProjectEditorForm : Form
 
 	private ToolStripMenuItem tmSortByNumber;
 
-	private ToolStripSeparator tmDcSperat;
+	private ToolStripSeparator tmDcSeparator;
 
 	private ToolStripMenuItem tmSortByCallType;
 
@@ -1266,8 +1266,8 @@ public sealed class ProjectEditorForm : Form
 		bool three = tmSort.Enabled;
 		// The first separator is shown only when the add/copy/paste block and at least one block
 		// below it are both visible; the second only when delete/rename and sort are both visible.
-		tmAddSpert.Visible = (one && two) || (one && three);
-		tmDcSperat.Visible = two && three;
+		tmAddSeparator.Visible = (one && two) || (one && three);
+		tmDcSeparator.Visible = two && three;
 
 		// With nothing enabled the menu is not opened at all, so no empty popup appears.
 		if (!one && !two && !three)
@@ -2796,10 +2796,10 @@ public sealed class ProjectEditorForm : Form
 		this.tmAnalog = new System.Windows.Forms.ToolStripMenuItem();
 		this.tmClone = new System.Windows.Forms.ToolStripMenuItem();
 		this.tmPaste = new System.Windows.Forms.ToolStripMenuItem();
-		this.tmAddSpert = new System.Windows.Forms.ToolStripSeparator();
+		this.tmAddSeparator = new System.Windows.Forms.ToolStripSeparator();
 		this.tmDelete = new System.Windows.Forms.ToolStripMenuItem();
 		this.tmRename = new System.Windows.Forms.ToolStripMenuItem();
-		this.tmDcSperat = new System.Windows.Forms.ToolStripSeparator();
+		this.tmDcSeparator = new System.Windows.Forms.ToolStripSeparator();
 		this.tmSort = new System.Windows.Forms.ToolStripMenuItem();
 		this.tmSortByName = new System.Windows.Forms.ToolStripMenuItem();
 		this.tmSortByNumber = new System.Windows.Forms.ToolStripMenuItem();
@@ -2861,10 +2861,10 @@ public sealed class ProjectEditorForm : Form
 		this.tmNew,
 		this.tmClone,
 		this.tmPaste,
-		this.tmAddSpert,
+		this.tmAddSeparator,
 		this.tmDelete,
 		this.tmRename,
-		this.tmDcSperat,
+		this.tmDcSeparator,
 		this.tmSort});
 		this.cmTreeView.Name = StringDecoder.GetString(1914247601);
 		this.cmTreeView.Size = new System.Drawing.Size(133, 148);
@@ -2956,10 +2956,10 @@ public sealed class ProjectEditorForm : Form
 		this.tmPaste.Text = StringDecoder.GetString(1914249211);
 		this.tmPaste.Click += new System.EventHandler(this.Ctxt_Paste_Click);
 		// 
-		// tmAddSpert
+		// tmAddSeparator
 		// 
-		this.tmAddSpert.Name = StringDecoder.GetString(1914249110);
-		this.tmAddSpert.Size = new System.Drawing.Size(129, 6);
+		this.tmAddSeparator.Name = StringDecoder.GetString(1914249110);
+		this.tmAddSeparator.Size = new System.Drawing.Size(129, 6);
 		// 
 		// tmDelete
 		// 
@@ -2975,10 +2975,10 @@ public sealed class ProjectEditorForm : Form
 		this.tmRename.Text = StringDecoder.GetString(1914249029);
 		this.tmRename.Click += new System.EventHandler(this.tmRename_Click);
 		// 
-		// tmDcSperat
+		// tmDcSeparator
 		// 
-		this.tmDcSperat.Name = StringDecoder.GetString(1914249074);
-		this.tmDcSperat.Size = new System.Drawing.Size(129, 6);
+		this.tmDcSeparator.Name = StringDecoder.GetString(1914249074);
+		this.tmDcSeparator.Size = new System.Drawing.Size(129, 6);
 		// 
 		// tmSort
 		// 
