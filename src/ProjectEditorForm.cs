@@ -884,7 +884,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void Selector_Click(object sender, TreeViewEventArgs e)
+	private void TreeView_AfterSelect(object sender, TreeViewEventArgs e)
 	{
 		// The panel shown before this selection is kept, so it can be hidden once the new one is
 		// in front.
@@ -2566,7 +2566,7 @@ public sealed class ProjectEditorForm : Form
 	{
 		// Selection handling is bound here, after load has built the tree and selected the head
 		// node, so the initial selection does not run the panel switch.
-		tvMainMenu.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(Selector_Click);
+		tvMainMenu.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(TreeView_AfterSelect);
 		if (mProject != null)
 		{
 			mProject.GetData().AddChangedHandler(new MethodInvoker(RefreshProjectView));
@@ -2578,7 +2578,7 @@ public sealed class ProjectEditorForm : Form
 	{
 		// Delegates for the same method on the same instance compare equal, so this detaches the
 		// AfterSelect handler bound at load.
-		tvMainMenu.AfterSelect -= new System.Windows.Forms.TreeViewEventHandler(Selector_Click);
+		tvMainMenu.AfterSelect -= new System.Windows.Forms.TreeViewEventHandler(TreeView_AfterSelect);
 		if (mProject != null)
 		{
 			// A new delegate built from the same instance method compares equal to the one added
