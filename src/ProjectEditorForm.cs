@@ -207,7 +207,7 @@ public sealed class ProjectEditorForm : Form
 		scEditor.Panel2Collapsed = true;
 		InitPopUpMenu();
 		InitTvMainMenu();
-		InitTreeMenu();
+		InitPanels();
 		LoadTvMainMenu();
 		// The snapshot is taken after the tree is built and before the change handlers are bound,
 		// so the state at load time is the baseline for the unsaved-changes prompt on close.
@@ -330,7 +330,7 @@ public sealed class ProjectEditorForm : Form
 	/// Each supported section gets one panel, created hidden and docked to fill; selecting a tree
 	/// node later decides which panel is in front.
 	/// </summary>
-	private void InitTreeMenu()
+	private void InitPanels()
 	{
 		if (mProject != null)
 		{
