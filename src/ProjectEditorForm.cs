@@ -1625,9 +1625,8 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void ActivateTvMenuItem(ToolStripMenuItem sender)
+	private void ActivateTvMenuItem(ToolStripMenuItem item)
 	{
-		ToolStripMenuItem item = sender;
 		item.Enabled = true;
 		item.Visible = true;
 	}
