@@ -5,7 +5,7 @@ internal sealed class AppState
 {
     private static readonly AppState current = new AppState();
 
-    private SelectionMode clipboardMode;
+    private ClipboardMode clipboardMode;
 
     private object clipboardData;
 
@@ -19,12 +19,12 @@ internal sealed class AppState
         return clipboardData;
     }
 
-    public SelectionMode GetClipboardMode()
+    public ClipboardMode GetClipboardMode()
     {
         return clipboardMode;
     }
 
-    public void SetClipboard(SelectionMode mode, object data)
+    public void SetClipboard(ClipboardMode mode, object data)
     {
         clipboardMode = mode;
         clipboardData = data;

@@ -1973,7 +1973,7 @@ public sealed class ProjectEditorForm : Form
 
 			// Only copy mode is handled; other clipboard modes leave the tree and project
 			// unchanged.
-			if (AppState.GetCurrent().GetClipboardMode() == SelectionMode.Copy && mProject.GetData().GetCallGroups().TryAddChannel(grp))
+			if (AppState.GetCurrent().GetClipboardMode() == ClipboardMode.Copy && mProject.GetData().GetCallGroups().TryAddChannel(grp))
 			{
 				TreeNode node = new TreeNode(grp.GetName());
 				node.ImageIndex = 9;
@@ -2000,7 +2000,7 @@ public sealed class ProjectEditorForm : Form
 					signal = signal.Clone() as SignalItem;
 				}
 
-				if (AppState.GetCurrent().GetClipboardMode() == SelectionMode.Copy && grp.GetSignals().Add(signal))
+				if (AppState.GetCurrent().GetClipboardMode() == ClipboardMode.Copy && grp.GetSignals().Add(signal))
 				{
 					TreeNode node = CreateSignalNode(signal);
 					grpNode.Nodes.Add(node);
@@ -2017,13 +2017,13 @@ public sealed class ProjectEditorForm : Form
 		{
 			// A clone is stored, so later edits to the original group do not change what gets
 			// pasted.
-			AppState.GetCurrent().SetClipboard(SelectionMode.Copy, mProject.GetData().GetCallGroups()[tvMainMenu.SelectedNode.Text].Clone());
+			AppState.GetCurrent().SetClipboard(ClipboardMode.Copy, mProject.GetData().GetCallGroups()[tvMainMenu.SelectedNode.Text].Clone());
 			return;
 		}
 
 		if (tvMainMenu.SelectedNode != null && tvMainMenu.SelectedNode.Parent != null && tvMainMenu.SelectedNode.Parent.Parent != null && tvMainMenu.SelectedNode.Parent.Parent.Equals(mnCallGroups))
 		{
-			AppState.GetCurrent().SetClipboard(SelectionMode.Copy, mProject.GetData().GetCallGroups()[tvMainMenu.SelectedNode.Parent.Text].GetSignals().GetByName(tvMainMenu.SelectedNode.Text).Clone());
+			AppState.GetCurrent().SetClipboard(ClipboardMode.Copy, mProject.GetData().GetCallGroups()[tvMainMenu.SelectedNode.Parent.Text].GetSignals().GetByName(tvMainMenu.SelectedNode.Text).Clone());
 		}
 	}
 

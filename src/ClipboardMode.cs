@@ -1,7 +1,7 @@
 /// <summary>
 /// What the editors' clipboard holds: nothing, or a copied zone or channel.
 /// </summary>
-public enum SelectionMode
+public enum ClipboardMode
 {
     None,
     Copy
