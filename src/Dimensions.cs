@@ -24,17 +24,12 @@ public class Dimensions : IEquatable<Dimensions>
         return new Dimensions(0, 0);
     }
 
-    public static Dimensions GetDefault()
-    {
-        return CreateDefault();
-    }
-
-    public int cyz()
+    public int GetFirst()
     {
         return first;
     }
 
-    public int bzy()
+    public int GetSecond()
     {
         return second;
     }

@@ -111,11 +111,11 @@ public sealed class ProjectEditorForm : Form
 
 	private ToolStripMenuItem tmAddPC;
 
-	private ToolStripSeparator tmAddSpert;
+	private ToolStripSeparator tmAddSeparator;
 
 	private ToolStripMenuItem tmClone;
 
-	private ToolStripMenuItem tmPast;
+	private ToolStripMenuItem tmPaste;
 
 	private ToolStripMenuItem tmRename;
 
@@ -125,7 +125,7 @@ public sealed class ProjectEditorForm : Form
 
 	private ToolStripMenuItem tmSortByNumber;
 
-	private ToolStripSeparator tmDcSperat;
+	private ToolStripSeparator tmDcSeparator;
 
 	private ToolStripMenuItem tmSortByCallType;
 
@@ -181,14 +181,14 @@ public sealed class ProjectEditorForm : Form
 		// Font errors are swallowed so a bad saved font cannot stop the form from showing.
 		try
 		{
-			Font lhsFont = this.Font;
+			Font currentFont = this.Font;
 			Font newFont = Pelratix.App.Properties.Settings.Default.CurFont;
 			// The fonts are compared by reference, so a font object equal in value but not the
 			// same instance still gets reapplied.
-			if ((object)lhsFont != (object)newFont)
+			if (currentFont != newFont)
 			{
-				ControlHelper.ApplyFont();
-				ControlHelper.ApplyFont(this.Controls);
+				ControlHelper.LoadDefaultFont();
+				ControlHelper.ChangeFont(this.Controls);
 			}
 		}
 		catch 
@@ -205,14 +205,14 @@ public sealed class ProjectEditorForm : Form
 		this.SuspendLayout();
 		// The output panel starts collapsed, so the editor panel takes the full height.
 		scEditor.Panel2Collapsed = true;
-		InitPopUpMneu();
+		InitPopUpMenu();
 		InitTvMainMenu();
-		InitTreeMenu();
+		InitPanels();
 		LoadTvMainMenu();
 		// The snapshot is taken after the tree is built and before the change handlers are bound,
 		// so the state at load time is the baseline for the unsaved-changes prompt on close.
 		TakeSnapshot();
-		BindMessaget();
+		BindMessages();
 		scEditor.ResumeLayout(false);
 		scEditor.PerformLayout();
 		scMain.ResumeLayout(false);
@@ -261,7 +261,7 @@ public sealed class ProjectEditorForm : Form
 
 	private void Editor_FormClosed(object sender, FormClosedEventArgs e)
 	{
-		UnBindMessage();
+		UnbindMessages();
 	}
 
 	private void InitTvMainMenu()
@@ -301,7 +301,7 @@ public sealed class ProjectEditorForm : Form
 		this.PerformLayout();
 	}
 
-	private void InitPopUpMneu()
+	private void InitPopUpMenu()
 	{
 	}
 
@@ -316,7 +316,7 @@ public sealed class ProjectEditorForm : Form
 		tmAddPC.Text 			= LocalizedStrings.FindTextByCode(1300);
 		tmAnalog.Text 			= LocalizedStrings.FindTextByCode(1321);
 		tmDigital.Text 			= LocalizedStrings.FindTextByCode(1320);
-		tmPast.Text 			= LocalizedStrings.FindTextByCode(1301);
+		tmPaste.Text 			= LocalizedStrings.FindTextByCode(1301);
 		tmClone.Text 			= LocalizedStrings.FindTextByCode(1303);
 		tmDelete.Text 			= LocalizedStrings.FindTextByCode(1304);
 		tmRename.Text 			= LocalizedStrings.FindTextByCode(1305);
@@ -330,7 +330,7 @@ public sealed class ProjectEditorForm : Form
 	/// Each supported section gets one panel, created hidden and docked to fill; selecting a tree
 	/// node later decides which panel is in front.
 	/// </summary>
-	private void InitTreeMenu()
+	private void InitPanels()
 	{
 		if (mProject != null)
 		{
@@ -884,11 +884,11 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void Selector_Click(object sender, TreeViewEventArgs e)
+	private void TreeView_AfterSelect(object sender, TreeViewEventArgs e)
 	{
 		// The panel shown before this selection is kept, so it can be hidden once the new one is
 		// in front.
-		Control newCtrl = mActiveCtrl;
+		Control previousCtrl = mActiveCtrl;
 		scEditor.Panel1.SuspendLayout();
 		if (null != e.Node)
 		{
@@ -900,14 +900,14 @@ public sealed class ProjectEditorForm : Form
 
 		// If the selection leads to the same panel, nothing is shown or hidden; the panel has
 		// already received its new item.
-		if (mActiveCtrl != null && mActiveCtrl != newCtrl)
+		if (mActiveCtrl != null && mActiveCtrl != previousCtrl)
 		{
 			mActiveCtrl.Show();
 			mActiveCtrl.BringToFront();
 
-			if (newCtrl != null)
+			if (previousCtrl != null)
 			{
-				newCtrl.Hide();
+				previousCtrl.Hide();
 			}
 		}
 		scEditor.Panel1.ResumeLayout();
@@ -919,17 +919,17 @@ public sealed class ProjectEditorForm : Form
 	/// </summary>
 	private bool SelectPanelByName(TreeNode node)
 	{
-		string s2 = node.Name;
-		if (s2 == null)
+		string name = node.Name;
+		if (name == null)
 		{
 			return false;
 		}
 
 		// The lookup table is built once and stored in a shared static field, so later selections
 		// reuse it.
-		if (LookupTables.PrimaryIndex == null)
+		if (LookupTables.SectionsByName == null)
 		{
-			LookupTables.PrimaryIndex = new Dictionary<string, int>(15)
+			LookupTables.SectionsByName = new Dictionary<string, int>(15)
 			{
 				{StringDecoder.GetString(1914248057), 0},
 				{StringDecoder.GetString(1914247954), 1},
@@ -949,13 +949,13 @@ public sealed class ProjectEditorForm : Form
 			};
 		}
 
-		int kValue;
-		if (!LookupTables.PrimaryIndex.TryGetValue(s2, out kValue))
+		int section;
+		if (!LookupTables.SectionsByName.TryGetValue(name, out section))
 		{
 			return false;
 		}
 
-		switch (kValue)
+		switch (section)
 		{
 			case 0:
 				mActiveCtrl = mOverview;
@@ -1024,12 +1024,12 @@ public sealed class ProjectEditorForm : Form
 	{
 		if (node.Parent != null)
 		{
-			string s = node.Parent.Name;
-			if (s != null)
+			string parentName = node.Parent.Name;
+			if (parentName != null)
 			{
-				if (LookupTables.SecondaryIndex == null)
+				if (LookupTables.SectionsByParentName == null)
 				{
-					LookupTables.SecondaryIndex = new Dictionary<string, int>(7)
+					LookupTables.SectionsByParentName = new Dictionary<string, int>(7)
 					{
 						{StringDecoder.GetString(1914247354), 0},
 						{StringDecoder.GetString(1914247252), 1},
@@ -1041,10 +1041,10 @@ public sealed class ProjectEditorForm : Form
 					};
 				}
 
-				int kValue;
-				if (LookupTables.SecondaryIndex.TryGetValue(s, out kValue))
+				int section;
+				if (LookupTables.SectionsByParentName.TryGetValue(parentName, out section))
 				{
-					switch (kValue)
+					switch (section)
 					{
 						case 0:
 						{
@@ -1145,27 +1145,27 @@ public sealed class ProjectEditorForm : Form
 			{
 				if (node.Parent.Parent.Name.Equals(StringDecoder.GetString(1914247647)))
 				{
-					SignalItem ds = mProject.GetData().GetCallGroups()[node.Parent.Text].GetSignals().GetByName(node.Text);
-					if (ds != null)
+					SignalItem signal = mProject.GetData().GetCallGroups()[node.Parent.Text].GetSignals().GetByName(node.Text);
+					if (signal != null)
 					{
-						if (ds.GetSignalType() == SignalTypes.Digital)
+						if (signal.GetSignalType() == SignalTypes.Digital)
 						{
-							u_Digital.SetSignal(ds);
+							u_Digital.SetSignal(signal);
 							mActiveCtrl = u_Digital;
 						}
-						else if (ds.GetSignalType() == SignalTypes.Analog)
+						else if (signal.GetSignalType() == SignalTypes.Analog)
 						{
-							u_Analog.SetSignal(ds);
+							u_Analog.SetSignal(signal);
 							mActiveCtrl = u_Analog;
 						}
-						else if (ds.GetSignalType() == SignalTypes.AnalogCompDigital)
+						else if (signal.GetSignalType() == SignalTypes.AnalogCompDigital)
 						{
-							u_AnalogAndDigital.SetSignal(ds);
+							u_AnalogAndDigital.SetSignal(signal);
 							mActiveCtrl = u_AnalogAndDigital;
 						}
-						else if (ds.GetSignalType() == SignalTypes.DigitalCompAnalog)
+						else if (signal.GetSignalType() == SignalTypes.DigitalCompAnalog)
 						{
-							u_DigitalAndAnalog.SetSignal(ds);
+							u_DigitalAndAnalog.SetSignal(signal);
 							mActiveCtrl = u_DigitalAndAnalog;
 						}
 					}
@@ -1191,68 +1191,68 @@ public sealed class ProjectEditorForm : Form
 	{
 		// Every item and separator starts hidden and disabled; the checks below turn on only the
 		// items that apply to the selected node.
-		ActivateMenuItem(cmTreeView);
+		HideMenuItems(cmTreeView);
 		// The checks run in order and stop at the first match, so each node type gets exactly one
 		// set of menu items.
 		if (IsMdcSelected())
 		{
-			MdcMenuChecked();
+			ShowMdcMenuItems();
 		}
 		else if (IsMdcItemSelected())
 		{
-			MdcItemMenuChecked();
+			ShowMdcItemMenuItems();
 		}
 		else if (IsConfigSelected())
 		{
-			ConfigMenuChecked();
+			ShowConfigMenuItems();
 		}
 		else if (IsConfigItemSelected())
 		{
-			ConfigItemMenuChecked();
+			ShowConfigItemMenuItems();
 		}
 		else if (IsAnalogSelected())
 		{
-			AnalogMenuChecked();
+			ShowAnalogMenuItems();
 		}
 		else if (IsAnalogItemSelected())
 		{
-			AnalogItemMenuChecked();
+			ShowAnalogItemMenuItems();
 		}
 		else if (IsDigitalSelected())
 		{
-			DigitalMenuChecked();
+			ShowDigitalMenuItems();
 		}
 		else if (IsDigitalItemSelected())
 		{
-			DigitalItemMenuChecked();
+			ShowDigitalItemMenuItems();
 		}
 		else if (IsOptionSelected())
 		{
-			OptionMenuChecked();
+			ShowOptionMenuItems();
 		}
 		else if (IsOptionItemSelected())
 		{
-			OptionItemMenuChecked();
+			ShowOptionItemMenuItems();
 		}
 		else if (IsCallGroupsSelected())
 		{
-			CallGroupMenuChecked();
+			ShowCallGroupMenuItems();
 		}
 		else if (IsCallGroupItemSelected())
 		{
-			CallGroupItemMenuChecked();
+			ShowCallGroupItemMenuItems();
 		}
 		else if (IsSignalItemSelected())
 		{
-			SignalItemMenuChecked();
+			ShowSignalItemMenuItems();
 		}
 		else if (IsRecordsSelected())
 		{
-			RecordMenuChecked();
+			ShowRecordMenuItems();
 		}
 		else if (IsRecordItemSelected())
 		{
-			RecordItemMenuChecked();
+			ShowRecordItemMenuItems();
 		}
 		else
 		{
@@ -1261,13 +1261,13 @@ public sealed class ProjectEditorForm : Form
 			e.Cancel = true;
 		}
 
-		bool one = tmNew.Enabled || tmClone.Enabled || tmPast.Enabled;
+		bool one = tmNew.Enabled || tmClone.Enabled || tmPaste.Enabled;
 		bool two = tmDelete.Enabled || tmRename.Enabled;
 		bool three = tmSort.Enabled;
 		// The first separator is shown only when the add/copy/paste block and at least one block
 		// below it are both visible; the second only when delete/rename and sort are both visible.
-		tmAddSpert.Visible = (one && two) || (one && three);
-		tmDcSperat.Visible = two && three;
+		tmAddSeparator.Visible = (one && two) || (one && three);
+		tmDcSeparator.Visible = two && three;
 
 		// With nothing enabled the menu is not opened at all, so no empty popup appears.
 		if (!one && !two && !three)
@@ -1276,7 +1276,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void RecordItemMenuChecked()
+	private void ShowRecordItemMenuItems()
 	{
 		// Deleting is offered only while more than one record exists, so the list is never emptied
 		// from the menu; tmDelete_Click checks the same count again.
@@ -1290,7 +1290,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void RecordMenuChecked()
+	private void ShowRecordMenuItems()
 	{
 		if (mProject.GetData().GetItemRecords() != null)
 		{
@@ -1305,7 +1305,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void SignalItemMenuChecked()
+	private void ShowSignalItemMenuItems()
 	{
 		if (mProject.GetData().GetCallGroups() != null)
 		{
@@ -1329,7 +1329,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void CallGroupItemMenuChecked()
+	private void ShowCallGroupItemMenuItems()
 	{
 		if (mProject.GetData().GetCallGroups() != null)
 		{
@@ -1345,9 +1345,9 @@ public sealed class ProjectEditorForm : Form
 					ActivateTvMenuItem(tmAnalog);
 					// Paste is offered only when the clipboard holds a signal, since a group node
 					// can only receive signals.
-					if (AppState.GetCurrentConfig().GetClipboardData() is SignalItem)
+					if (AppState.GetCurrent().GetClipboardData() is SignalItem)
 					{
-						ActivateTvMenuItem(tmPast);
+						ActivateTvMenuItem(tmPaste);
 					}
 				}
 				ActivateTvMenuItem(tmClone);
@@ -1375,7 +1375,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void CallGroupMenuChecked()
+	private void ShowCallGroupMenuItems()
 	{
 		if (mProject.GetData().GetCallGroups() != null)
 		{
@@ -1383,9 +1383,9 @@ public sealed class ProjectEditorForm : Form
 			{
 				ActivateTvMenuItem(tmNew);
 				// At the call-groups node, paste is offered only for a copied call group.
-				if (AppState.GetCurrentConfig().GetClipboardData() is CallGroup)
+				if (AppState.GetCurrent().GetClipboardData() is CallGroup)
 				{
-					ActivateTvMenuItem(tmPast);
+					ActivateTvMenuItem(tmPaste);
 				}
 			}
 			if (mProject.GetData().GetCallGroups().Count > 1 && mProject.GetData().GetFeatures().CanSortGroups())
@@ -1395,7 +1395,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void OptionItemMenuChecked()
+	private void ShowOptionItemMenuItems()
 	{
 		if (mProject.GetData().GetChannelOptions().Count > 1)
 		{
@@ -1407,7 +1407,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void OptionMenuChecked()
+	private void ShowOptionMenuItems()
 	{
 		if (mProject.GetData().GetChannelOptions() != null)
 		{
@@ -1422,7 +1422,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void DigitalItemMenuChecked()
+	private void ShowDigitalItemMenuItems()
 	{
 		if (mProject.GetData().GetChannelData().DigitalCount() > 1)
 		{
@@ -1434,15 +1434,15 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void DigitalMenuChecked()
+	private void ShowDigitalMenuItems()
 	{
 		if (mProject.GetData().GetChannelData() != null)
 		{
-			ChannelMenuChecked(SignalTypes.Digital);
+			ShowChannelMenuItems(SignalTypes.Digital);
 		}
 	}
 
-	private void AnalogItemMenuChecked()
+	private void ShowAnalogItemMenuItems()
 	{
 		if (mProject.GetData().GetChannelData().AnalogCount() > 1)
 		{
@@ -1454,15 +1454,15 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void AnalogMenuChecked()
+	private void ShowAnalogMenuItems()
 	{
 		if (mProject.GetData().GetChannelData() != null)
 		{
-			ChannelMenuChecked(SignalTypes.Analog);
+			ShowChannelMenuItems(SignalTypes.Analog);
 		}
 	}
 
-	private void ConfigItemMenuChecked()
+	private void ShowConfigItemMenuItems()
 	{
 		if (mProject.GetData().GetMdcData().GetConfigCount() > 1)
 		{
@@ -1474,7 +1474,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void ConfigMenuChecked()
+	private void ShowConfigMenuItems()
 	{
 		if (mProject.GetData().GetMdcData() != null)
 		{
@@ -1489,7 +1489,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void MdcItemMenuChecked()
+	private void ShowMdcItemMenuItems()
 	{
 		if (mProject.GetData().GetMdcData().GetEntryCount() > 1)
 		{
@@ -1501,7 +1501,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void MdcMenuChecked()
+	private void ShowMdcMenuItems()
 	{
 		if (mProject.GetData().GetMdcData() != null)
 		{
@@ -1591,14 +1591,14 @@ public sealed class ProjectEditorForm : Form
 		return tvMainMenu.SelectedNode != null && tvMainMenu.SelectedNode.Equals(mnMdc);
 	}
 
-	private void ActivateMenuItem(object sender)
+	private void HideMenuItems(object sender)
 	{
 		ContextMenuStrip strip = sender as ContextMenuStrip;
 		if (strip != null)
 		{
 			for (int i = 0; i < strip.Items.Count; i++)
 			{
-				ActivateMenuItem(strip.Items[i]);
+				HideMenuItems(strip.Items[i]);
 			}
 			return;
 		}
@@ -1610,7 +1610,7 @@ public sealed class ProjectEditorForm : Form
 			// enabled from the previous opening.
 			for (int i = 0; i < mi.DropDownItems.Count; i++)
 			{
-				ActivateMenuItem(mi.DropDownItems[i]);
+				HideMenuItems(mi.DropDownItems[i]);
 			}
 
 			mi.Enabled = false;
@@ -1625,14 +1625,13 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void ActivateTvMenuItem(ToolStripMenuItem sender)
+	private void ActivateTvMenuItem(ToolStripMenuItem item)
 	{
-		ToolStripMenuItem item = sender;
 		item.Enabled = true;
 		item.Visible = true;
 	}
 
-	private void ChannelMenuChecked(SignalTypes type)
+	private void ShowChannelMenuItems(SignalTypes type)
 	{
 		bool canAdd;
 		bool canSort;
@@ -1651,7 +1650,7 @@ public sealed class ProjectEditorForm : Form
 
 		if (canAdd)
 		{
-			NewChannelMenuChecked(type);
+			ShowNewChannelMenuItems(type);
 		}
 
 		if (canSort && mProject.GetData().GetFeatures().CanSortChannels())
@@ -1668,7 +1667,7 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void NewChannelMenuChecked(SignalTypes type)
+	private void ShowNewChannelMenuItems(SignalTypes type)
 	{
 		List<CallTypes> callTypes;
 		bool hasAllCall;
@@ -1962,9 +1961,9 @@ public sealed class ProjectEditorForm : Form
 
 	private void Ctxt_Paste_Click(object sender, EventArgs e)
 	{
-		if (AppState.GetCurrentConfig().GetClipboardData() is CallGroup)
+		if (AppState.GetCurrent().GetClipboardData() is CallGroup)
 		{
-			CallGroup grp = AppState.GetCurrentConfig().GetClipboardData() as CallGroup;
+			CallGroup grp = AppState.GetCurrent().GetClipboardData() as CallGroup;
 			if (grp != null)
 			{
 				// The clipboard object is cloned again on paste, so pasting the same copy several
@@ -1974,7 +1973,7 @@ public sealed class ProjectEditorForm : Form
 
 			// Only copy mode is handled; other clipboard modes leave the tree and project
 			// unchanged.
-			if (AppState.GetCurrentConfig().GetClipboardMode() == SelectionMode.Copy && mProject.GetData().GetCallGroups().TryAddChannel(grp))
+			if (AppState.GetCurrent().GetClipboardMode() == ClipboardMode.Copy && mProject.GetData().GetCallGroups().TryAddChannel(grp))
 			{
 				TreeNode node = new TreeNode(grp.GetName());
 				node.ImageIndex = 9;
@@ -1987,7 +1986,7 @@ public sealed class ProjectEditorForm : Form
 				tvMainMenu.SelectedNode.Expand();
 			}
 		}
-		else if (AppState.GetCurrentConfig().GetClipboardData() is SignalItem)
+		else if (AppState.GetCurrent().GetClipboardData() is SignalItem)
 		{
 			TreeNode grpNode = tvMainMenu.SelectedNode;
 			// The selected node is taken as the target group; the menu only offers signal paste on
@@ -1995,13 +1994,13 @@ public sealed class ProjectEditorForm : Form
 			CallGroup grp = mProject.GetData().GetCallGroups()[grpNode.Text];
 			if (grp != null)
 			{
-				SignalItem signal = AppState.GetCurrentConfig().GetClipboardData() as SignalItem;
+				SignalItem signal = AppState.GetCurrent().GetClipboardData() as SignalItem;
 				if (signal != null)
 				{
 					signal = signal.Clone() as SignalItem;
 				}
 
-				if (AppState.GetCurrentConfig().GetClipboardMode() == SelectionMode.Copy && grp.GetSignals().Add(signal))
+				if (AppState.GetCurrent().GetClipboardMode() == ClipboardMode.Copy && grp.GetSignals().Add(signal))
 				{
 					TreeNode node = CreateSignalNode(signal);
 					grpNode.Nodes.Add(node);
@@ -2018,13 +2017,13 @@ public sealed class ProjectEditorForm : Form
 		{
 			// A clone is stored, so later edits to the original group do not change what gets
 			// pasted.
-			AppState.GetCurrentConfig().SetClipboard(SelectionMode.Copy, mProject.GetData().GetCallGroups()[tvMainMenu.SelectedNode.Text].Clone());
+			AppState.GetCurrent().SetClipboard(ClipboardMode.Copy, mProject.GetData().GetCallGroups()[tvMainMenu.SelectedNode.Text].Clone());
 			return;
 		}
 
 		if (tvMainMenu.SelectedNode != null && tvMainMenu.SelectedNode.Parent != null && tvMainMenu.SelectedNode.Parent.Parent != null && tvMainMenu.SelectedNode.Parent.Parent.Equals(mnCallGroups))
 		{
-			AppState.GetCurrentConfig().SetClipboard(SelectionMode.Copy, mProject.GetData().GetCallGroups()[tvMainMenu.SelectedNode.Parent.Text].GetSignals().GetByName(tvMainMenu.SelectedNode.Text).Clone());
+			AppState.GetCurrent().SetClipboard(ClipboardMode.Copy, mProject.GetData().GetCallGroups()[tvMainMenu.SelectedNode.Parent.Text].GetSignals().GetByName(tvMainMenu.SelectedNode.Text).Clone());
 		}
 	}
 
@@ -2562,11 +2561,11 @@ public sealed class ProjectEditorForm : Form
 		return !GetSavedState().Equals(ByteConverter.ToHexString(ProjectImporter.Serialize(mProject)));
 	}
 
-	private void BindMessaget()
+	private void BindMessages()
 	{
 		// Selection handling is bound here, after load has built the tree and selected the head
 		// node, so the initial selection does not run the panel switch.
-		tvMainMenu.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(Selector_Click);
+		tvMainMenu.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(TreeView_AfterSelect);
 		if (mProject != null)
 		{
 			mProject.GetData().AddChangedHandler(new MethodInvoker(RefreshProjectView));
@@ -2574,15 +2573,15 @@ public sealed class ProjectEditorForm : Form
 		}
 	}
 
-	private void UnBindMessage()
+	private void UnbindMessages()
 	{
 		// Delegates for the same method on the same instance compare equal, so this detaches the
 		// AfterSelect handler bound at load.
-		tvMainMenu.AfterSelect -= new System.Windows.Forms.TreeViewEventHandler(Selector_Click);
+		tvMainMenu.AfterSelect -= new System.Windows.Forms.TreeViewEventHandler(TreeView_AfterSelect);
 		if (mProject != null)
 		{
 			// A new delegate built from the same instance method compares equal to the one added
-			// in BindMessaget, so this removes that handler as long as the project data's remove
+			// in BindMessages, so this removes that handler as long as the project data's remove
 			// uses standard delegate equality.
 			mProject.GetData().RemoveChangedHandler(new MethodInvoker(RefreshProjectView));
 			mProject.GetData().RemoveReloadedHandler(new MethodInvoker(ReloadProjectView));
@@ -2724,9 +2723,8 @@ public sealed class ProjectEditorForm : Form
 
 		// The signal's group and then the signal itself are found by name, and only the tooltip is
 		// refreshed, so the tree keeps its place and selection.
-		foreach (object item in mnCallGroups.Nodes)
+		foreach (TreeNode node in mnCallGroups.Nodes)
 		{
-			TreeNode node = (TreeNode)item;
 			if (grp.GetName() == node.Text)
 			{
 				node_Parent = node;
@@ -2740,9 +2738,8 @@ public sealed class ProjectEditorForm : Form
 			return;
 		}
 
-		foreach (object item in node_Parent.Nodes)
+		foreach (TreeNode node in node_Parent.Nodes)
 		{
-			TreeNode node = (TreeNode)item;
 			if (signal.GetName() == node.Text)
 			{
 				tvNode = node;
@@ -2797,11 +2794,11 @@ public sealed class ProjectEditorForm : Form
 		this.tmDigital = new System.Windows.Forms.ToolStripMenuItem();
 		this.tmAnalog = new System.Windows.Forms.ToolStripMenuItem();
 		this.tmClone = new System.Windows.Forms.ToolStripMenuItem();
-		this.tmPast = new System.Windows.Forms.ToolStripMenuItem();
-		this.tmAddSpert = new System.Windows.Forms.ToolStripSeparator();
+		this.tmPaste = new System.Windows.Forms.ToolStripMenuItem();
+		this.tmAddSeparator = new System.Windows.Forms.ToolStripSeparator();
 		this.tmDelete = new System.Windows.Forms.ToolStripMenuItem();
 		this.tmRename = new System.Windows.Forms.ToolStripMenuItem();
-		this.tmDcSperat = new System.Windows.Forms.ToolStripSeparator();
+		this.tmDcSeparator = new System.Windows.Forms.ToolStripSeparator();
 		this.tmSort = new System.Windows.Forms.ToolStripMenuItem();
 		this.tmSortByName = new System.Windows.Forms.ToolStripMenuItem();
 		this.tmSortByNumber = new System.Windows.Forms.ToolStripMenuItem();
@@ -2862,11 +2859,11 @@ public sealed class ProjectEditorForm : Form
 		this.cmTreeView.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 		this.tmNew,
 		this.tmClone,
-		this.tmPast,
-		this.tmAddSpert,
+		this.tmPaste,
+		this.tmAddSeparator,
 		this.tmDelete,
 		this.tmRename,
-		this.tmDcSperat,
+		this.tmDcSeparator,
 		this.tmSort});
 		this.cmTreeView.Name = StringDecoder.GetString(1914247601);
 		this.cmTreeView.Size = new System.Drawing.Size(133, 148);
@@ -2951,17 +2948,17 @@ public sealed class ProjectEditorForm : Form
 		this.tmClone.Text = StringDecoder.GetString(1914249176);
 		this.tmClone.Click += new System.EventHandler(this.Ctxt_Clone_Click);
 		// 
-		// tmPast
+		// tmPaste
 		// 
-		this.tmPast.Name = StringDecoder.GetString(1914249163);
-		this.tmPast.Size = new System.Drawing.Size(132, 22);
-		this.tmPast.Text = StringDecoder.GetString(1914249211);
-		this.tmPast.Click += new System.EventHandler(this.Ctxt_Paste_Click);
+		this.tmPaste.Name = StringDecoder.GetString(1914249163);
+		this.tmPaste.Size = new System.Drawing.Size(132, 22);
+		this.tmPaste.Text = StringDecoder.GetString(1914249211);
+		this.tmPaste.Click += new System.EventHandler(this.Ctxt_Paste_Click);
 		// 
-		// tmAddSpert
+		// tmAddSeparator
 		// 
-		this.tmAddSpert.Name = StringDecoder.GetString(1914249110);
-		this.tmAddSpert.Size = new System.Drawing.Size(129, 6);
+		this.tmAddSeparator.Name = StringDecoder.GetString(1914249110);
+		this.tmAddSeparator.Size = new System.Drawing.Size(129, 6);
 		// 
 		// tmDelete
 		// 
@@ -2977,10 +2974,10 @@ public sealed class ProjectEditorForm : Form
 		this.tmRename.Text = StringDecoder.GetString(1914249029);
 		this.tmRename.Click += new System.EventHandler(this.tmRename_Click);
 		// 
-		// tmDcSperat
+		// tmDcSeparator
 		// 
-		this.tmDcSperat.Name = StringDecoder.GetString(1914249074);
-		this.tmDcSperat.Size = new System.Drawing.Size(129, 6);
+		this.tmDcSeparator.Name = StringDecoder.GetString(1914249074);
+		this.tmDcSeparator.Size = new System.Drawing.Size(129, 6);
 		// 
 		// tmSort
 		// 

@@ -236,7 +236,7 @@ public sealed class SignalConfigControl : UserControl
         // threshold clamping still has a range.
         if (m_Project == null || m_Project.GetRepository() == null ||
             m_Project.GetRepository().GetHardware() == null)
-            return Dimensions.GetDefault();
+            return Dimensions.CreateDefault();
         return m_Project.GetRepository().GetHardware().GetDimensions();
     }
 
@@ -1378,7 +1378,7 @@ public sealed class SignalConfigControl : UserControl
     {
         // Invert is disabled while the "none" record is selected. This compares references, so the
         // shared empty instance must be the item in the list.
-        checkBox3.Enabled = comboBox1.SelectedItem != (object)m_EmptyItemRecord;
+        checkBox3.Enabled = comboBox1.SelectedItem != m_EmptyItemRecord;
     }
 
     /// <summary>
@@ -1789,7 +1789,7 @@ public sealed class SignalConfigControl : UserControl
     /// </summary>
     /// <param name="sender">object, component</param>
     /// <param name="e">event parameter</param>
-    private void SignalEntityConfiguration_Click(object sender, EventArgs e)
+    private void mainlayout_Click(object sender, EventArgs e)
     {
         TableLayoutPanel tb = sender as TableLayoutPanel;
         if (tb != null)
@@ -2091,7 +2091,7 @@ public sealed class SignalConfigControl : UserControl
         mainlayout.RowStyles.Add(new RowStyle(SizeType.Absolute, 8F));
         mainlayout.Size = new System.Drawing.Size(662, 856);
         mainlayout.TabIndex = 0;
-        mainlayout.Click += new EventHandler(SignalEntityConfiguration_Click);
+        mainlayout.Click += new EventHandler(mainlayout_Click);
         // 
         // label33
         // 
