@@ -1,6 +1,5 @@
 /// <summary>
-/// The single bytes of the radio protocol and of the file frames. Each byte has one value under
-/// all its names.
+/// The single bytes of the radio protocol and of the file frames.
 /// </summary>
 internal static class FrameMarkers
 {
@@ -53,16 +52,6 @@ internal static class FrameMarkers
         return 0x02;
     }
 
-    public static byte Start()
-    {
-        return GetStartMarker();
-    }
-
-    public static byte ws()
-    {
-        return GetStartMarker();
-    }
-
     /// <summary>
     /// The last byte of a frame.
     /// </summary>
@@ -71,26 +60,11 @@ internal static class FrameMarkers
         return 0x03;
     }
 
-    public static byte Stop()
-    {
-        return GetEndMarker();
-    }
-
-    public static byte wt()
-    {
-        return GetEndMarker();
-    }
-
     /// <summary>
     /// The command of a frame that carries a section, 'D'.
     /// </summary>
     public static byte GetDataMarker()
     {
         return 0x44;
-    }
-
-    public static byte Kind()
-    {
-        return GetDataMarker();
     }
 }

@@ -46,11 +46,11 @@ internal static class PacketBuilder
     public static byte[] BuildShortPacket(byte command)
     {
         byte[] array = new byte[6];
-        array[0] = FrameMarkers.ws();
+        array[0] = FrameMarkers.GetStartMarker();
         array[1] = command;
         array[2] = 0;
         array[3] = 0;
-        array[array.Length - 1] = FrameMarkers.wt();
+        array[array.Length - 1] = FrameMarkers.GetEndMarker();
         return array;
     }
 
@@ -65,11 +65,11 @@ internal static class PacketBuilder
             // Six bytes of framing go around the data. A 10-byte payload gives a 16-byte frame,
             // with the data at offsets 4–13, offset 14 unused, and the end marker at 15.
             result = new byte[data.Length + 6];
-            result[0] = FrameMarkers.ws();
+            result[0] = FrameMarkers.GetStartMarker();
             result[1] = command;
             value.CopyTo(result, 2);
             data.CopyTo(result, 4);
-            result[result.Length - 1] = FrameMarkers.wt();
+            result[result.Length - 1] = FrameMarkers.GetEndMarker();
         }
         else
         {

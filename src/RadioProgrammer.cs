@@ -644,7 +644,7 @@ static class RadioProgrammer
             return false;
         }
 
-        if (data[0] == FrameMarkers.Start() && data[1] == FrameMarkers.Kind() && data[data.Length - 1] == FrameMarkers.Stop())
+        if (data[0] == FrameMarkers.GetStartMarker() && data[1] == FrameMarkers.GetDataMarker() && data[data.Length - 1] == FrameMarkers.GetEndMarker())
         {
             int length = ByteConverter.ToInt(data, 2);
             if (data.Length != length + 6)

@@ -27,7 +27,7 @@ public class EncodingTests
         Assert.Equal(data, frame.Skip(4).Take(10));
         Assert.Equal(0, frame[14]);
         Assert.Equal(FrameMarkers.GetEndMarker(), frame[15]);
-        Assert.Equal(new byte[] { FrameMarkers.ws(), FrameMarkers.Read(), 0, 0, 0, FrameMarkers.wt() }, PacketBuilder.BuildFramedPacket(FrameMarkers.Read(), null));
+        Assert.Equal(new byte[] { FrameMarkers.GetStartMarker(), FrameMarkers.Read(), 0, 0, 0, FrameMarkers.GetEndMarker() }, PacketBuilder.BuildFramedPacket(FrameMarkers.Read(), null));
     }
 
     [Fact]
