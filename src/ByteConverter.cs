@@ -15,13 +15,8 @@ internal static class ByteConverter
         return new byte[] { (byte)value, (byte)(value >> 8), (byte)(value >> 16), (byte)(value >> 24) };
     }
 
-    public static byte[] cac(short value)
-    {
-        return GetBytes(value);
-    }
-
     /// <summary>
-    /// Reads the 2-byte value at offset, as cac writes it.
+    /// Reads the 2-byte value at offset, as GetBytes(short) writes it.
     /// </summary>
     public static int ToInt(byte[] data, int offset)
     {

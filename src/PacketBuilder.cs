@@ -61,7 +61,7 @@ internal static class PacketBuilder
         {
             // The length is cast to short, so a payload longer than 32767 bytes does not fit in
             // the 2-byte field.
-            byte[] value = ByteConverter.cac((short)data.Length);
+            byte[] value = ByteConverter.GetBytes((short)data.Length);
             // Six bytes of framing go around the data. A 10-byte payload gives a 16-byte frame,
             // with the data at offsets 4–13, offset 14 unused, and the end marker at 15.
             result = new byte[data.Length + 6];
