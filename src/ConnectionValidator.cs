@@ -9,7 +9,7 @@ internal static class ConnectionValidator
     /// <summary>
     /// False when the machine has no serial port; whether one is chosen is asked afterwards.
     /// </summary>
-    public static bool cam()
+    public static bool HasSerialPort()
     {
         return SerialPort.GetPortNames().Length > 0;
     }
@@ -17,7 +17,7 @@ internal static class ConnectionValidator
     /// <summary>
     /// Whether the channel that OpenPort gave is open; the caller ends silently otherwise.
     /// </summary>
-    public static bool cam(Form owner, IDataChannel channel)
+    public static bool IsOpen(Form owner, IDataChannel channel)
     {
         return channel != null && channel.Open();
     }

@@ -140,7 +140,7 @@ public sealed class IdWriterForm : Form {
         if (this.buttonOK.Enabled == false) {
             return;
         }
-        if (ConnectionValidator.cam() == false) {
+        if (ConnectionValidator.HasSerialPort() == false) {
             MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5662));
             this.buttonCancel.Enabled = true; this.buttonOK.Enabled = true;
             return;
@@ -181,7 +181,7 @@ public sealed class IdWriterForm : Form {
                 MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5659));
                 return;
             }
-            if (ConnectionValidator.cam(this, this.dataChannel)) {
+            if (ConnectionValidator.IsOpen(this, this.dataChannel)) {
                 RadioProgrammer.SetEncryptionKey(this.passwordCurrent);
                 if ((this.GetMode() == WriteMode.Write && RadioProgrammer.TryIdentify(this.dataChannel))
                     || (this.GetMode() == WriteMode.Read && RadioProgrammer.TryHandshake(this.dataChannel))) {
