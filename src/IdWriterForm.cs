@@ -160,8 +160,8 @@ public sealed class IdWriterForm : Form {
             this.buttonCancel.Enabled = true; this.buttonOK.Enabled = true;
             return;
         }
-        Log.bad();
-        Log.bab();
+        Log.StartJob();
+        Log.WriteTime();
         this.Cursor = Cursors.WaitCursor;
         this.textBoxPassword.Enabled = false;
         this.buttonCancel.Enabled = false; this.buttonOK.Enabled = false;

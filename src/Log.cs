@@ -40,7 +40,7 @@ internal static class Log
     /// <summary>
     /// Starts the log of a new job with an empty line.
     /// </summary>
-    public static void bad()
+    public static void StartJob()
     {
         Trace.WriteLine(string.Empty);
     }
@@ -48,7 +48,7 @@ internal static class Log
     /// <summary>
     /// Writes the time the job starts.
     /// </summary>
-    public static void bab()
+    public static void WriteTime()
     {
         Trace.WriteLine(DateTime.Now.ToString("u"));
     }
