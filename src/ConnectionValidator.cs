@@ -19,6 +19,6 @@ internal static class ConnectionValidator
     /// </summary>
     public static bool IsOpen(Form owner, IDataChannel channel)
     {
-        return channel != null && channel.Open();
+        return channel != null && channel.IsOpen();
     }
 }

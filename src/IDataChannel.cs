@@ -1,14 +1,14 @@
 /// <summary>
-/// A byte channel to the radio. As SerialConnection implements it, Open only reports whether the
-/// channel is open, Close opens it and Reset closes it.
+/// A byte channel to the radio. IsOpen only reports whether the channel is open, Open opens it and
+/// Close closes it.
 /// </summary>
 internal interface IDataChannel
 {
+    bool IsOpen();
+
     bool Open();
 
     bool Close();
-
-    bool Reset();
 
     bool ReadFrame(out byte[] data);
 

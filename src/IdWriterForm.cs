@@ -212,7 +212,7 @@ public sealed class IdWriterForm : Form {
         }
         finally {
             if (this.dataChannel != null) {
-                this.dataChannel.Reset();
+                this.dataChannel.Close();
             }
         }
     }

@@ -60,7 +60,7 @@ static class RadioProgrammer
             sp.WriteTimeout = Settings.Default.Timeout;
 
             channel = sp;
-            return channel.Close();
+            return channel.Open();
         }
         catch
         {

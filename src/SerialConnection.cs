@@ -8,17 +8,16 @@ internal sealed class SerialConnection : SerialPort,
     /// <summary>
     /// Does not open the port; it only reports whether the port is already open.
     /// </summary>
-    public new bool Open() {
+    bool IDataChannel.IsOpen() {
         return
 
             IsOpen;
     }
 
     /// <summary>
-    /// This interface member calls base.Open(), not a close, and returns false if the port cannot
-    /// be opened.
+    /// Opens the port, and returns false if the port cannot be opened.
     /// </summary>
-    bool IDataChannel.Close() {
+    bool IDataChannel.Open() {
         try {
             base.Open();
             const bool succeeded = true;
@@ -33,7 +32,7 @@ internal sealed class SerialConnection : SerialPort,
     /// <summary>
     /// Closes the underlying port, reporting failure as false rather than throwing.
     /// </summary>
-    bool IDataChannel.Reset() {
+    bool IDataChannel.Close() {
         try {
             Close();
             const bool succeeded = true;
