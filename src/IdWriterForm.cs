@@ -198,7 +198,7 @@ public sealed class IdWriterForm : Form {
                         }
                     }
                     else {
-                        RadioProgrammer.TryAcknowledge(this.dataChannel);
+                        RadioProgrammer.SendNak(this.dataChannel);
                         MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5668));
                     }
                 }
@@ -226,7 +226,7 @@ public sealed class IdWriterForm : Form {
                 MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5633));
             }
             else {
-                RadioProgrammer.TryAcknowledge(this.dataChannel);
+                RadioProgrammer.SendNak(this.dataChannel);
                 MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5665));
             }
         }
@@ -243,7 +243,7 @@ public sealed class IdWriterForm : Form {
                     this.formPrincipal.GetProject().__n0df7316afe3fff4bdb235b5d().__n5907418f6ebb1ce5db75adf1().aps(recordRead.csm());
                 }
                 else {
-                    RadioProgrammer.TryAcknowledge(this.dataChannel);
+                    RadioProgrammer.SendNak(this.dataChannel);
                     MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5665));
                     return false;
                 }

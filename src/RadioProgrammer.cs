@@ -339,7 +339,7 @@ static class RadioProgrammer
         return false;
     }
 
-    public static bool TryAcknowledge(IDataChannel channel)
+    public static bool SendNak(IDataChannel channel)
     {
         try
         {
@@ -534,7 +534,7 @@ static class RadioProgrammer
         }
 
         identity = string.Empty;
-        TryAcknowledge(channel);
+        SendNak(channel);
         return false;
     }
 
@@ -607,7 +607,7 @@ static class RadioProgrammer
                 }
             }
 
-            TryAcknowledge(channel);
+            SendNak(channel);
             MessageHelper.Show(form, LocalizedStrings.FindTextByCode(5654));
         }
         return false;
