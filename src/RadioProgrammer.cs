@@ -116,7 +116,7 @@ static class RadioProgrammer
         return false;
     }
 
-    internal static bool TrySendWriteCode(IDataChannel channel)
+    internal static bool TrySendEndCode(IDataChannel channel)
     {
         try
         {
@@ -1130,7 +1130,7 @@ static class RadioProgrammer
         }
         Log.Ok();
 
-        if (TrySendWriteCode(channel))
+        if (TrySendEndCode(channel))
         {
             Log.Done();
             MessageHelper.Show(form, LocalizedStrings.FindTextByCode(5632));
@@ -1176,7 +1176,7 @@ static class RadioProgrammer
                 worker.ReportProgress(offset * 100 / data.Length);
             }
 
-            TrySendWriteCode(channel);
+            TrySendEndCode(channel);
             MessageHelper.Show(form, LocalizedStrings.FindTextByCode(5632));
             return true;
         }
@@ -1250,7 +1250,7 @@ static class RadioProgrammer
                 }
                 else
                 {
-                    TrySendWriteCode(channel);
+                    TrySendEndCode(channel);
                     return false;
                 }
             }
@@ -1259,7 +1259,7 @@ static class RadioProgrammer
 
         if (sent && ReadNak(channel))
         {
-            TrySendWriteCode(channel);
+            TrySendEndCode(channel);
             return false;
         }
         return false;
