@@ -165,7 +165,7 @@ internal sealed partial class ProjectImporter
 
                             ArchiveEntryRecord entry;
 
-                            if (KeyStore.TryFind(keyId, out entry))
+                            if (PayloadReader.TryFind(keyId, out entry))
                             {
                                 project = Project.Create(entry.GetModel(), entry.GetVersion(), false);
 

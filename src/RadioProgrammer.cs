@@ -557,7 +557,7 @@ static class RadioProgrammer
                     Array.Copy(reply, 8, raw, 0, 16);
 
                     ArchiveEntryRecord record;
-                    if (KeyStore.Load(raw, out record))
+                    if (PayloadReader.Load(raw, out record))
                     {
                         return record;
                     }
@@ -693,69 +693,69 @@ static class RadioProgrammer
                             return true;
                         }
                     case ConfigSection.GeneralSettings:
-                        return KeyStore.Load(image.GeneralSettingsSection(), block, config.GetGeneralSettings());
+                        return PayloadReader.Load(image.GeneralSettingsSection(), block, config.GetGeneralSettings());
                     case ConfigSection.ButtonSettings:
-                        return KeyStore.Load(image.ButtonSettingsSection(), block, config.GetButtonSettings());
+                        return PayloadReader.Load(image.ButtonSettingsSection(), block, config.GetButtonSettings());
                     case ConfigSection.ShortMessage:
-                        if (!KeyStore.Load(image.ShortMessageSection(), block, config.GetBoard()))
+                        if (!PayloadReader.Load(image.ShortMessageSection(), block, config.GetBoard()))
                         {
                             return false;
                         }
                         break;
                     case ConfigSection.MenuSettings:
-                        return KeyStore.Load(image.MenuSettingsSection(), block, config.GetMenuSettings());
+                        return PayloadReader.Load(image.MenuSettingsSection(), block, config.GetMenuSettings());
                     case ConfigSection.PowerOnPwd:
-                        return KeyStore.Load(image.PowerOnPwdSection(), block, config.GetPowerOnPwd());
+                        return PayloadReader.Load(image.PowerOnPwdSection(), block, config.GetPowerOnPwd());
                     case ConfigSection.GPSSettings:
-                        return KeyStore.Load(image.GpsSettingsSection(), block, config.GetTimeZoneSetting());
+                        return PayloadReader.Load(image.GpsSettingsSection(), block, config.GetTimeZoneSetting());
                     case ConfigSection.SignalingSystem:
-                        return KeyStore.Load(image.SignalingSystemSection(), block, config.GetSignalingSystem());
+                        return PayloadReader.Load(image.SignalingSystemSection(), block, config.GetSignalingSystem());
                     case ConfigSection.MDC:
-                        if (!KeyStore.LoadItem(image.MdcSection(), block, config.GetSignalingSystem()))
+                        if (!PayloadReader.LoadItem(image.MdcSection(), block, config.GetSignalingSystem()))
                         {
                             return false;
                         }
                         break;
                     case ConfigSection.DigitalRedAlert:
-                        if (!KeyStore.LoadAlert(image.DigitalRedAlertSection(), block, config.GetSignalingSystem()))
+                        if (!PayloadReader.LoadAlert(image.DigitalRedAlertSection(), block, config.GetSignalingSystem()))
                         {
                             return false;
                         }
                         break;
                     case ConfigSection.AnalogAddress:
-                        if (!KeyStore.Load(image.AnalogAddressSection(), block, SignalTypes.Analog, config.GetSignals()))
+                        if (!PayloadReader.Load(image.AnalogAddressSection(), block, SignalTypes.Analog, config.GetSignals()))
                         {
                             return false;
                         }
                         break;
                     case ConfigSection.DigitalAddress:
-                        if (!KeyStore.Load(image.DigitalAddressSection(), block, SignalTypes.Digital, config.GetSignals()))
+                        if (!PayloadReader.Load(image.DigitalAddressSection(), block, SignalTypes.Digital, config.GetSignals()))
                         {
                             return false;
                         }
                         break;
                     case ConfigSection.RxGroup:
-                        if (!KeyStore.Load(image.RxGroupSection(), block, config.GetPages()))
+                        if (!PayloadReader.Load(image.RxGroupSection(), block, config.GetPages()))
                         {
                             return false;
                         }
                         break;
                     case ConfigSection.Zone:
-                        if (!KeyStore.Load(image.ZoneSection(), block, config.GetChannels()))
+                        if (!PayloadReader.Load(image.ZoneSection(), block, config.GetChannels()))
                         {
                             return false;
                         }
                         break;
                     case ConfigSection.Channel:
-                        if (!KeyStore.LoadItem(image.ChannelSection(), block, config.GetChannels()))
+                        if (!PayloadReader.LoadItem(image.ChannelSection(), block, config.GetChannels()))
                         {
                             return false;
                         }
                         break;
                     case ConfigSection.ScanSettings:
-                        return KeyStore.Load(image.ScanSettingsSection(), block, config.GetScanSettings());
+                        return PayloadReader.Load(image.ScanSettingsSection(), block, config.GetScanSettings());
                     case ConfigSection.Scan:
-                        if (!KeyStore.Load(image.ScanSection(), block, config.GetCategory()))
+                        if (!PayloadReader.Load(image.ScanSection(), block, config.GetCategory()))
                         {
                             return false;
                         }

@@ -47,7 +47,7 @@ public class EncodingTests
     }
 
     [Fact]
-    public void KeyStoreAppliesWhatPayloadBuilderBuilt()
+    public void PayloadReaderAppliesWhatPayloadBuilderBuilt()
     {
         ProductModel model = new ProductModel("Test", "T1", "TP", new[] { new Dimensions(1, 0) });
         ImageData a = Project.Create(model, new Dimensions(1, 0), true).GetData();
@@ -74,22 +74,22 @@ public class EncodingTests
         a.GetScanList().GetItems()[0].AddChild(5);
 
         byte v = 1;
-        Check(PayloadBuilder.Build(v, a.GetGeneralSettings()), block => KeyStore.Load(v, block, b.GetGeneralSettings()), () => PayloadBuilder.Build(v, b.GetGeneralSettings()));
-        Check(PayloadBuilder.Build(v, a.GetButtonSettings(), null), block => KeyStore.Load(v, block, b.GetButtonSettings()), () => PayloadBuilder.Build(v, b.GetButtonSettings(), null));
-        Check(PayloadBuilder.Build(v, a.GetBoard().GetCell(3)), block => KeyStore.Load(v, block, b.GetBoard()), () => PayloadBuilder.Build(v, b.GetBoard().GetCell(3)));
-        Check(PayloadBuilder.Build(v, a.GetMenuSettings()), block => KeyStore.Load(v, block, b.GetMenuSettings()), () => PayloadBuilder.Build(v, b.GetMenuSettings()));
-        Check(PayloadBuilder.Build(v, a.GetPowerOnPwd()), block => KeyStore.Load(v, block, b.GetPowerOnPwd()), () => PayloadBuilder.Build(v, b.GetPowerOnPwd()));
-        Check(PayloadBuilder.Build(v, a.GetTimeZoneSetting()), block => KeyStore.Load(v, block, b.GetTimeZoneSetting()), () => PayloadBuilder.Build(v, b.GetTimeZoneSetting()));
-        Check(PayloadBuilder.Build(v, a.GetSignaling()), block => KeyStore.Load(v, block, b.GetSignaling()), () => PayloadBuilder.Build(v, b.GetSignaling()));
-        Check(PayloadBuilder.Build(v, a.GetSignaling().GetMdcEntries()[0]), block => KeyStore.LoadItem(v, block, b.GetSignaling()), () => PayloadBuilder.Build(v, b.GetSignaling().GetMdcEntries()[0]));
-        Check(PayloadBuilder.Build(v, a.GetSignaling().GetRedAlerts()[0]), block => KeyStore.LoadAlert(v, block, b.GetSignaling()), () => PayloadBuilder.Build(v, b.GetSignaling().GetRedAlerts()[0]));
-        Check(PayloadBuilder.Build(v, a.GetSignals().GetAnalogSignals()[0]), block => KeyStore.Load(v, block, SignalTypes.Analog, b.GetSignals()), () => PayloadBuilder.Build(v, b.GetSignals().GetAnalogSignals()[0]));
-        Check(PayloadBuilder.Build(v, a.GetSignals().GetDigitalSignals()[0]), block => KeyStore.Load(v, block, SignalTypes.Digital, b.GetSignals()), () => PayloadBuilder.Build(v, b.GetSignals().GetDigitalSignals()[0]));
-        Check(PayloadBuilder.Build(v, a.GetPages().GetAll()[0]), block => KeyStore.Load(v, block, b.GetPages()), () => PayloadBuilder.Build(v, b.GetPages().GetAll()[0]));
-        Check(PayloadBuilder.Build(v, zone, null), block => KeyStore.Load(v, block, b.GetZones()), () => PayloadBuilder.Build(v, b.GetZones()["1"], null));
-        Check(PayloadBuilder.Build(v, zone.GetSignals()[0]), block => KeyStore.LoadItem(v, block, b.GetZones()), () => PayloadBuilder.Build(v, b.GetZones()["1"].GetSignals()[0]));
-        Check(PayloadBuilder.Build(v, a.GetScanSettings()), block => KeyStore.Load(v, block, b.GetScanSettings()), () => PayloadBuilder.Build(v, b.GetScanSettings()));
-        Check(PayloadBuilder.Build(v, a.GetScanList().GetItems()[0]), block => KeyStore.Load(v, block, b.GetScanList()), () => PayloadBuilder.Build(v, b.GetScanList().GetItems()[0]));
+        Check(PayloadBuilder.Build(v, a.GetGeneralSettings()), block => PayloadReader.Load(v, block, b.GetGeneralSettings()), () => PayloadBuilder.Build(v, b.GetGeneralSettings()));
+        Check(PayloadBuilder.Build(v, a.GetButtonSettings(), null), block => PayloadReader.Load(v, block, b.GetButtonSettings()), () => PayloadBuilder.Build(v, b.GetButtonSettings(), null));
+        Check(PayloadBuilder.Build(v, a.GetBoard().GetCell(3)), block => PayloadReader.Load(v, block, b.GetBoard()), () => PayloadBuilder.Build(v, b.GetBoard().GetCell(3)));
+        Check(PayloadBuilder.Build(v, a.GetMenuSettings()), block => PayloadReader.Load(v, block, b.GetMenuSettings()), () => PayloadBuilder.Build(v, b.GetMenuSettings()));
+        Check(PayloadBuilder.Build(v, a.GetPowerOnPwd()), block => PayloadReader.Load(v, block, b.GetPowerOnPwd()), () => PayloadBuilder.Build(v, b.GetPowerOnPwd()));
+        Check(PayloadBuilder.Build(v, a.GetTimeZoneSetting()), block => PayloadReader.Load(v, block, b.GetTimeZoneSetting()), () => PayloadBuilder.Build(v, b.GetTimeZoneSetting()));
+        Check(PayloadBuilder.Build(v, a.GetSignaling()), block => PayloadReader.Load(v, block, b.GetSignaling()), () => PayloadBuilder.Build(v, b.GetSignaling()));
+        Check(PayloadBuilder.Build(v, a.GetSignaling().GetMdcEntries()[0]), block => PayloadReader.LoadItem(v, block, b.GetSignaling()), () => PayloadBuilder.Build(v, b.GetSignaling().GetMdcEntries()[0]));
+        Check(PayloadBuilder.Build(v, a.GetSignaling().GetRedAlerts()[0]), block => PayloadReader.LoadAlert(v, block, b.GetSignaling()), () => PayloadBuilder.Build(v, b.GetSignaling().GetRedAlerts()[0]));
+        Check(PayloadBuilder.Build(v, a.GetSignals().GetAnalogSignals()[0]), block => PayloadReader.Load(v, block, SignalTypes.Analog, b.GetSignals()), () => PayloadBuilder.Build(v, b.GetSignals().GetAnalogSignals()[0]));
+        Check(PayloadBuilder.Build(v, a.GetSignals().GetDigitalSignals()[0]), block => PayloadReader.Load(v, block, SignalTypes.Digital, b.GetSignals()), () => PayloadBuilder.Build(v, b.GetSignals().GetDigitalSignals()[0]));
+        Check(PayloadBuilder.Build(v, a.GetPages().GetAll()[0]), block => PayloadReader.Load(v, block, b.GetPages()), () => PayloadBuilder.Build(v, b.GetPages().GetAll()[0]));
+        Check(PayloadBuilder.Build(v, zone, null), block => PayloadReader.Load(v, block, b.GetZones()), () => PayloadBuilder.Build(v, b.GetZones()["1"], null));
+        Check(PayloadBuilder.Build(v, zone.GetSignals()[0]), block => PayloadReader.LoadItem(v, block, b.GetZones()), () => PayloadBuilder.Build(v, b.GetZones()["1"].GetSignals()[0]));
+        Check(PayloadBuilder.Build(v, a.GetScanSettings()), block => PayloadReader.Load(v, block, b.GetScanSettings()), () => PayloadBuilder.Build(v, b.GetScanSettings()));
+        Check(PayloadBuilder.Build(v, a.GetScanList().GetItems()[0]), block => PayloadReader.Load(v, block, b.GetScanList()), () => PayloadBuilder.Build(v, b.GetScanList().GetItems()[0]));
         a.GetIdentity().SetValue("ID-7");
         Assert.Equal("ID-7", ByteConverter.ToText(PayloadBuilder.Build(a.GetDeviceInfo().GetIdentity())));
     }

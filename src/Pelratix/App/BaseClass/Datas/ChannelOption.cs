@@ -44,7 +44,7 @@ namespace Pelratix.App.BaseClass.Datas
         }
 
         /// <summary>
-        /// Adds a contact id; the file import and KeyStore fill the list this way.
+        /// Adds a contact id; the file import and PayloadReader fill the list this way.
         /// </summary>
         public void AddMember(int id)
         {
