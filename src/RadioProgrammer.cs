@@ -176,7 +176,7 @@ static class RadioProgrammer
         {
             int length = data.Length;
             byte[] header = new byte[4];
-            header[0] = 82;
+            header[0] = FrameMarkers.Read();
             header[1] = (byte)(index >> 4 & 255);
             header[2] = (byte)((index << 4 & 255) + offset);
             header[3] = (byte)length;
@@ -229,7 +229,7 @@ static class RadioProgrammer
 
                     if (channel.WriteFrame(RadioProgrammer.bdAckCommand) && channel.ReadFrame(out reply, 1))
                     {
-                        if (reply[0] == 6 || reply[0] == 21)
+                        if (reply[0] == FrameMarkers.Ack() || reply[0] == FrameMarkers.Nak())
                         {
                             return true;
                         }
@@ -380,7 +380,7 @@ static class RadioProgrammer
         int i;
         for (i = 0; i < len; i++)
         {
-            if (a[i] == 87)
+            if (a[i] == FrameMarkers.Write())
                 break;
         }
 
@@ -518,7 +518,7 @@ static class RadioProgrammer
     internal static bool TryReadIdentity(IDataChannel channel, out string identity)
     {
         byte[] request = new byte[2];
-        request[0] = 2;
+        request[0] = (byte)ConfigSection.IdentityInfo;
         request = PacketBuilder.BuildFramedPacket(FrameMarkers.Read(), request);
 
         byte[] reply;
@@ -543,7 +543,7 @@ static class RadioProgrammer
         try
         {
             byte[] request = new byte[2];
-            request[0] = 1;
+            request[0] = (byte)ConfigSection.DeviceInfo;
             request = PacketBuilder.BuildFramedPacket(FrameMarkers.Read(), request);
 
             Log.Write(StringDecoder.GetString(1914246222));
