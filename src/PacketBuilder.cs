@@ -12,7 +12,7 @@ internal static class PacketBuilder
     public static byte[] BuildInt32Packet(ConfigSection section)
     {
         byte[] array = new byte[4];
-        array[0] = (byte)(int)section;
+        array[0] = (byte)section;
         array[1] = 0;
         array[2] = 0;
         array[3] = 0;
@@ -27,7 +27,7 @@ internal static class PacketBuilder
             // The payload starts at offset 4. Byte 2 is set to 1 when data is present, and byte 3
             // stays zero.
             result = new byte[data.Length + 4];
-            result[0] = (byte)(int)section;
+            result[0] = (byte)section;
             result[1] = flag;
             result[2] = 1;
             data.CopyTo(result, 4);
