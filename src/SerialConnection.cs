@@ -9,9 +9,7 @@ internal sealed class SerialConnection : SerialPort,
     /// Does not open the port; it only reports whether the port is already open.
     /// </summary>
     bool IDataChannel.IsOpen() {
-        return
-
-            IsOpen;
+        return IsOpen;
     }
 
     /// <summary>
@@ -20,12 +18,10 @@ internal sealed class SerialConnection : SerialPort,
     bool IDataChannel.Open() {
         try {
             base.Open();
-            const bool succeeded = true;
-            return succeeded;
+            return true;
         }
         catch {
-            const bool failed = false;
-            return failed;
+            return false;
         }
     }
 
@@ -35,12 +31,10 @@ internal sealed class SerialConnection : SerialPort,
     bool IDataChannel.Close() {
         try {
             Close();
-            const bool succeeded = true;
-            return succeeded;
+            return true;
         }
         catch {
-            const bool failed = false;
-            return failed;
+            return false;
         }
     }
 
@@ -98,8 +92,7 @@ internal sealed class SerialConnection : SerialPort,
         Read(data,
             0,
             count);
-        const bool succeeded = true;
-        return succeeded;
+        return true;
     }
 
     /// <summary>
@@ -137,12 +130,10 @@ internal sealed class SerialConnection : SerialPort,
                     Write(data,
                         0,
                         data.Length);
-                    const bool succeeded = true;
-                    return succeeded;
+                    return true;
                 }
                 catch {
-                    const bool failed = false;
-                    return failed;
+                    return false;
                 }
             }
 
@@ -162,12 +153,10 @@ internal sealed class SerialConnection : SerialPort,
                 && (text.Length > 0)) {
                 try {
                     Write(text);
-                    const bool succeeded = true;
-                    return succeeded;
+                    return true;
                 }
                 catch {
-                    const bool failed = false;
-                    return failed;
+                    return false;
                 }
             }
 
