@@ -12,9 +12,9 @@ public static class ModelCatalog
     /// </summary>
     static ModelCatalog()
     {
-        string modelCode = StringDecoder.GetString(1914264127);
-        string fileName = StringDecoder.GetString(1914264105);
-        string name = StringDecoder.GetString(1914264536);
+        string productName = StringDecoder.GetString(1914264127);
+        string modelCode = StringDecoder.GetString(1914264105);
+        string productCode = StringDecoder.GetString(1914264536);
         Dimensions[] sizes = new Dimensions[]
         {
             DialogSizes.GetLargeSize(),
@@ -22,7 +22,7 @@ public static class ModelCatalog
             DialogSizes.GetSmallSize(),
             DialogSizes.GetMaximumSize()
         };
-        ModelCatalog.m_DefaultModel = new ProductModel(modelCode, fileName, name, sizes);
+        ModelCatalog.m_DefaultModel = new ProductModel(productName, modelCode, productCode, sizes);
         ModelCatalog.m_Models = new ProductModel[]
         {
             ModelCatalog.m_DefaultModel
