@@ -64,14 +64,14 @@ namespace Pelratix
 		/// </summary>
 		public Dimensions FindEntry(int first, int second)
 		{
-			int num = 0;
-			while (num < this.GetEntries().Length && !this.GetEntries()[num].Matches(first, second))
+			int index = 0;
+			while (index < this.GetEntries().Length && !this.GetEntries()[index].Matches(first, second))
 			{
-				num++;
+				index++;
 			}
-			if (num < this.GetEntries().Length)
+			if (index < this.GetEntries().Length)
 			{
-				return this.GetEntries()[num];
+				return this.GetEntries()[index];
 			}
 			return null;
 		}
@@ -81,12 +81,12 @@ namespace Pelratix
 		/// </summary>
 		internal bool HasEntry(int first, int second)
 		{
-			int num = 0;
-			while (num < this.GetEntries().Length && !this.GetEntries()[num].Matches(first, second))
+			int index = 0;
+			while (index < this.GetEntries().Length && !this.GetEntries()[index].Matches(first, second))
 			{
-				num++;
+				index++;
 			}
-			return num < this.GetEntries().Length;
+			return index < this.GetEntries().Length;
 		}
 
 		public override string ToString()
