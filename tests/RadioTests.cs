@@ -30,7 +30,7 @@ public class RadioTests
             worker.DoWork += (sender, e) => release.WaitOne();
             worker.RunWorkerAsync();
             form.SetMode(WriteMode.Write);
-            SetField(form, "formPrincipal", editor);
+            SetField(form, "editor", editor);
             SetField(form, "buildCurrent", 5);
             SetField(form, "backgroundWorkerExecute", worker);
 
