@@ -10,8 +10,8 @@ public sealed class IdWriterForm : Form {
     private string labelRestore;
     private BackgroundWorker backgroundWorkerExecute;
     private string passwordCurrent;
-    private System.Int32 buildCurrent;
-    private System.Int32 buildNext;
+    private System.Int32 idCurrent;
+    private System.Int32 idNext;
     private string labelStartIDText;
     private IContainer components = null;
     private TableLayoutPanel TableLayoutPanelMain;
@@ -70,8 +70,8 @@ public sealed class IdWriterForm : Form {
         Pelratix.App.Properties.Settings.Default.IDIncrement = this.checkBoxIDSerial.Checked;
         Pelratix.App.Properties.Settings.Default.Save();
         if (this.GetMode() == WriteMode.Write) {
-            if (this.buildCurrent != 0) {
-                this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__nf5972adc34c669c59ed43ba9().__n313fdbb0ec97f28d7985ff67(this.buildCurrent);
+            if (this.idCurrent != 0) {
+                this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__nf5972adc34c669c59ed43ba9().__n313fdbb0ec97f28d7985ff67(this.idCurrent);
             }
         }
     }
@@ -127,8 +127,8 @@ public sealed class IdWriterForm : Form {
             this.checkBoxIDSerial.Checked = Pelratix.App.Properties.Settings.Default.IDIncrement;
             if (this.GetMode() == WriteMode.Write) {
                 this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__n0f04c3a95483b64cd76b1a3a();
-                this.buildCurrent = this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__nf5972adc34c669c59ed43ba9().__n313fdbb0ec97f28d7985ff67();
-                this.SetID(this.buildCurrent);
+                this.idCurrent = this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__nf5972adc34c669c59ed43ba9().__n313fdbb0ec97f28d7985ff67();
+                this.SetID(this.idCurrent);
                 this.checkBoxIDSerial.Enabled = true;
                 this.ValidateIDReset();
             }
@@ -283,23 +283,23 @@ public sealed class IdWriterForm : Form {
     }
 
     private void buttonIDReset_Click(object sender, System.EventArgs e) {
-        this.SetID(buildCurrent);
+        this.SetID(idCurrent);
     }
-    private void SetID(System.Int32 buildApplied) {
-        this.buildNext = buildApplied;
-        this.labelStartID.Text = this.labelStartIDText + this.buildNext.ToString();
-        this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__nf5972adc34c669c59ed43ba9().__n313fdbb0ec97f28d7985ff67(this.buildNext);
+    private void SetID(System.Int32 idApplied) {
+        this.idNext = idApplied;
+        this.labelStartID.Text = this.labelStartIDText + this.idNext.ToString();
+        this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__nf5972adc34c669c59ed43ba9().__n313fdbb0ec97f28d7985ff67(this.idNext);
     }
     private void IDIncrement() {
         if (this.checkBoxIDSerial.Checked == false) {
             return;
         }
-        System.Int32 buildPrevious = this.buildNext;
-        System.Int32 buildApplied = buildPrevious + 1;
-        if (buildApplied > 16776415) {
-            buildApplied = 1;
+        System.Int32 idPrevious = this.idNext;
+        System.Int32 idApplied = idPrevious + 1;
+        if (idApplied > 16776415) {
+            idApplied = 1;
         }
-        this.SetID(buildApplied);
+        this.SetID(idApplied);
     }
 
     protected override void Dispose(bool disposing) {

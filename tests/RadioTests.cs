@@ -31,7 +31,7 @@ public class RadioTests
             worker.RunWorkerAsync();
             form.SetMode(WriteMode.Write);
             SetField(form, "editor", editor);
-            SetField(form, "buildCurrent", 5);
+            SetField(form, "idCurrent", 5);
             SetField(form, "backgroundWorkerExecute", worker);
 
             FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
