@@ -43,7 +43,7 @@ public sealed class IdWriterForm : Form {
     private void FormCopyMemory_Load(object sender, System.EventArgs e) {
         this.SetReloadFont();
         this.SetResource();
-        this.SetBackgroundWorker();
+        this.SetEditor();
         this.backgroundWorkerExecute = new System.ComponentModel.BackgroundWorker();
         this.backgroundWorkerExecute.WorkerReportsProgress = true;
         this.backgroundWorkerExecute.DoWork += new System.ComponentModel.DoWorkEventHandler(this.DoWorkerExecute);
@@ -111,7 +111,7 @@ public sealed class IdWriterForm : Form {
 
     }
 
-    private void SetBackgroundWorker() {
+    private void SetEditor() {
         MainForm mainForm = this.Owner as MainForm;
         if (mainForm == null) {
             this.Close();
