@@ -165,12 +165,12 @@ static class RadioProgrammer
         return false;
     }
 
-    internal static bool SendFrameHeader(ref byte[] data, int index, IDataChannel channel)
+    internal static bool ReadBlock(ref byte[] data, int index, IDataChannel channel)
     {
-        return SendFrame(ref data, index, 0, channel);
+        return ReadBlock(ref data, index, 0, channel);
     }
 
-    internal static bool SendFrame(ref byte[] data, int index, int offset, IDataChannel channel)
+    internal static bool ReadBlock(ref byte[] data, int index, int offset, IDataChannel channel)
     {
         try
         {
