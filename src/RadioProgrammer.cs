@@ -369,18 +369,17 @@ static class RadioProgrammer
         return false;
     }
 
-    internal static byte ComputeChecksum(byte[] a)
+    internal static byte ComputeChecksum(byte[] data)
     {
         int sum = 0;
-        byte val = 0;
 
-        int len = a.Length - 1;
+        int len = data.Length - 1;
 
         #region 명령 시작 지점을 찾아서 이동.
         int i;
         for (i = 0; i < len; i++)
         {
-            if (a[i] == FrameMarkers.Write())
+            if (data[i] == FrameMarkers.Write())
                 break;
         }
 
@@ -389,13 +388,11 @@ static class RadioProgrammer
 
         while (i < len)
         {
-            sum += a[i];
+            sum += data[i];
             i++;
         }
 
-        val = Convert.ToByte(sum % 256);
-
-        return val;
+        return Convert.ToByte(sum % 256);
     }
 
     #region 암호화
