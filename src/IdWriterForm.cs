@@ -52,8 +52,7 @@ public sealed class IdWriterForm : Form {
     private void SetReloadFont() {
         try {
             System.Drawing.Font font = ControlHelper.bng();
-            System.Drawing.Font fontPrevious = this.Font;
-            if (font == fontPrevious) {
+            if (font == this.Font) {
                 return;
             }
             ControlHelper.bng(this.Controls);
@@ -294,8 +293,7 @@ public sealed class IdWriterForm : Form {
         if (this.checkBoxIDSerial.Checked == false) {
             return;
         }
-        System.Int32 idPrevious = this.idNext;
-        System.Int32 idApplied = idPrevious + 1;
+        System.Int32 idApplied = this.idNext + 1;
         if (idApplied > 16776415) {
             idApplied = 1;
         }
