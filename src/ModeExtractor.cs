@@ -5,9 +5,6 @@ internal static class ModeExtractor
 	/// </summary>
 	public static RtrSquelchLevel ExtractHighByteMode(int value)
 	{
-		int result;
-		result = value & unchecked((int)0xFF000000);
-
-		return (RtrSquelchLevel)result;
+		return (RtrSquelchLevel)(value & unchecked((int)0xFF000000));
 	}
 }
