@@ -43,8 +43,7 @@ internal sealed class SerialConnection : SerialPort,
     /// no new data. The end of a frame is therefore inferred from a gap in arrival, not from its
     /// content.
     /// </summary>
-    bool IDataChannel.
-        ReadFrame(out byte[] data) {
+    bool IDataChannel.ReadFrame(out byte[] data) {
         if (!WaitForBytes(1)) {
             data = null;
             return false;
@@ -80,9 +79,7 @@ internal sealed class SerialConnection : SerialPort,
     /// Reads exactly count bytes once they are all buffered; returns false with null data on
     /// timeout.
     /// </summary>
-    bool IDataChannel.
-        ReadFrame(out byte[] data,
-                  int count) {
+    bool IDataChannel.ReadFrame(out byte[] data, int count) {
         if (!WaitForBytes(count)) {
             data = null;
             return false;
@@ -121,8 +118,7 @@ internal sealed class SerialConnection : SerialPort,
     /// Fails without writing if the port is closed or the buffer is null or empty. Write exceptions
     /// become false.
     /// </summary>
-    bool IDataChannel.WriteFrame(
-        byte[] data) {
+    bool IDataChannel.WriteFrame(byte[] data) {
         if (IsOpen) {
             if (data != null
                 && (data.Length > 0)) {
@@ -146,8 +142,7 @@ internal sealed class SerialConnection : SerialPort,
     /// <summary>
     /// Same rules as WriteFrame, but for text, which is written using the port's Encoding.
     /// </summary>
-    bool IDataChannel.SendText(
-        string text) {
+    bool IDataChannel.SendText(string text) {
         if (IsOpen) {
             if (text != null
                 && (text.Length > 0)) {
