@@ -12,7 +12,7 @@ internal static class PacketBuilder
     public static byte[] BuildInt32Packet(ConfigSection section)
     {
         byte[] array = new byte[4];
-        array[0] = (byte)(int)section;
+        array[0] = (byte)section;
         array[1] = 0;
         array[2] = 0;
         array[3] = 0;
@@ -27,7 +27,7 @@ internal static class PacketBuilder
             // The payload starts at offset 4. Byte 2 is set to 1 when data is present, and byte 3
             // stays zero.
             result = new byte[data.Length + 4];
-            result[0] = (byte)(int)section;
+            result[0] = (byte)section;
             result[1] = flag;
             result[2] = 1;
             data.CopyTo(result, 4);
@@ -46,11 +46,11 @@ internal static class PacketBuilder
     public static byte[] BuildShortPacket(byte command)
     {
         byte[] array = new byte[6];
-        array[0] = FrameMarkers.ws();
+        array[0] = FrameMarkers.GetStartMarker();
         array[1] = command;
         array[2] = 0;
         array[3] = 0;
-        array[array.Length - 1] = FrameMarkers.wt();
+        array[array.Length - 1] = FrameMarkers.GetEndMarker();
         return array;
     }
 
@@ -61,15 +61,15 @@ internal static class PacketBuilder
         {
             // The length is cast to short, so a payload longer than 32767 bytes does not fit in
             // the 2-byte field.
-            byte[] value = ByteConverter.cac((short)data.Length);
+            byte[] value = ByteConverter.GetBytes((short)data.Length);
             // Six bytes of framing go around the data. A 10-byte payload gives a 16-byte frame,
             // with the data at offsets 4–13, offset 14 unused, and the end marker at 15.
             result = new byte[data.Length + 6];
-            result[0] = FrameMarkers.ws();
+            result[0] = FrameMarkers.GetStartMarker();
             result[1] = command;
             value.CopyTo(result, 2);
             data.CopyTo(result, 4);
-            result[result.Length - 1] = FrameMarkers.wt();
+            result[result.Length - 1] = FrameMarkers.GetEndMarker();
         }
         else
         {

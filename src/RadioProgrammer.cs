@@ -60,7 +60,7 @@ static class RadioProgrammer
             sp.WriteTimeout = Settings.Default.Timeout;
 
             channel = sp;
-            return channel.Close();
+            return channel.Open();
         }
         catch
         {
@@ -116,7 +116,7 @@ static class RadioProgrammer
         return false;
     }
 
-    internal static bool TrySendWriteCode(IDataChannel channel)
+    internal static bool TrySendEndCode(IDataChannel channel)
     {
         try
         {
@@ -165,18 +165,18 @@ static class RadioProgrammer
         return false;
     }
 
-    internal static bool SendFrameHeader(ref byte[] data, int index, IDataChannel channel)
+    internal static bool ReadBlock(ref byte[] data, int index, IDataChannel channel)
     {
-        return SendFrame(ref data, index, 0, channel);
+        return ReadBlock(ref data, index, 0, channel);
     }
 
-    internal static bool SendFrame(ref byte[] data, int index, int offset, IDataChannel channel)
+    internal static bool ReadBlock(ref byte[] data, int index, int offset, IDataChannel channel)
     {
         try
         {
             int length = data.Length;
             byte[] header = new byte[4];
-            header[0] = 82;
+            header[0] = FrameMarkers.Read();
             header[1] = (byte)(index >> 4 & 255);
             header[2] = (byte)((index << 4 & 255) + offset);
             header[3] = (byte)length;
@@ -229,7 +229,7 @@ static class RadioProgrammer
 
                     if (channel.WriteFrame(RadioProgrammer.bdAckCommand) && channel.ReadFrame(out reply, 1))
                     {
-                        if (reply[0] == 6 || reply[0] == 21)
+                        if (reply[0] == FrameMarkers.Ack() || reply[0] == FrameMarkers.Nak())
                         {
                             return true;
                         }
@@ -339,7 +339,7 @@ static class RadioProgrammer
         return false;
     }
 
-    public static bool TryAcknowledge(IDataChannel channel)
+    public static bool SendNak(IDataChannel channel)
     {
         try
         {
@@ -369,18 +369,17 @@ static class RadioProgrammer
         return false;
     }
 
-    internal static byte ComputeChecksum(byte[] a)
+    internal static byte ComputeChecksum(byte[] data)
     {
         int sum = 0;
-        byte val = 0;
 
-        int len = a.Length - 1;
+        int len = data.Length - 1;
 
         #region 명령 시작 지점을 찾아서 이동.
         int i;
         for (i = 0; i < len; i++)
         {
-            if (a[i] == 87)
+            if (data[i] == FrameMarkers.Write())
                 break;
         }
 
@@ -389,13 +388,11 @@ static class RadioProgrammer
 
         while (i < len)
         {
-            sum += a[i];
+            sum += data[i];
             i++;
         }
 
-        val = Convert.ToByte(sum % 256);
-
-        return val;
+        return Convert.ToByte(sum % 256);
     }
 
     #region 암호화
@@ -518,7 +515,7 @@ static class RadioProgrammer
     internal static bool TryReadIdentity(IDataChannel channel, out string identity)
     {
         byte[] request = new byte[2];
-        request[0] = 2;
+        request[0] = (byte)ConfigSection.IdentityInfo;
         request = PacketBuilder.BuildFramedPacket(FrameMarkers.Read(), request);
 
         byte[] reply;
@@ -534,7 +531,7 @@ static class RadioProgrammer
         }
 
         identity = string.Empty;
-        TryAcknowledge(channel);
+        SendNak(channel);
         return false;
     }
 
@@ -543,7 +540,7 @@ static class RadioProgrammer
         try
         {
             byte[] request = new byte[2];
-            request[0] = 1;
+            request[0] = (byte)ConfigSection.DeviceInfo;
             request = PacketBuilder.BuildFramedPacket(FrameMarkers.Read(), request);
 
             Log.Write(StringDecoder.GetString(1914246222));
@@ -557,7 +554,7 @@ static class RadioProgrammer
                     Array.Copy(reply, 8, raw, 0, 16);
 
                     ArchiveEntryRecord record;
-                    if (KeyStore.Load(raw, out record))
+                    if (PayloadReader.Load(raw, out record))
                     {
                         return record;
                     }
@@ -607,7 +604,7 @@ static class RadioProgrammer
                 }
             }
 
-            TryAcknowledge(channel);
+            SendNak(channel);
             MessageHelper.Show(form, LocalizedStrings.FindTextByCode(5654));
         }
         return false;
@@ -644,7 +641,7 @@ static class RadioProgrammer
             return false;
         }
 
-        if (data[0] == FrameMarkers.Start() && data[1] == FrameMarkers.Kind() && data[data.Length - 1] == FrameMarkers.Stop())
+        if (data[0] == FrameMarkers.GetStartMarker() && data[1] == FrameMarkers.GetDataMarker() && data[data.Length - 1] == FrameMarkers.GetEndMarker())
         {
             int length = ByteConverter.ToInt(data, 2);
             if (data.Length != length + 6)
@@ -693,69 +690,69 @@ static class RadioProgrammer
                             return true;
                         }
                     case ConfigSection.GeneralSettings:
-                        return KeyStore.Load(image.GeneralSettingsSection(), block, config.GetGeneralSettings());
+                        return PayloadReader.Load(image.GeneralSettingsSection(), block, config.GetGeneralSettings());
                     case ConfigSection.ButtonSettings:
-                        return KeyStore.Load(image.ButtonSettingsSection(), block, config.GetButtonSettings());
+                        return PayloadReader.Load(image.ButtonSettingsSection(), block, config.GetButtonSettings());
                     case ConfigSection.ShortMessage:
-                        if (!KeyStore.Load(image.ShortMessageSection(), block, config.GetBoard()))
+                        if (!PayloadReader.Load(image.ShortMessageSection(), block, config.GetBoard()))
                         {
                             return false;
                         }
                         break;
                     case ConfigSection.MenuSettings:
-                        return KeyStore.Load(image.MenuSettingsSection(), block, config.GetMenuSettings());
+                        return PayloadReader.Load(image.MenuSettingsSection(), block, config.GetMenuSettings());
                     case ConfigSection.PowerOnPwd:
-                        return KeyStore.Load(image.PowerOnPwdSection(), block, config.GetPowerOnPwd());
+                        return PayloadReader.Load(image.PowerOnPwdSection(), block, config.GetPowerOnPwd());
                     case ConfigSection.GPSSettings:
-                        return KeyStore.Load(image.GpsSettingsSection(), block, config.GetTimeZoneSetting());
+                        return PayloadReader.Load(image.GpsSettingsSection(), block, config.GetTimeZoneSetting());
                     case ConfigSection.SignalingSystem:
-                        return KeyStore.Load(image.SignalingSystemSection(), block, config.GetSignalingSystem());
+                        return PayloadReader.Load(image.SignalingSystemSection(), block, config.GetSignalingSystem());
                     case ConfigSection.MDC:
-                        if (!KeyStore.LoadItem(image.MdcSection(), block, config.GetSignalingSystem()))
+                        if (!PayloadReader.LoadItem(image.MdcSection(), block, config.GetSignalingSystem()))
                         {
                             return false;
                         }
                         break;
                     case ConfigSection.DigitalRedAlert:
-                        if (!KeyStore.LoadAlert(image.DigitalRedAlertSection(), block, config.GetSignalingSystem()))
+                        if (!PayloadReader.LoadAlert(image.DigitalRedAlertSection(), block, config.GetSignalingSystem()))
                         {
                             return false;
                         }
                         break;
                     case ConfigSection.AnalogAddress:
-                        if (!KeyStore.Load(image.AnalogAddressSection(), block, SignalTypes.Analog, config.GetSignals()))
+                        if (!PayloadReader.Load(image.AnalogAddressSection(), block, SignalTypes.Analog, config.GetSignals()))
                         {
                             return false;
                         }
                         break;
                     case ConfigSection.DigitalAddress:
-                        if (!KeyStore.Load(image.DigitalAddressSection(), block, SignalTypes.Digital, config.GetSignals()))
+                        if (!PayloadReader.Load(image.DigitalAddressSection(), block, SignalTypes.Digital, config.GetSignals()))
                         {
                             return false;
                         }
                         break;
                     case ConfigSection.RxGroup:
-                        if (!KeyStore.Load(image.RxGroupSection(), block, config.GetPages()))
+                        if (!PayloadReader.Load(image.RxGroupSection(), block, config.GetPages()))
                         {
                             return false;
                         }
                         break;
                     case ConfigSection.Zone:
-                        if (!KeyStore.Load(image.ZoneSection(), block, config.GetChannels()))
+                        if (!PayloadReader.Load(image.ZoneSection(), block, config.GetChannels()))
                         {
                             return false;
                         }
                         break;
                     case ConfigSection.Channel:
-                        if (!KeyStore.LoadItem(image.ChannelSection(), block, config.GetChannels()))
+                        if (!PayloadReader.LoadItem(image.ChannelSection(), block, config.GetChannels()))
                         {
                             return false;
                         }
                         break;
                     case ConfigSection.ScanSettings:
-                        return KeyStore.Load(image.ScanSettingsSection(), block, config.GetScanSettings());
+                        return PayloadReader.Load(image.ScanSettingsSection(), block, config.GetScanSettings());
                     case ConfigSection.Scan:
-                        if (!KeyStore.Load(image.ScanSection(), block, config.GetCategory()))
+                        if (!PayloadReader.Load(image.ScanSection(), block, config.GetCategory()))
                         {
                             return false;
                         }
@@ -1130,7 +1127,7 @@ static class RadioProgrammer
         }
         Log.Ok();
 
-        if (TrySendWriteCode(channel))
+        if (TrySendEndCode(channel))
         {
             Log.Done();
             MessageHelper.Show(form, LocalizedStrings.FindTextByCode(5632));
@@ -1176,7 +1173,7 @@ static class RadioProgrammer
                 worker.ReportProgress(offset * 100 / data.Length);
             }
 
-            TrySendWriteCode(channel);
+            TrySendEndCode(channel);
             MessageHelper.Show(form, LocalizedStrings.FindTextByCode(5632));
             return true;
         }
@@ -1250,7 +1247,7 @@ static class RadioProgrammer
                 }
                 else
                 {
-                    TrySendWriteCode(channel);
+                    TrySendEndCode(channel);
                     return false;
                 }
             }
@@ -1259,7 +1256,7 @@ static class RadioProgrammer
 
         if (sent && ReadNak(channel))
         {
-            TrySendWriteCode(channel);
+            TrySendEndCode(channel);
             return false;
         }
         return false;

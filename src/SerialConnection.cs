@@ -8,40 +8,33 @@ internal sealed class SerialConnection : SerialPort,
     /// <summary>
     /// Does not open the port; it only reports whether the port is already open.
     /// </summary>
-    public new bool Open() {
-        return
-
-            IsOpen;
+    bool IDataChannel.IsOpen() {
+        return IsOpen;
     }
 
     /// <summary>
-    /// This interface member calls base.Open(), not a close, and returns false if the port cannot
-    /// be opened.
+    /// Opens the port, and returns false if the port cannot be opened.
     /// </summary>
-    bool IDataChannel.Close() {
+    bool IDataChannel.Open() {
         try {
             base.Open();
-            const bool succeeded = true;
-            return succeeded;
+            return true;
         }
         catch {
-            const bool failed = false;
-            return failed;
+            return false;
         }
     }
 
     /// <summary>
     /// Closes the underlying port, reporting failure as false rather than throwing.
     /// </summary>
-    bool IDataChannel.Reset() {
+    bool IDataChannel.Close() {
         try {
             Close();
-            const bool succeeded = true;
-            return succeeded;
+            return true;
         }
         catch {
-            const bool failed = false;
-            return failed;
+            return false;
         }
     }
 
@@ -50,8 +43,7 @@ internal sealed class SerialConnection : SerialPort,
     /// no new data. The end of a frame is therefore inferred from a gap in arrival, not from its
     /// content.
     /// </summary>
-    bool IDataChannel.
-        ReadFrame(out byte[] data) {
+    bool IDataChannel.ReadFrame(out byte[] data) {
         if (!WaitForBytes(1)) {
             data = null;
             return false;
@@ -87,9 +79,7 @@ internal sealed class SerialConnection : SerialPort,
     /// Reads exactly count bytes once they are all buffered; returns false with null data on
     /// timeout.
     /// </summary>
-    bool IDataChannel.
-        ReadFrame(out byte[] data,
-                  int count) {
+    bool IDataChannel.ReadFrame(out byte[] data, int count) {
         if (!WaitForBytes(count)) {
             data = null;
             return false;
@@ -99,8 +89,7 @@ internal sealed class SerialConnection : SerialPort,
         Read(data,
             0,
             count);
-        const bool succeeded = true;
-        return succeeded;
+        return true;
     }
 
     /// <summary>
@@ -129,8 +118,7 @@ internal sealed class SerialConnection : SerialPort,
     /// Fails without writing if the port is closed or the buffer is null or empty. Write exceptions
     /// become false.
     /// </summary>
-    bool IDataChannel.WriteFrame(
-        byte[] data) {
+    bool IDataChannel.WriteFrame(byte[] data) {
         if (IsOpen) {
             if (data != null
                 && (data.Length > 0)) {
@@ -138,12 +126,10 @@ internal sealed class SerialConnection : SerialPort,
                     Write(data,
                         0,
                         data.Length);
-                    const bool succeeded = true;
-                    return succeeded;
+                    return true;
                 }
                 catch {
-                    const bool failed = false;
-                    return failed;
+                    return false;
                 }
             }
 
@@ -156,19 +142,16 @@ internal sealed class SerialConnection : SerialPort,
     /// <summary>
     /// Same rules as WriteFrame, but for text, which is written using the port's Encoding.
     /// </summary>
-    bool IDataChannel.SendText(
-        string text) {
+    bool IDataChannel.SendText(string text) {
         if (IsOpen) {
             if (text != null
                 && (text.Length > 0)) {
                 try {
                     Write(text);
-                    const bool succeeded = true;
-                    return succeeded;
+                    return true;
                 }
                 catch {
-                    const bool failed = false;
-                    return failed;
+                    return false;
                 }
             }
 

@@ -30,8 +30,8 @@ public class RadioTests
             worker.DoWork += (sender, e) => release.WaitOne();
             worker.RunWorkerAsync();
             form.SetMode(WriteMode.Write);
-            SetField(form, "formPrincipal", editor);
-            SetField(form, "buildCurrent", 5);
+            SetField(form, "editor", editor);
+            SetField(form, "idCurrent", 5);
             SetField(form, "backgroundWorkerExecute", worker);
 
             FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.UserClosing, false);

@@ -4,14 +4,14 @@ using System.Windows.Forms;
 using System.Drawing;
 
 public sealed class IdWriterForm : Form {
-    private ProjectEditorForm formPrincipal;
+    private ProjectEditorForm editor;
     private IDataChannel dataChannel;
     private string labelBackup;
     private string labelRestore;
     private BackgroundWorker backgroundWorkerExecute;
     private string passwordCurrent;
-    private System.Int32 buildCurrent;
-    private System.Int32 buildNext;
+    private System.Int32 idCurrent;
+    private System.Int32 idNext;
     private string labelStartIDText;
     private IContainer components = null;
     private TableLayoutPanel TableLayoutPanelMain;
@@ -43,7 +43,7 @@ public sealed class IdWriterForm : Form {
     private void FormCopyMemory_Load(object sender, System.EventArgs e) {
         this.SetReloadFont();
         this.SetResource();
-        this.SetBackgroundWorker();
+        this.SetEditor();
         this.backgroundWorkerExecute = new System.ComponentModel.BackgroundWorker();
         this.backgroundWorkerExecute.WorkerReportsProgress = true;
         this.backgroundWorkerExecute.DoWork += new System.ComponentModel.DoWorkEventHandler(this.DoWorkerExecute);
@@ -52,8 +52,7 @@ public sealed class IdWriterForm : Form {
     private void SetReloadFont() {
         try {
             System.Drawing.Font font = ControlHelper.LoadDefaultFont();
-            System.Drawing.Font fontPrevious = this.Font;
-            if (font == fontPrevious) {
+            if (font == this.Font) {
                 return;
             }
             ControlHelper.ChangeFont(this.Controls);
@@ -70,8 +69,8 @@ public sealed class IdWriterForm : Form {
         Pelratix.App.Properties.Settings.Default.IDIncrement = this.checkBoxIDSerial.Checked;
         Pelratix.App.Properties.Settings.Default.Save();
         if (this.GetMode() == WriteMode.Write) {
-            if (this.buildCurrent != 0) {
-                this.formPrincipal.GetProject().__n0df7316afe3fff4bdb235b5d().__nf5972adc34c669c59ed43ba9().__n313fdbb0ec97f28d7985ff67(this.buildCurrent);
+            if (this.idCurrent != 0) {
+                this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__nf5972adc34c669c59ed43ba9().__n313fdbb0ec97f28d7985ff67(this.idCurrent);
             }
         }
     }
@@ -111,7 +110,7 @@ public sealed class IdWriterForm : Form {
 
     }
 
-    private void SetBackgroundWorker() {
+    private void SetEditor() {
         MainForm mainForm = this.Owner as MainForm;
         if (mainForm == null) {
             this.Close();
@@ -123,12 +122,12 @@ public sealed class IdWriterForm : Form {
                 this.Close();
                 return;
             }
-            this.formPrincipal = editorForm;
+            this.editor = editorForm;
             this.checkBoxIDSerial.Checked = Pelratix.App.Properties.Settings.Default.IDIncrement;
             if (this.GetMode() == WriteMode.Write) {
-                this.formPrincipal.GetProject().__n0df7316afe3fff4bdb235b5d().__n0f04c3a95483b64cd76b1a3a();
-                this.buildCurrent = this.formPrincipal.GetProject().__n0df7316afe3fff4bdb235b5d().__nf5972adc34c669c59ed43ba9().__n313fdbb0ec97f28d7985ff67();
-                this.SetID(this.buildCurrent);
+                this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__n0f04c3a95483b64cd76b1a3a();
+                this.idCurrent = this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__nf5972adc34c669c59ed43ba9().__n313fdbb0ec97f28d7985ff67();
+                this.SetID(this.idCurrent);
                 this.checkBoxIDSerial.Enabled = true;
                 this.ValidateIDReset();
             }
@@ -140,7 +139,7 @@ public sealed class IdWriterForm : Form {
         if (this.buttonOK.Enabled == false) {
             return;
         }
-        if (ConnectionValidator.cam() == false) {
+        if (ConnectionValidator.HasSerialPort() == false) {
             MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5662));
             this.buttonCancel.Enabled = true; this.buttonOK.Enabled = true;
             return;
@@ -160,8 +159,8 @@ public sealed class IdWriterForm : Form {
             this.buttonCancel.Enabled = true; this.buttonOK.Enabled = true;
             return;
         }
-        Log.bad();
-        Log.bab();
+        Log.StartJob();
+        Log.WriteTime();
         this.Cursor = Cursors.WaitCursor;
         this.textBoxPassword.Enabled = false;
         this.buttonCancel.Enabled = false; this.buttonOK.Enabled = false;
@@ -181,7 +180,7 @@ public sealed class IdWriterForm : Form {
                 MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5659));
                 return;
             }
-            if (ConnectionValidator.cam(this, this.dataChannel)) {
+            if (ConnectionValidator.IsOpen(this, this.dataChannel)) {
                 RadioProgrammer.SetEncryptionKey(this.passwordCurrent);
                 if ((this.GetMode() == WriteMode.Write && RadioProgrammer.TryIdentify(this.dataChannel))
                     || (this.GetMode() == WriteMode.Read && RadioProgrammer.TryHandshake(this.dataChannel))) {
@@ -189,7 +188,7 @@ public sealed class IdWriterForm : Form {
                     if (recordRead == null) {
                         MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5638));
                     }
-                    else if (recordRead.aps().ModelCode == this.formPrincipal.GetProject().__n0df7316afe3fff4bdb235b5d().__n5907418f6ebb1ce5db75adf1().aps().ModelCode) {
+                    else if (recordRead.aps().ModelCode == this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__n5907418f6ebb1ce5db75adf1().aps().ModelCode) {
                         if (this.GetMode() == WriteMode.Write) {
                             e.Result = this.WriteRecord(recordRead);
                         }
@@ -198,7 +197,7 @@ public sealed class IdWriterForm : Form {
                         }
                     }
                     else {
-                        RadioProgrammer.TryAcknowledge(this.dataChannel);
+                        RadioProgrammer.SendNak(this.dataChannel);
                         MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5668));
                     }
                 }
@@ -212,21 +211,21 @@ public sealed class IdWriterForm : Form {
         }
         finally {
             if (this.dataChannel != null) {
-                this.dataChannel.Reset();
+                this.dataChannel.Close();
             }
         }
     }
 
     private bool WriteRecord(ArchiveEntryRecord recordRead) {
         try {
-            if (this.formPrincipal.GetProject().__n0df7316afe3fff4bdb235b5d().__n5907418f6ebb1ce5db75adf1().csm().Equals(recordRead.csm())) {
-                if (RadioProgrammer.WriteRadioConfig(this, this.formPrincipal.GetProject(), recordRead, this.dataChannel)) {
+            if (this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__n5907418f6ebb1ce5db75adf1().csm().Equals(recordRead.csm())) {
+                if (RadioProgrammer.WriteRadioConfig(this, this.editor.GetProject(), recordRead, this.dataChannel)) {
                     return true;
                 }
                 MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5633));
             }
             else {
-                RadioProgrammer.TryAcknowledge(this.dataChannel);
+                RadioProgrammer.SendNak(this.dataChannel);
                 MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5665));
             }
         }
@@ -238,23 +237,23 @@ public sealed class IdWriterForm : Form {
 
     private bool ReadRecord(ArchiveEntryRecord recordRead) {
         try {
-            if (!this.formPrincipal.GetProject().__n0df7316afe3fff4bdb235b5d().__n5907418f6ebb1ce5db75adf1().csm().Equals(recordRead.csm())) {
-                if (this.formPrincipal.GetProject().__n0df7316afe3fff4bdb235b5d().__n5907418f6ebb1ce5db75adf1().aps().HasEntry(recordRead.csm().GetFirst(), recordRead.csm().GetSecond())) {
-                    this.formPrincipal.GetProject().__n0df7316afe3fff4bdb235b5d().__n5907418f6ebb1ce5db75adf1().aps(recordRead.csm());
+            if (!this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__n5907418f6ebb1ce5db75adf1().csm().Equals(recordRead.csm())) {
+                if (this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__n5907418f6ebb1ce5db75adf1().aps().HasEntry(recordRead.csm().GetFirst(), recordRead.csm().GetSecond())) {
+                    this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__n5907418f6ebb1ce5db75adf1().aps(recordRead.csm());
                 }
                 else {
-                    RadioProgrammer.TryAcknowledge(this.dataChannel);
+                    RadioProgrammer.SendNak(this.dataChannel);
                     MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5665));
                     return false;
                 }
             }
-            DeviceConfig deviceConfig = this.formPrincipal.GetProject().__n0df7316afe3fff4bdb235b5d().__nf5972adc34c669c59ed43ba9(recordRead.csm());
+            DeviceConfig deviceConfig = this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__nf5972adc34c669c59ed43ba9(recordRead.csm());
             deviceConfig.__nf5972adc34c669c59ed43ba9().__n7b8ecf5a47690f268741a5b2(this.passwordCurrent);
             deviceConfig.__n5907418f6ebb1ce5db75adf1().aps(recordRead.cso());
             string identity;
             if (RadioProgrammer.TryReadIdentity(this.dataChannel, out identity)) {
                 deviceConfig.__n5907418f6ebb1ce5db75adf1().aps(identity);
-                return RadioProgrammer.TryReadRadio(this, this.formPrincipal.GetProject(), deviceConfig, this.dataChannel);
+                return RadioProgrammer.TryReadRadio(this, this.editor.GetProject(), deviceConfig, this.dataChannel);
             }
             MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5667));
         }
@@ -283,23 +282,22 @@ public sealed class IdWriterForm : Form {
     }
 
     private void buttonIDReset_Click(object sender, System.EventArgs e) {
-        this.SetID(buildCurrent);
+        this.SetID(idCurrent);
     }
-    private void SetID(System.Int32 buildApplied) {
-        this.buildNext = buildApplied;
-        this.labelStartID.Text = this.labelStartIDText + this.buildNext.ToString();
-        this.formPrincipal.GetProject().__n0df7316afe3fff4bdb235b5d().__nf5972adc34c669c59ed43ba9().__n313fdbb0ec97f28d7985ff67(this.buildNext);
+    private void SetID(System.Int32 idApplied) {
+        this.idNext = idApplied;
+        this.labelStartID.Text = this.labelStartIDText + this.idNext.ToString();
+        this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__nf5972adc34c669c59ed43ba9().__n313fdbb0ec97f28d7985ff67(this.idNext);
     }
     private void IDIncrement() {
         if (this.checkBoxIDSerial.Checked == false) {
             return;
         }
-        System.Int32 buildPrevious = this.buildNext;
-        System.Int32 buildApplied = buildPrevious + 1;
-        if (buildApplied > 16776415) {
-            buildApplied = 1;
+        System.Int32 idApplied = this.idNext + 1;
+        if (idApplied > 16776415) {
+            idApplied = 1;
         }
-        this.SetID(buildApplied);
+        this.SetID(idApplied);
     }
 
     protected override void Dispose(bool disposing) {
