@@ -37,11 +37,6 @@ namespace Pelratix.App.BaseClass.Datas
             return data;
         }
 
-        public ImageData __n0df7316afe3fff4bdb235b5d()
-        {
-            return data;
-        }
-
         public ImageData GetRepository()
         {
             return data;
