@@ -71,7 +71,7 @@ public sealed class IdWriterForm : Form {
         Pelratix.App.Properties.Settings.Default.Save();
         if (this.GetMode() == WriteMode.Write) {
             if (this.buildCurrent != 0) {
-                this.formPrincipal.GetProject().GetData().__nf5972adc34c669c59ed43ba9().__n313fdbb0ec97f28d7985ff67(this.buildCurrent);
+                this.formPrincipal.GetProject().GetData().GetGeneralSettings().__n313fdbb0ec97f28d7985ff67(this.buildCurrent);
             }
         }
     }
@@ -126,8 +126,8 @@ public sealed class IdWriterForm : Form {
             this.formPrincipal = editorForm;
             this.checkBoxIDSerial.Checked = Pelratix.App.Properties.Settings.Default.IDIncrement;
             if (this.GetMode() == WriteMode.Write) {
-                this.formPrincipal.GetProject().GetData().__n0f04c3a95483b64cd76b1a3a();
-                this.buildCurrent = this.formPrincipal.GetProject().GetData().__nf5972adc34c669c59ed43ba9().__n313fdbb0ec97f28d7985ff67();
+                this.formPrincipal.GetProject().GetData().CommitChanges();
+                this.buildCurrent = this.formPrincipal.GetProject().GetData().GetGeneralSettings().__n313fdbb0ec97f28d7985ff67();
                 this.SetID(this.buildCurrent);
                 this.checkBoxIDSerial.Enabled = true;
                 this.ValidateIDReset();
@@ -189,7 +189,7 @@ public sealed class IdWriterForm : Form {
                     if (recordRead == null) {
                         MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5638));
                     }
-                    else if (recordRead.aps().ModelCode == this.formPrincipal.GetProject().GetData().__n5907418f6ebb1ce5db75adf1().aps().ModelCode) {
+                    else if (recordRead.aps().ModelCode == this.formPrincipal.GetProject().GetData().GetDeviceInfo().aps().ModelCode) {
                         if (this.GetMode() == WriteMode.Write) {
                             e.Result = this.WriteRecord(recordRead);
                         }
@@ -219,7 +219,7 @@ public sealed class IdWriterForm : Form {
 
     private bool WriteRecord(ArchiveEntryRecord recordRead) {
         try {
-            if (this.formPrincipal.GetProject().GetData().__n5907418f6ebb1ce5db75adf1().csm().Equals(recordRead.csm())) {
+            if (this.formPrincipal.GetProject().GetData().GetDeviceInfo().csm().Equals(recordRead.csm())) {
                 if (RadioProgrammer.WriteRadioConfig(this, this.formPrincipal.GetProject(), recordRead, this.dataChannel)) {
                     return true;
                 }
@@ -238,9 +238,9 @@ public sealed class IdWriterForm : Form {
 
     private bool ReadRecord(ArchiveEntryRecord recordRead) {
         try {
-            if (!this.formPrincipal.GetProject().GetData().__n5907418f6ebb1ce5db75adf1().csm().Equals(recordRead.csm())) {
-                if (this.formPrincipal.GetProject().GetData().__n5907418f6ebb1ce5db75adf1().aps().HasEntry(recordRead.csm().cyz(), recordRead.csm().bzy())) {
-                    this.formPrincipal.GetProject().GetData().__n5907418f6ebb1ce5db75adf1().aps(recordRead.csm());
+            if (!this.formPrincipal.GetProject().GetData().GetDeviceInfo().csm().Equals(recordRead.csm())) {
+                if (this.formPrincipal.GetProject().GetData().GetDeviceInfo().aps().HasEntry(recordRead.csm().cyz(), recordRead.csm().bzy())) {
+                    this.formPrincipal.GetProject().GetData().GetDeviceInfo().aps(recordRead.csm());
                 }
                 else {
                     RadioProgrammer.TryAcknowledge(this.dataChannel);
@@ -248,12 +248,12 @@ public sealed class IdWriterForm : Form {
                     return false;
                 }
             }
-            DeviceConfig deviceConfig = this.formPrincipal.GetProject().GetData().__nf5972adc34c669c59ed43ba9(recordRead.csm());
-            deviceConfig.__nf5972adc34c669c59ed43ba9().__n7b8ecf5a47690f268741a5b2(this.passwordCurrent);
-            deviceConfig.__n5907418f6ebb1ce5db75adf1().aps(recordRead.cso());
+            DeviceConfig deviceConfig = this.formPrincipal.GetProject().GetData().CreateImage(recordRead.csm());
+            deviceConfig.GetGeneralSettings().__n7b8ecf5a47690f268741a5b2(this.passwordCurrent);
+            deviceConfig.GetDeviceInfo().aps(recordRead.cso());
             string identity;
             if (RadioProgrammer.TryReadIdentity(this.dataChannel, out identity)) {
-                deviceConfig.__n5907418f6ebb1ce5db75adf1().aps(identity);
+                deviceConfig.GetDeviceInfo().aps(identity);
                 return RadioProgrammer.TryReadRadio(this, this.formPrincipal.GetProject(), deviceConfig, this.dataChannel);
             }
             MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5667));
@@ -288,7 +288,7 @@ public sealed class IdWriterForm : Form {
     private void SetID(System.Int32 buildApplied) {
         this.buildNext = buildApplied;
         this.labelStartID.Text = this.labelStartIDText + this.buildNext.ToString();
-        this.formPrincipal.GetProject().GetData().__nf5972adc34c669c59ed43ba9().__n313fdbb0ec97f28d7985ff67(this.buildNext);
+        this.formPrincipal.GetProject().GetData().GetGeneralSettings().__n313fdbb0ec97f28d7985ff67(this.buildNext);
     }
     private void IDIncrement() {
         if (this.checkBoxIDSerial.Checked == false) {

@@ -154,7 +154,7 @@ public class DataModelTests
         data.AddReloadedHandler(new MethodInvoker(() => reloads++));
         Assert.True(data.Apply((DeviceConfig)null));
 
-        DeviceConfig read = data.__nf5972adc34c669c59ed43ba9(new Dimensions(1, 0));
+        DeviceConfig read = data.CreateImage(new Dimensions(1, 0));
         read.GetGeneralSettings().GateIdx(42);
         read.GetIdentity().SetValue("ID");
         CallGroup zone = read.GetZones().AddNewChannel();

@@ -166,11 +166,6 @@ namespace Pelratix.App.BaseClass.Datas
             return deviceInfo;
         }
 
-        public ArchiveEntryRecord __n5907418f6ebb1ce5db75adf1()
-        {
-            return deviceInfo;
-        }
-
         public ArchiveEntryRecord GetModelInfo()
         {
             return deviceInfo;
@@ -430,11 +425,6 @@ namespace Pelratix.App.BaseClass.Datas
             return generalSettings;
         }
 
-        public GeneralSettingsData __nf5972adc34c669c59ed43ba9()
-        {
-            return generalSettings;
-        }
-
         public GeneralSettingsData GetSignals()
         {
             return generalSettings;
@@ -604,7 +594,7 @@ namespace Pelratix.App.BaseClass.Datas
         /// <summary>
         /// A new, empty image of this project for the radio's read result.
         /// </summary>
-        public DeviceConfig __nf5972adc34c669c59ed43ba9(Dimensions version)
+        public DeviceConfig CreateImage(Dimensions version)
         {
             return new DeviceConfig(project, deviceInfo.GetModel(), version);
         }
@@ -676,11 +666,6 @@ namespace Pelratix.App.BaseClass.Datas
         }
 
         public void CommitChanges()
-        {
-            Commit(null);
-        }
-
-        public void __n0f04c3a95483b64cd76b1a3a()
         {
             Commit(null);
         }
