@@ -71,7 +71,7 @@ public sealed class IdWriterForm : Form {
         Pelratix.App.Properties.Settings.Default.Save();
         if (this.GetMode() == WriteMode.Write) {
             if (this.buildCurrent != 0) {
-                this.formPrincipal.GetProject().GetData().GetGeneralSettings().__n313fdbb0ec97f28d7985ff67(this.buildCurrent);
+                this.formPrincipal.GetProject().GetData().GetGeneralSettings().RadioId(this.buildCurrent);
             }
         }
     }
@@ -127,7 +127,7 @@ public sealed class IdWriterForm : Form {
             this.checkBoxIDSerial.Checked = Pelratix.App.Properties.Settings.Default.IDIncrement;
             if (this.GetMode() == WriteMode.Write) {
                 this.formPrincipal.GetProject().GetData().CommitChanges();
-                this.buildCurrent = this.formPrincipal.GetProject().GetData().GetGeneralSettings().__n313fdbb0ec97f28d7985ff67();
+                this.buildCurrent = this.formPrincipal.GetProject().GetData().GetGeneralSettings().RadioId();
                 this.SetID(this.buildCurrent);
                 this.checkBoxIDSerial.Enabled = true;
                 this.ValidateIDReset();
@@ -249,7 +249,7 @@ public sealed class IdWriterForm : Form {
                 }
             }
             DeviceConfig deviceConfig = this.formPrincipal.GetProject().GetData().CreateImage(recordRead.csm());
-            deviceConfig.GetGeneralSettings().__n7b8ecf5a47690f268741a5b2(this.passwordCurrent);
+            deviceConfig.GetGeneralSettings().SetPassword(this.passwordCurrent);
             deviceConfig.GetDeviceInfo().aps(recordRead.cso());
             string identity;
             if (RadioProgrammer.TryReadIdentity(this.dataChannel, out identity)) {
@@ -288,7 +288,7 @@ public sealed class IdWriterForm : Form {
     private void SetID(System.Int32 buildApplied) {
         this.buildNext = buildApplied;
         this.labelStartID.Text = this.labelStartIDText + this.buildNext.ToString();
-        this.formPrincipal.GetProject().GetData().GetGeneralSettings().__n313fdbb0ec97f28d7985ff67(this.buildNext);
+        this.formPrincipal.GetProject().GetData().GetGeneralSettings().RadioId(this.buildNext);
     }
     private void IDIncrement() {
         if (this.checkBoxIDSerial.Checked == false) {

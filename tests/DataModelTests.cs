@@ -164,7 +164,7 @@ public class DataModelTests
 
         Assert.True(data.ApplyConfig(read));
         Assert.Equal(2, reloads);
-        Assert.Equal(42, data.GetConfig().__n313fdbb0ec97f28d7985ff67());
+        Assert.Equal(42, data.GetConfig().RadioId());
         Assert.Equal("ID", data.GetDeviceInfo().GetValue());
         Assert.Single(data.GetCallGroups());
         Assert.Same(data.GetCallGroups(), data.GetCallGroups()["1"].GetOwner());

@@ -19,7 +19,7 @@ public class RadioTests
         ProductModel model = new ProductModel("Test", "T1", "TP", new[] { new Dimensions(1, 0) });
         Project project = Project.Create(model, new Dimensions(1, 0), true);
         GeneralSettingsData settings = project.GetData().GetGeneralSettings();
-        settings.__n313fdbb0ec97f28d7985ff67(6);
+        settings.RadioId(6);
         ProjectEditorForm editor = new ProjectEditorForm(null);
         SetField(editor, "mProject", project);
 
@@ -39,7 +39,7 @@ public class RadioTests
                 .Invoke(form, new object[] { form, closing });
             release.Set();
             Assert.True(closing.Cancel);
-            Assert.Equal(6, settings.__n313fdbb0ec97f28d7985ff67());
+            Assert.Equal(6, settings.RadioId());
         }
     }
 }

@@ -127,11 +127,6 @@ namespace Pelratix.App.BaseClass.Datas
             password = value;
         }
 
-        public void __n7b8ecf5a47690f268741a5b2(string value)
-        {
-            SetPassword(value);
-        }
-
         /// <summary>
         /// The file export encrypts with the password.
         /// </summary>
@@ -143,12 +138,12 @@ namespace Pelratix.App.BaseClass.Datas
         /// <summary>
         /// The radio ID is the gate index (1 to 16776415, as the ID writer wraps it).
         /// </summary>
-        public int __n313fdbb0ec97f28d7985ff67()
+        public int RadioId()
         {
             return GateIdx();
         }
 
-        public void __n313fdbb0ec97f28d7985ff67(int value)
+        public void RadioId(int value)
         {
             GateIdx(value);
         }
