@@ -189,7 +189,7 @@ public sealed class IdWriterForm : Form {
                     if (recordRead == null) {
                         MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5638));
                     }
-                    else if (recordRead.aps().ModelCode == this.formPrincipal.GetProject().GetData().GetDeviceInfo().aps().ModelCode) {
+                    else if (recordRead.GetModel().ModelCode == this.formPrincipal.GetProject().GetData().GetDeviceInfo().GetModel().ModelCode) {
                         if (this.GetMode() == WriteMode.Write) {
                             e.Result = this.WriteRecord(recordRead);
                         }
@@ -219,7 +219,7 @@ public sealed class IdWriterForm : Form {
 
     private bool WriteRecord(ArchiveEntryRecord recordRead) {
         try {
-            if (this.formPrincipal.GetProject().GetData().GetDeviceInfo().csm().Equals(recordRead.csm())) {
+            if (this.formPrincipal.GetProject().GetData().GetDeviceInfo().GetVersion().Equals(recordRead.GetVersion())) {
                 if (RadioProgrammer.WriteRadioConfig(this, this.formPrincipal.GetProject(), recordRead, this.dataChannel)) {
                     return true;
                 }
@@ -238,9 +238,9 @@ public sealed class IdWriterForm : Form {
 
     private bool ReadRecord(ArchiveEntryRecord recordRead) {
         try {
-            if (!this.formPrincipal.GetProject().GetData().GetDeviceInfo().csm().Equals(recordRead.csm())) {
-                if (this.formPrincipal.GetProject().GetData().GetDeviceInfo().aps().HasEntry(recordRead.csm().cyz(), recordRead.csm().bzy())) {
-                    this.formPrincipal.GetProject().GetData().GetDeviceInfo().aps(recordRead.csm());
+            if (!this.formPrincipal.GetProject().GetData().GetDeviceInfo().GetVersion().Equals(recordRead.GetVersion())) {
+                if (this.formPrincipal.GetProject().GetData().GetDeviceInfo().GetModel().HasEntry(recordRead.GetVersion().cyz(), recordRead.GetVersion().bzy())) {
+                    this.formPrincipal.GetProject().GetData().GetDeviceInfo().SetVersion(recordRead.GetVersion());
                 }
                 else {
                     RadioProgrammer.TryAcknowledge(this.dataChannel);
@@ -248,12 +248,12 @@ public sealed class IdWriterForm : Form {
                     return false;
                 }
             }
-            DeviceConfig deviceConfig = this.formPrincipal.GetProject().GetData().CreateImage(recordRead.csm());
+            DeviceConfig deviceConfig = this.formPrincipal.GetProject().GetData().CreateImage(recordRead.GetVersion());
             deviceConfig.GetGeneralSettings().SetPassword(this.passwordCurrent);
-            deviceConfig.GetDeviceInfo().aps(recordRead.cso());
+            deviceConfig.GetDeviceInfo().SetFirmwareVersion(recordRead.GetFirmwareVersion());
             string identity;
             if (RadioProgrammer.TryReadIdentity(this.dataChannel, out identity)) {
-                deviceConfig.GetDeviceInfo().aps(identity);
+                deviceConfig.GetDeviceInfo().SetValue(identity);
                 return RadioProgrammer.TryReadRadio(this, this.formPrincipal.GetProject(), deviceConfig, this.dataChannel);
             }
             MessageHelper.xh(this, LocalizedStrings.FindTextByCode(5667));

@@ -25,11 +25,6 @@ namespace Pelratix.App.BaseClass.Datas
             return model;
         }
 
-        public ProductModel aps()
-        {
-            return model;
-        }
-
         public ProductModel GetHead()
         {
             return model;
@@ -40,17 +35,12 @@ namespace Pelratix.App.BaseClass.Datas
             return version;
         }
 
-        public Dimensions csm()
-        {
-            return version;
-        }
-
         public Dimensions GetDimensions()
         {
             return version;
         }
 
-        public void aps(Dimensions value)
+        public void SetVersion(Dimensions value)
         {
             version = value;
         }
@@ -60,12 +50,7 @@ namespace Pelratix.App.BaseClass.Datas
             return firmware;
         }
 
-        public FirmwareVersion cso()
-        {
-            return firmware;
-        }
-
-        public void aps(FirmwareVersion value)
+        public void SetFirmwareVersion(FirmwareVersion value)
         {
             firmware = value;
         }
@@ -86,11 +71,6 @@ namespace Pelratix.App.BaseClass.Datas
         public void SetValue(string value)
         {
             identity.SetValue(value);
-        }
-
-        public void aps(string value)
-        {
-            SetValue(value);
         }
 
         /// <summary>
