@@ -31,8 +31,8 @@ public sealed class ItemRecord : IComparable
     internal bool CanAddChild()
     {
         // With no category there is no limit; otherwise the child count must stay below the
-        // category's czg value.
-        return this.GetCategory() == null || (this.children != null && this.children.Count < this.GetCategory().czg());
+        // category's member limit.
+        return this.GetCategory() == null || (this.children != null && this.children.Count < this.GetCategory().GetMemberLimit());
     }
 
     public int ID { get; set; }
@@ -165,14 +165,14 @@ public sealed class ItemRecord : IComparable
     }
 
     /// <summary>
-    /// When a category is set, the name is accepted only if its cak check returns false; without a
+    /// When a category is set, the name is accepted only if ContainsName returns false; without a
     /// category any name, null included, is taken.
     /// </summary>
     public bool TrySetName(string name)
     {
         if (this.GetCategory() != null)
         {
-            if (!this.GetCategory().cak(name))
+            if (!this.GetCategory().ContainsName(name))
             {
                 this.Name = name;
                 return true;

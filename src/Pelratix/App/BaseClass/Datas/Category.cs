@@ -5,7 +5,7 @@ namespace Pelratix.App.BaseClass.Datas
 {
     /// <summary>
     /// The scan lists: a bounded list of ItemRecord with unique IDs and names, each holding at most
-    /// czg() members.
+    /// GetMemberLimit() members.
     /// </summary>
     public sealed class Category : CollectionBase
     {
@@ -22,7 +22,7 @@ namespace Pelratix.App.BaseClass.Datas
         /// <summary>
         /// The most members a scan list holds.
         /// </summary>
-        public int czg()
+        public int GetMemberLimit()
         {
             return memberLimit;
         }
@@ -30,7 +30,7 @@ namespace Pelratix.App.BaseClass.Datas
         /// <summary>
         /// Whether a scan list has the name.
         /// </summary>
-        public bool cak(string name)
+        public bool ContainsName(string name)
         {
             return Find(name) != null;
         }
@@ -75,7 +75,7 @@ namespace Pelratix.App.BaseClass.Datas
                 return false;
             }
             record.ID = SignalingSystemData.FreeId(record.ID, id => FindRecord(id) != null, capacity);
-            record.Name = SignalingSystemData.FreeName(record.Name, record.ID, cak, capacity);
+            record.Name = SignalingSystemData.FreeName(record.Name, record.ID, ContainsName, capacity);
             record.SetCategory(this);
             InnerList.Add(record);
             return true;
