@@ -20,9 +20,9 @@ public sealed class IdName : IComparable<IdName>, IEquatable<IdName>
     /// </summary>
     static IdName()
     {
-        first = new IdName(SignalItem.cuk(), LocalizedStrings.FindTextByCode(3629));
-        second = new IdName(SignalItem.bcl(), LocalizedStrings.FindTextByCode(3630));
-        third = new IdName(SignalItem.bcm(), LocalizedStrings.FindTextByCode(3631));
+        first = new IdName(SignalItem.GetFirstSpecialId(), LocalizedStrings.FindTextByCode(3629));
+        second = new IdName(SignalItem.GetSecondSpecialId(), LocalizedStrings.FindTextByCode(3630));
+        third = new IdName(SignalItem.GetThirdSpecialId(), LocalizedStrings.FindTextByCode(3631));
     }
 
     public IdName(int id, string name)

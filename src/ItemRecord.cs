@@ -17,7 +17,7 @@ public sealed class ItemRecord : IComparable
         this.children = new List<int>();
         // A new record always starts with one child already in its list, so GetChildCount is 1,
         // not 0.
-        this.children.Add(SignalItem.bcl());
+        this.children.Add(SignalItem.GetSecondSpecialId());
     }
 
     /// <summary>

@@ -26,17 +26,17 @@ namespace Pelratix.App.BaseClass.Datas
         /// The special member ids of a scan list. The code gives no numbers; these are kept above
         /// every channel number.
         /// </summary>
-        public static int cuk()
+        public static int GetFirstSpecialId()
         {
             return 65535;
         }
 
-        public static int bcl()
+        public static int GetSecondSpecialId()
         {
             return 65534;
         }
 
-        public static int bcm()
+        public static int GetThirdSpecialId()
         {
             return 65533;
         }
