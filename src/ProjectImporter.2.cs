@@ -664,7 +664,7 @@ internal sealed partial class ProjectImporter
     /// <param name="dataControl">Класс настроек, в который записываются значения.</param>
     /// <param name="dataSet">Класс признаков, какие настройки считывать.</param>
     /// <returns>Логическое значение, показывающее, удалось ли вычитать параметр.</returns>
-    static bool ApplyNodeSettings(ref XmlDocument doc, GeneralSettingsData dataControl, FieldVisibility2 dataSet, byte record)
+    static bool ApplyNodeSettings(ref XmlDocument doc, GeneralSettingsData dataControl, ProjectOptions dataSet, byte record)
     {
         string value;
         try

@@ -10,7 +10,7 @@ sealed partial class ProjectImporter
     /// the visibility object allows. Returns true on success. On any exception it logs the
     /// exception text and returns false, and the section element opened first is left unclosed.
     /// </summary>
-    private static bool WriteOptions(XmlWriter writer, GeneralSettingsData settings, FieldVisibility2 visibility, byte version)
+    private static bool WriteOptions(XmlWriter writer, GeneralSettingsData settings, ProjectOptions visibility, byte version)
     {
         try
         {

@@ -14,7 +14,7 @@ internal sealed partial class ProjectImporter
     /// The general settings as WriteOptions writes them; each setting is read at its first
     /// position, as later positions repeat it or write it altered.
     /// </summary>
-    private static bool ReadSection(ref XmlDocument doc, GeneralSettingsData settings, FieldVisibility2 visibility, byte version)
+    private static bool ReadSection(ref XmlDocument doc, GeneralSettingsData settings, ProjectOptions visibility, byte version)
     {
         try
         {
@@ -52,7 +52,7 @@ internal sealed partial class ProjectImporter
     /// One contact list as WriteProject and WriteItem write it: the first list holds the analog
     /// contacts, the second the digital ones. Contacts are matched by ID, or created.
     /// </summary>
-    private static bool ReadSection(XmlNode node, GeneralSettingsData settings, FieldVisibility2 options, byte version, bool second)
+    private static bool ReadSection(XmlNode node, GeneralSettingsData settings, ProjectOptions options, byte version, bool second)
     {
         try
         {
@@ -109,7 +109,7 @@ internal sealed partial class ProjectImporter
     /// member channel that no zone holds yet is created in the zone, and the channel section fills
     /// it.
     /// </summary>
-    private static bool ReadSection(XmlNode node, int version, ChannelCollection groups, FieldVisibility2 options)
+    private static bool ReadSection(XmlNode node, int version, ChannelCollection groups, ProjectOptions options)
     {
         try
         {
@@ -288,7 +288,7 @@ internal sealed partial class ProjectImporter
     /// One scan list as WriteTypeDetails writes it; the caller has matched it by ID or created it,
     /// and the ID is set from the entry's number.
     /// </summary>
-    private static bool ReadSection(XmlNode node, ItemRecord record, FieldVisibility2 filter)
+    private static bool ReadSection(XmlNode node, ItemRecord record, ProjectOptions filter)
     {
         try
         {

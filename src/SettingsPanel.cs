@@ -6,7 +6,7 @@ public sealed partial class SettingsPanel : UserControl
 {
     private Project Handler;
     private GeneralSettingsData Entity;
-    private FieldVisibility2 Visibility;
+    private ProjectOptions Visibility;
     /// <summary>
     /// The visibility rules are read once, before the controls exist. They stay fixed for the
     /// panel's lifetime, and Load, Refresh and Update all consult this same object.

@@ -47,7 +47,7 @@ namespace Pelratix.App.BaseClass.Datas
 
         private readonly ProjectFeatures features = new ProjectFeatures();
 
-        private readonly FieldVisibility2 options = new FieldVisibility2();
+        private readonly ProjectOptions options = new ProjectOptions();
 
         private readonly ChannelCollection zones;
 
@@ -375,17 +375,17 @@ namespace Pelratix.App.BaseClass.Datas
             return features;
         }
 
-        public FieldVisibility2 GetOptions()
+        public ProjectOptions GetOptions()
         {
             return options;
         }
 
-        public FieldVisibility2 GetFieldVisibility()
+        public ProjectOptions GetFieldVisibility()
         {
             return options;
         }
 
-        public FieldVisibility2 GetOptionAvailability()
+        public ProjectOptions GetOptionAvailability()
         {
             return options;
         }

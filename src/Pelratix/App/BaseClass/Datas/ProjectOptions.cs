@@ -6,24 +6,24 @@ namespace Pelratix.App.BaseClass.Datas
     /// serves all these, under the names the global usings give it (OptionAvailability,
     /// GeometryOptions, ...). Every section and field is on but jump mode.
     /// </summary>
-    public sealed class FieldVisibility2 : FieldVisibility
+    public sealed class ProjectOptions : FieldVisibility
     {
         private readonly ButtonOption buttonOption = new ButtonOption();
 
         /// <summary>
         /// The button and scan sets have every feature their pages and the XML ask about.
         /// </summary>
-        public static implicit operator FeatureSupport(FieldVisibility2 options)
+        public static implicit operator FeatureSupport(ProjectOptions options)
         {
             return new ButtonFeatures();
         }
 
-        public static implicit operator OptionalFeatures(FieldVisibility2 options)
+        public static implicit operator OptionalFeatures(ProjectOptions options)
         {
             return new ScanFeatures();
         }
 
-        public static implicit operator DefaultFeatureSet(FieldVisibility2 options)
+        public static implicit operator DefaultFeatureSet(ProjectOptions options)
         {
             return new DefaultFeatureSet();
         }
