@@ -7,7 +7,7 @@ using System.Windows.Forms;
 public sealed class GroupPanel : UserControl
 {
     private Project project;
-    private BoolSource source;
+    private ProjectOptions source;
     private SignalingSystemData signaling;
     private TableLayoutPanel tlpMain;
     private CheckBox chkRxRule;

@@ -10,7 +10,7 @@ using Pelratix.Windows.Forms;
 public sealed class ListPanel : UserControl
 {
     private Project project;
-    private GroupFilter filter;
+    private ProjectOptions filter;
     private ItemRecord mRecord;
     private List<IdName> channels = new List<IdName>();
     private TableLayoutPanel tlpMain;

@@ -11,7 +11,7 @@ using Pelratix.Windows.Forms;
 public sealed class OptionsPanel : UserControl {
 
 	private Project project;
-	private OptionAvailability availability;
+	private ProjectOptions availability;
 	private MenuSettingsData menuSettings;
 	private IContainer components;
 	private TableLayoutPanel tlpMain;

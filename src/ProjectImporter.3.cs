@@ -4,7 +4,7 @@ using Pelratix.App.BaseClass.Datas;
 
 internal sealed partial class ProjectImporter
 {
-    private static bool ReadTouchCallSettings(ref XmlDocument doc, ButtonSettingsData buttons, FeatureSupport support, GeometryOptions options, byte oks)
+    private static bool ReadTouchCallSettings(ref XmlDocument doc, ButtonSettingsData buttons, FeatureSupport support, ProjectOptions options, byte oks)
     {
         // Any exception aborts the section part-way and returns false. Setters that already ran
         // are not rolled back, so the button data can be left half updated.
@@ -194,7 +194,7 @@ internal sealed partial class ProjectImporter
         return false;
     }
 
-    private static bool ReadTextSettings(ref XmlDocument doc, Board board, TextSource source, byte oks)
+    private static bool ReadTextSettings(ref XmlDocument doc, Board board, ProjectOptions source, byte oks)
     {
         try
         {
@@ -219,7 +219,7 @@ internal sealed partial class ProjectImporter
         return false;
     }
 
-    private static bool ReadFlagSettings(ref XmlDocument doc, MenuSettingsData menu, OptionAvailability ks, byte oks)
+    private static bool ReadFlagSettings(ref XmlDocument doc, MenuSettingsData menu, ProjectOptions ks, byte oks)
     {
         // The value variable is declared outside the try block but is only used inside it.
         string value = null;
@@ -284,7 +284,7 @@ internal sealed partial class ProjectImporter
         catch (Exception ex) { ex.ToString(); } return false;
     }
 
-    private static bool ReadLineSettings(ref XmlDocument doc, TimeZoneSetting zone, LineSource lines, byte oks)
+    private static bool ReadLineSettings(ref XmlDocument doc, TimeZoneSetting zone, ProjectOptions lines, byte oks)
     {
         try
         {
@@ -312,7 +312,7 @@ internal sealed partial class ProjectImporter
     /// This method has no version check of its own. It trusts that the caller has already selected
     /// and validated the node.
     /// </summary>
-    private static bool ReadBoolValue(XmlNode AAs, SignalingSystemData signaling, BoolSource flags)
+    private static bool ReadBoolValue(XmlNode AAs, SignalingSystemData signaling, ProjectOptions flags)
     {
         try
         {
@@ -372,7 +372,7 @@ internal sealed partial class ProjectImporter
         catch (Exception ex) { ex.ToString(); } return false;
     }
 
-    private static bool ReadEntryCollection(XmlNode x, SignalingSystemData signaling, EntrySource entries, byte ks)
+    private static bool ReadEntryCollection(XmlNode x, SignalingSystemData signaling, ProjectOptions entries, byte ks)
     {
         try {
             string value = null;

@@ -171,7 +171,7 @@ sealed partial class ProjectImporter
     /// blocks, and the one-touch list. Each block is gated by the supplied support and options
     /// objects. Returns true only if every write completes.
     /// </summary>
-    private static bool WriteGeometry(XmlWriter writer, ButtonSettingsData settings, FeatureSupport support, GeometryOptions options, byte version)
+    private static bool WriteGeometry(XmlWriter writer, ButtonSettingsData settings, FeatureSupport support, ProjectOptions options, byte version)
     {
         try
         {
@@ -353,7 +353,7 @@ sealed partial class ProjectImporter
     /// Writes the menu section. Options in groups 1 to 4 need both their group flag and their own
     /// availability flag. Options 01 and 02 depend only on their own flag.
     /// </summary>
-    private static bool WriteFeatures(XmlWriter writer, MenuSettingsData settings, OptionAvailability availability, byte version)
+    private static bool WriteFeatures(XmlWriter writer, MenuSettingsData settings, ProjectOptions availability, byte version)
     {
         try
         {
@@ -493,7 +493,7 @@ sealed partial class ProjectImporter
     /// Writes the clock section. Every value is written unconditionally, so all of its children are
     /// always present for every model.
     /// </summary>
-    private static bool WriteSummary(XmlWriter writer, TimeZoneSetting setting, LineSource source, byte version)
+    private static bool WriteSummary(XmlWriter writer, TimeZoneSetting setting, ProjectOptions source, byte version)
     {
         try
         {
@@ -522,7 +522,7 @@ sealed partial class ProjectImporter
     /// Writes the signalling values as flat children of the caller's element. Each value after the
     /// version depends on its own HasValueNN check, with no group check.
     /// </summary>
-    private static bool WriteStatus(XmlWriter writer, SignalingSystemData data, BoolSource source, byte version)
+    private static bool WriteStatus(XmlWriter writer, SignalingSystemData data, ProjectOptions source, byte version)
     {
         try
         {

@@ -7,7 +7,7 @@ internal sealed partial class ProjectImporter {
 	/// written only when the source reports support for it, so the set of children depends on the
 	/// model while their order stays fixed.
 	/// </summary>
-	private static bool WriteItemWithFlags(XmlWriter writer, ProgramConfig config, EntrySource source) {
+	private static bool WriteItemWithFlags(XmlWriter writer, ProgramConfig config, ProjectOptions source) {
 		bool result;
 		try {
 			writer.WriteStartElement(StringDecoder.GetString(1914269449));
@@ -340,7 +340,7 @@ internal sealed partial class ProjectImporter {
 	/// Writes one item-record element. Optional fields follow the filter, then a child-id list that
 	/// is written even when the count is zero.
 	/// </summary>
-	private static bool WriteTypeDetails(XmlWriter writer, ItemRecord record, GroupFilter filter) {
+	private static bool WriteTypeDetails(XmlWriter writer, ItemRecord record, ProjectOptions filter) {
 		int index;
 		bool result;
 		try {

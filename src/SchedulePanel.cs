@@ -10,7 +10,7 @@ using Pelratix.Windows.Forms;
 public sealed class SchedulePanel : UserControl
 {
     private Project project;
-    private GeometryOptions options;
+    private ProjectOptions options;
     private FeatureSupport support;
     private ButtonSettingsData settings;
     private TableLayoutPanel tlpMain;

@@ -9,7 +9,7 @@ using Pelratix.Windows.Forms;
 public sealed class SignalPanel : UserControl
 {
     private Project project;
-    private EntrySource source;
+    private ProjectOptions source;
     private ProgramConfig mConfig;
     private TableLayoutPanel tlpMain;
     private TextBox tbId;

@@ -3,8 +3,7 @@ namespace Pelratix.App.BaseClass.Datas
     /// <summary>
     /// What a project has and shows: the sections the file export includes, the fields the
     /// settings, options and button panels show, and the fields of each list item. One object
-    /// serves all these, under the names the global usings give it (OptionAvailability,
-    /// GeometryOptions, ...). Every section and field is on but jump mode.
+    /// serves all these. Every section and field is on but jump mode.
     /// </summary>
     public sealed class ProjectOptions : FieldVisibility
     {
