@@ -40,9 +40,9 @@ public sealed class GroupPanel : UserControl
             return;
         }
         signaling = project.GetData().GetSignalingSystem();
-        chkRxRule.Checked = signaling.GetSignalingValue01();
-        chkTxRule.Checked = signaling.GetSignalingValue02();
-        chkRepeating.Checked = signaling.GetSignalingValue03();
+        chkRxRule.Checked = signaling.GetRxRuleEnable();
+        chkTxRule.Checked = signaling.GetTxRuleEnable();
+        chkRepeating.Checked = signaling.GetRepeating();
     }
 
     private void SaveData()

@@ -319,10 +319,8 @@ internal sealed partial class ProjectImporter
             string value = null;
             if (flags.IsRxRuleEnable()) { value = GetChildText(AAs, StringDecoder.GetString(1914269365)); signaling.SetRxRuleEnable(Convert.ToBoolean(value)); }
             if (flags.IsTxRuleEnable()) { value = GetChildText(AAs, StringDecoder.GetString(1914269350)); signaling.SetTxRuleEnable(Convert.ToBoolean(value)); }
-            // Both lines call SetRepeating, but the argument type picks a different overload. The
-            // flag comes from a boolean and the count from an integer.
             if (flags.IsRepeatingEnable()) { value = GetChildText(AAs, StringDecoder.GetString(1914269277)); signaling.SetRepeating(Convert.ToBoolean(value)); }
-            if (flags.IsRepeatingCount()) { value = GetChildText(AAs, StringDecoder.GetString(1914269303)); signaling.SetRepeating(Convert.ToInt32(value)); }
+            if (flags.IsRepeatingCount()) { value = GetChildText(AAs, StringDecoder.GetString(1914269303)); signaling.SetRepeatingCount(Convert.ToInt32(value)); }
             return true;
 
         }

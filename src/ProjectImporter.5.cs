@@ -531,19 +531,19 @@ sealed partial class ProjectImporter
             WriteElement(writer, StringDecoder.GetString(1914267235), version.ToString());
             if (source.HasValue01())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269365), data.GetSignalingValue01().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269365), data.GetRxRuleEnable().ToString());
             }
             if (source.HasValue02())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269350), data.GetSignalingValue02().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269350), data.GetTxRuleEnable().ToString());
             }
             if (source.HasValue03())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269277), data.GetSignalingValue03().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269277), data.GetRepeating().ToString());
             }
             if (source.HasValue04())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269303), data.GetSignalingValue04().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269303), data.GetRepeatingCount().ToString());
             }
             return true;
         }

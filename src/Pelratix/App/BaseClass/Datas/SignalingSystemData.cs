@@ -31,7 +31,7 @@ namespace Pelratix.App.BaseClass.Datas
             this.configCapacity = configCapacity;
         }
 
-        public bool GetSignalingValue01()
+        public bool GetRxRuleEnable()
         {
             return rxRuleEnable;
         }
@@ -41,7 +41,7 @@ namespace Pelratix.App.BaseClass.Datas
             rxRuleEnable = value;
         }
 
-        public bool GetSignalingValue02()
+        public bool GetTxRuleEnable()
         {
             return txRuleEnable;
         }
@@ -51,7 +51,7 @@ namespace Pelratix.App.BaseClass.Datas
             txRuleEnable = value;
         }
 
-        public bool GetSignalingValue03()
+        public bool GetRepeating()
         {
             return repeating;
         }
@@ -64,12 +64,12 @@ namespace Pelratix.App.BaseClass.Datas
         /// <summary>
         /// The repeat count, which the file reader reads as a number beside the switch.
         /// </summary>
-        public void SetRepeating(int value)
+        public void SetRepeatingCount(int value)
         {
             repeatingCount = value;
         }
 
-        public int GetSignalingValue04()
+        public int GetRepeatingCount()
         {
             return repeatingCount;
         }
