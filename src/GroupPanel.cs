@@ -51,11 +51,11 @@ public sealed class GroupPanel : UserControl
         {
             return;
         }
-        if (source.HasValue01())
+        if (source.IsRxRuleEnable())
             signaling.SetRxRuleEnable(chkRxRule.Checked);
-        if (source.HasValue02())
+        if (source.IsTxRuleEnable())
             signaling.SetTxRuleEnable(chkTxRule.Checked);
-        if (source.HasValue03())
+        if (source.IsRepeatingEnable())
             signaling.SetRepeating(chkRepeating.Checked);
     }
 
@@ -65,9 +65,9 @@ public sealed class GroupPanel : UserControl
         chkRxRule = PanelLayout.Check("chkRxRule");
         chkTxRule = PanelLayout.Check("chkTxRule");
         chkRepeating = PanelLayout.Check("chkRepeating");
-        PanelLayout.AddRow(tlpMain, "RX rule", source.HasValue01(), chkRxRule);
-        PanelLayout.AddRow(tlpMain, "TX rule", source.HasValue02(), chkTxRule);
-        PanelLayout.AddRow(tlpMain, "Repeating", source.HasValue03(), chkRepeating);
+        PanelLayout.AddRow(tlpMain, "RX rule", source.IsRxRuleEnable(), chkRxRule);
+        PanelLayout.AddRow(tlpMain, "TX rule", source.IsTxRuleEnable(), chkTxRule);
+        PanelLayout.AddRow(tlpMain, "Repeating", source.IsRepeatingEnable(), chkRepeating);
         Load += new EventHandler(GroupPanel_Load);
         Validated += new EventHandler(GroupPanel_Validated);
     }

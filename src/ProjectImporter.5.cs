@@ -529,19 +529,19 @@ sealed partial class ProjectImporter
             // No element is opened here, so these values land inside whatever element the caller
             // has open. The caller must start and end the enclosing section around this call.
             WriteElement(writer, StringDecoder.GetString(1914267235), version.ToString());
-            if (source.HasValue01())
+            if (source.IsRxRuleEnable())
             {
                 WriteElement(writer, StringDecoder.GetString(1914269365), data.GetRxRuleEnable().ToString());
             }
-            if (source.HasValue02())
+            if (source.IsTxRuleEnable())
             {
                 WriteElement(writer, StringDecoder.GetString(1914269350), data.GetTxRuleEnable().ToString());
             }
-            if (source.HasValue03())
+            if (source.IsRepeatingEnable())
             {
                 WriteElement(writer, StringDecoder.GetString(1914269277), data.GetRepeating().ToString());
             }
-            if (source.HasValue04())
+            if (source.IsRepeatingCount())
             {
                 WriteElement(writer, StringDecoder.GetString(1914269303), data.GetRepeatingCount().ToString());
             }

@@ -510,26 +510,6 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public bool HasValue01()
-        {
-            return true;
-        }
-
-        public bool HasValue02()
-        {
-            return true;
-        }
-
-        public bool HasValue03()
-        {
-            return true;
-        }
-
-        public bool HasValue04()
-        {
-            return true;
-        }
-
         public bool HasWidth()
         {
             return true;
