@@ -359,122 +359,122 @@ sealed partial class ProjectImporter
         {
             writer.WriteStartElement(StringDecoder.GetString(1914267734));
             WriteElement(writer, StringDecoder.GetString(1914267235), version.ToString());
-            if (availability.IsOptionAvailable01())
+            if (availability.IsFindFreq())
             {
                 WriteElement(writer, StringDecoder.GetString(1914267713), settings.GetMenuValue01().ToString());
             }
-            if (availability.IsOptionAvailable02())
+            if (availability.IsSquelchOnOff())
             {
                 // This element name id also names each cell element in WriteItems; the two are
                 // told apart only by their enclosing section.
                 WriteElement(writer, StringDecoder.GetString(1914267835), settings.GetMenuValue02().ToString());
             }
-            if (availability.HasGroup1())
+            if (availability.HasBdfSettings())
             {
-                if (availability.IsOptionAvailable03())
+                if (availability.IsBdfFilter())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914267772), settings.GetMenuValue03().ToString());
                 }
-                if (availability.IsOptionAvailable04())
+                if (availability.IsBdfAmp())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914267756), settings.GetMenuValue04().ToString());
                 }
-                if (availability.IsOptionAvailable05())
+                if (availability.IsBdfAttn())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914267678), settings.GetMenuValue05().ToString());
                 }
-                if (availability.IsOptionAvailable06())
+                if (availability.IsCompression())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914267658), settings.GetMenuValue06().ToString());
                 }
-                if (availability.IsOptionAvailable07())
+                if (availability.IsAuxFilter())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914267685), settings.GetMenuValue07().ToString());
                 }
-                if (availability.IsOptionAvailable08())
+                if (availability.IsAuxAmp())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914267688), settings.GetMenuValue08().ToString());
                 }
-                if (availability.IsOptionAvailable09())
+                if (availability.IsOverload())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914268121), settings.GetMenuValue09().ToString());
                 }
             }
-            if (availability.HasGroup2())
+            if (availability.HasHfdSettings())
             {
-                if (availability.IsOptionAvailable10())
+                if (availability.IsHfdAttn())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914268149), settings.GetMenuValue10().ToString());
                 }
-                if (availability.IsOptionAvailable11())
+                if (availability.IsHfdAmp())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914268132), settings.GetMenuValue11().ToString());
                 }
             }
-            if (availability.HasGroup3())
+            if (availability.HasBoardSettings())
             {
-                if (availability.IsOptionAvailable12())
+                if (availability.IsBoardFilter())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914268052), settings.GetMenuValue12().ToString());
                 }
-                if (availability.IsOptionAvailable13())
+                if (availability.IsBoardAmp())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914268059), settings.GetMenuValue13().ToString());
                 }
-                if (availability.IsOptionAvailable14())
+                if (availability.IsBoardAttn())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914268040), settings.GetMenuValue14().ToString());
                 }
             }
-            if (availability.HasGroup4())
+            if (availability.HasSplbSettings())
             {
-                if (availability.IsOptionAvailable15())
+                if (availability.IsCompassTop())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914268095), settings.GetMenuValue15().ToString());
                 }
-                if (availability.IsOptionAvailable16())
+                if (availability.IsSplbExtra())
                 {
                     // This name id also appears in the general-options section; the parent section
                     // keeps the two apart.
                     WriteElement(writer, StringDecoder.GetString(1914270175), settings.GetMenuValue16().ToString());
                 }
-                if (availability.IsOptionAvailable17())
+                if (availability.IsCompassMid())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914268079), settings.GetMenuValue17().ToString());
                 }
-                if (availability.IsOptionAvailable18())
+                if (availability.IsCompassBottom())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914267993), settings.GetMenuValue18().ToString());
                 }
-                if (availability.IsOptionAvailable19())
+                if (availability.IsSplb())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914267978), settings.GetMenuValue19().ToString());
                 }
-                if (availability.IsOptionAvailable20())
+                if (availability.IsRecSelect())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914267061), settings.GetMenuValue20().ToString());
                 }
-                if (availability.IsOptionAvailable21())
+                if (availability.IsLinearExtDischarge())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914268005), settings.GetMenuValue21().ToString());
                 }
-                if (availability.IsOptionAvailable22())
+                if (availability.IsSimulator())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914266977), settings.GetMenuValue22().ToString());
                 }
-                if (availability.IsOptionAvailable23())
+                if (availability.IsExternAt2506())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914268009), settings.GetMenuValue23().ToString());
                 }
-                if (availability.IsOptionAvailable24())
+                if (availability.IsExtAnt())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914267935), settings.GetMenuValue24().ToString());
                 }
-                if (availability.IsOptionAvailable25())
+                if (availability.IsBypass())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914267912), settings.GetMenuValue25().ToString());
                 }
-                if (availability.IsOptionAvailable26())
+                if (availability.IsSplbAmp())
                 {
                     WriteElement(writer, StringDecoder.GetString(1914268299), settings.GetMenuValue26().ToString());
                 }
