@@ -361,122 +361,122 @@ sealed partial class ProjectImporter
             WriteElement(writer, StringDecoder.GetString(1914267235), version.ToString());
             if (availability.IsFindFreq())
             {
-                WriteElement(writer, StringDecoder.GetString(1914267713), settings.GetMenuValue01().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914267713), settings.GetFindFreq().ToString());
             }
             if (availability.IsSquelchOnOff())
             {
                 // This element name id also names each cell element in WriteItems; the two are
                 // told apart only by their enclosing section.
-                WriteElement(writer, StringDecoder.GetString(1914267835), settings.GetMenuValue02().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914267835), settings.GetSquelchOnOff().ToString());
             }
             if (availability.HasBdfSettings())
             {
                 if (availability.IsBdfFilter())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267772), settings.GetMenuValue03().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267772), settings.GetBdfFilter().ToString());
                 }
                 if (availability.IsBdfAmp())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267756), settings.GetMenuValue04().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267756), settings.GetBdfAmp().ToString());
                 }
                 if (availability.IsBdfAttn())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267678), settings.GetMenuValue05().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267678), settings.GetBdfAttn().ToString());
                 }
                 if (availability.IsCompression())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267658), settings.GetMenuValue06().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267658), settings.GetCompression().ToString());
                 }
                 if (availability.IsAuxFilter())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267685), settings.GetMenuValue07().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267685), settings.GetAuxFilter().ToString());
                 }
                 if (availability.IsAuxAmp())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267688), settings.GetMenuValue08().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267688), settings.GetAuxAmp().ToString());
                 }
                 if (availability.IsOverload())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914268121), settings.GetMenuValue09().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914268121), settings.GetOverload().ToString());
                 }
             }
             if (availability.HasHfdSettings())
             {
                 if (availability.IsHfdAttn())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914268149), settings.GetMenuValue10().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914268149), settings.GetHfdAttn().ToString());
                 }
                 if (availability.IsHfdAmp())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914268132), settings.GetMenuValue11().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914268132), settings.GetHfdAmp().ToString());
                 }
             }
             if (availability.HasBoardSettings())
             {
                 if (availability.IsBoardFilter())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914268052), settings.GetMenuValue12().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914268052), settings.GetBoardFilter().ToString());
                 }
                 if (availability.IsBoardAmp())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914268059), settings.GetMenuValue13().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914268059), settings.GetBoardAmp().ToString());
                 }
                 if (availability.IsBoardAttn())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914268040), settings.GetMenuValue14().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914268040), settings.GetBoardAttn().ToString());
                 }
             }
             if (availability.HasSplbSettings())
             {
                 if (availability.IsCompassTop())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914268095), settings.GetMenuValue15().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914268095), settings.GetCompassTop().ToString());
                 }
                 if (availability.IsSplbExtra())
                 {
                     // This name id also appears in the general-options section; the parent section
                     // keeps the two apart.
-                    WriteElement(writer, StringDecoder.GetString(1914270175), settings.GetMenuValue16().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914270175), settings.GetSplbExtra().ToString());
                 }
                 if (availability.IsCompassMid())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914268079), settings.GetMenuValue17().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914268079), settings.GetCompassMid().ToString());
                 }
                 if (availability.IsCompassBottom())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267993), settings.GetMenuValue18().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267993), settings.GetCompassBottom().ToString());
                 }
                 if (availability.IsSplb())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267978), settings.GetMenuValue19().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267978), settings.GetSplb().ToString());
                 }
                 if (availability.IsRecSelect())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267061), settings.GetMenuValue20().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267061), settings.GetRecSelect().ToString());
                 }
                 if (availability.IsLinearExtDischarge())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914268005), settings.GetMenuValue21().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914268005), settings.GetLinearExtDischarge().ToString());
                 }
                 if (availability.IsSimulator())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914266977), settings.GetMenuValue22().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914266977), settings.GetSimulator().ToString());
                 }
                 if (availability.IsExternAt2506())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914268009), settings.GetMenuValue23().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914268009), settings.GetExternAt2506().ToString());
                 }
                 if (availability.IsExtAnt())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267935), settings.GetMenuValue24().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267935), settings.GetExtAnt().ToString());
                 }
                 if (availability.IsBypass())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267912), settings.GetMenuValue25().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267912), settings.GetBypass().ToString());
                 }
                 if (availability.IsSplbAmp())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914268299), settings.GetMenuValue26().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914268299), settings.GetSplbAmp().ToString());
                 }
             }
             writer.WriteEndElement();

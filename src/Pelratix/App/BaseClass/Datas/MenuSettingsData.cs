@@ -2,8 +2,8 @@ namespace Pelratix.App.BaseClass.Datas
 {
     /// <summary>
     /// The menu settings: 25 on/off options and a value (0 to 30, the options panel's range). The
-    /// file writer's GetMenuValue01 and the reader's SetFindFreq are the value; GetMenuValue02-26
-    /// and the reader's other setters are the options, in the order of their element ids.
+    /// files' GetFindFreq and SetFindFreq are the value; their other named getters and setters are
+    /// the options, which the panel's GetOption01-25 and SetOption01-25 number.
     /// </summary>
     public sealed class MenuSettingsData
     {
@@ -319,132 +319,132 @@ namespace Pelratix.App.BaseClass.Datas
             menuValue = value;
         }
 
-        public int GetMenuValue01()
+        public int GetFindFreq()
         {
             return menuValue;
         }
 
-        public bool GetMenuValue02()
+        public bool GetSquelchOnOff()
         {
             return option01;
         }
 
-        public bool GetMenuValue03()
+        public bool GetBdfFilter()
         {
             return option02;
         }
 
-        public bool GetMenuValue04()
+        public bool GetBdfAmp()
         {
             return option03;
         }
 
-        public bool GetMenuValue05()
+        public bool GetBdfAttn()
         {
             return option04;
         }
 
-        public bool GetMenuValue06()
+        public bool GetCompression()
         {
             return option05;
         }
 
-        public bool GetMenuValue07()
+        public bool GetAuxFilter()
         {
             return option06;
         }
 
-        public bool GetMenuValue08()
+        public bool GetAuxAmp()
         {
             return option07;
         }
 
-        public bool GetMenuValue09()
+        public bool GetOverload()
         {
             return option08;
         }
 
-        public bool GetMenuValue10()
+        public bool GetHfdAttn()
         {
             return option09;
         }
 
-        public bool GetMenuValue11()
+        public bool GetHfdAmp()
         {
             return option10;
         }
 
-        public bool GetMenuValue12()
+        public bool GetBoardFilter()
         {
             return option11;
         }
 
-        public bool GetMenuValue13()
+        public bool GetBoardAmp()
         {
             return option12;
         }
 
-        public bool GetMenuValue14()
+        public bool GetBoardAttn()
         {
             return option13;
         }
 
-        public bool GetMenuValue15()
+        public bool GetCompassTop()
         {
             return option14;
         }
 
-        public bool GetMenuValue16()
+        public bool GetSplbExtra()
         {
             return option15;
         }
 
-        public bool GetMenuValue17()
+        public bool GetCompassMid()
         {
             return option16;
         }
 
-        public bool GetMenuValue18()
+        public bool GetCompassBottom()
         {
             return option17;
         }
 
-        public bool GetMenuValue19()
+        public bool GetSplb()
         {
             return option18;
         }
 
-        public bool GetMenuValue20()
+        public bool GetRecSelect()
         {
             return option19;
         }
 
-        public bool GetMenuValue21()
+        public bool GetLinearExtDischarge()
         {
             return option20;
         }
 
-        public bool GetMenuValue22()
+        public bool GetSimulator()
         {
             return option21;
         }
 
-        public bool GetMenuValue23()
+        public bool GetExternAt2506()
         {
             return option22;
         }
 
-        public bool GetMenuValue24()
+        public bool GetExtAnt()
         {
             return option23;
         }
 
-        public bool GetMenuValue25()
+        public bool GetBypass()
         {
             return option24;
         }
 
-        public bool GetMenuValue26()
+        public bool GetSplbAmp()
         {
             return option25;
         }
