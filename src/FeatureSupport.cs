@@ -9,15 +9,15 @@ public class FeatureSupport {
         return false;
     }
 
-    public virtual bool IsFeatureTwoSupported() {
+    public virtual bool HasMainGroupValue() {
         return false;
     }
 
-    public virtual bool IsFeatureThreeSupported() {
+    public virtual bool HasAltGroup() {
         return false;
     }
 
-    public virtual bool IsFeatureFourSupported() {
+    public virtual bool HasOneTouchCalls() {
         return false;
     }
 }

@@ -26,7 +26,7 @@ internal sealed partial class ProjectImporter
             if (!oks.ToString().Equals(atts)) return true;
             string value = null;
 
-            if (support.IsFeatureTwoSupported())
+            if (support.HasMainGroupValue())
             {
                 value = GetChildText(node, StringDecoder.GetString(1914268661));
                 // Convert.ToInt32 returns 0 for a null string but throws FormatException for an
@@ -112,9 +112,9 @@ internal sealed partial class ProjectImporter
                 }
             }
 
-            // The alternate group node and all of its options are touched only when feature three
+            // The alternate group node and all of its options are touched only when the alternate group
             // is supported. Files without that group then load cleanly on devices lacking it.
-            if (support.IsFeatureThreeSupported())
+            if (support.HasAltGroup())
             {
                 if (options.GetAltMainOption().IsEnabled())
                 {
@@ -166,9 +166,9 @@ internal sealed partial class ProjectImporter
                 }
             }
 
-            // The one-touch list is read only when feature four is supported. If the list node is
+            // The one-touch list is read only when HasOneTouchCalls. If the list node is
             // absent, SelectNodes on null throws and the method returns false.
-            if (support.IsFeatureFourSupported())
+            if (support.HasOneTouchCalls())
             {
                 groupNode = node.SelectSingleNode(StringDecoder.GetString(1914268466));
                 XmlNodeList items = groupNode.SelectNodes(StringDecoder.GetString(1914267863));

@@ -177,7 +177,7 @@ sealed partial class ProjectImporter
         {
             writer.WriteStartElement(StringDecoder.GetString(1914268632));
             WriteElement(writer, StringDecoder.GetString(1914267235), version.ToString());
-            if (support.IsFeatureTwoSupported())
+            if (support.HasMainGroupValue())
             {
                 WriteElement(writer, StringDecoder.GetString(1914268661), settings.GetPrimaryButtons().ToString());
             }
@@ -249,9 +249,9 @@ sealed partial class ProjectImporter
                 writer.WriteEndElement();
             }
             writer.WriteEndElement();
-            // The secondary main block and its container are written only when feature three is
+            // The secondary main block and its container are written only when the alternate group is
             // supported. Without it the section has no secondary button data at all.
-            if (support.IsFeatureThreeSupported())
+            if (support.HasAltGroup())
             {
                 if (options.GetSecondaryMainOption().IsEnabled())
                 {
@@ -300,7 +300,7 @@ sealed partial class ProjectImporter
             }
             // Each item of GetPrimaryButtons() becomes one child element, written by
             // WriteSettings. An empty collection still yields the empty outer element.
-            if (support.IsFeatureFourSupported())
+            if (support.HasOneTouchCalls())
             {
                 writer.WriteStartElement(StringDecoder.GetString(1914268466));
                 foreach (OneTouchCallConfig config in settings.GetPrimaryButtons())

@@ -76,7 +76,7 @@ public sealed class SchedulePanel : UserControl
             if (buttonOptions[row].HasSecondValue())
                 SetValue(row, true, (int)nudSecond[row].Value);
         }
-        if (!support.IsFeatureFourSupported())
+        if (!support.HasOneTouchCalls())
         {
             return;
         }
@@ -91,11 +91,11 @@ public sealed class SchedulePanel : UserControl
     }
 
     /// <summary>
-    /// The secondary set's rows exist only with feature three.
+    /// The secondary set's rows exist only with HasAltGroup.
     /// </summary>
     private bool IsShown(int row)
     {
-        return buttonOptions[row].IsEnabled() && (row < 6 || support.IsFeatureThreeSupported());
+        return buttonOptions[row].IsEnabled() && (row < 6 || support.HasAltGroup());
     }
 
     private int GetValue(int row, bool second)
@@ -150,8 +150,8 @@ public sealed class SchedulePanel : UserControl
             nudCallIds.Add(nudCallId);
             cbCallTypes.Add(cbCallType);
             nudSlots.Add(nudSlot);
-            PanelLayout.AddRow(tlpMain, "One-touch call " + index, support.IsFeatureFourSupported(), nudCallId, cbCallType);
-            PanelLayout.AddRow(tlpMain, "One-touch slot " + index, support.IsFeatureFourSupported(), nudSlot);
+            PanelLayout.AddRow(tlpMain, "One-touch call " + index, support.HasOneTouchCalls(), nudCallId, cbCallType);
+            PanelLayout.AddRow(tlpMain, "One-touch slot " + index, support.HasOneTouchCalls(), nudSlot);
         }
         Validated += new EventHandler(SchedulePanel_Validated);
     }

@@ -1247,17 +1247,17 @@ namespace Pelratix.App.BaseClass.Datas
     /// </summary>
     public sealed class ButtonFeatures : FeatureSupport
     {
-        public override bool IsFeatureTwoSupported()
+        public override bool HasMainGroupValue()
         {
             return true;
         }
 
-        public override bool IsFeatureThreeSupported()
+        public override bool HasAltGroup()
         {
             return true;
         }
 
-        public override bool IsFeatureFourSupported()
+        public override bool HasOneTouchCalls()
         {
             return true;
         }
