@@ -50,9 +50,9 @@ public sealed class DispatchPanel : UserControl
         {
             return;
         }
-        if (features.IsExtraFeatureTwoSupported())
+        if (features.HasTimeout())
             scanSettings.SetTimeoutMs((int)nudTimeout.Value);
-        if (features.IsExtraFeatureOneSupported())
+        if (features.HasEnableSwitch())
             scanSettings.SetEnabled(chkEnabled.Checked);
     }
 
@@ -61,8 +61,8 @@ public sealed class DispatchPanel : UserControl
         tlpMain = PanelLayout.Init(this, "DispatchPanel", "Scan");
         nudTimeout = PanelLayout.Number("nudTimeout", 65535);
         chkEnabled = PanelLayout.Check("chkEnabled");
-        PanelLayout.AddRow(tlpMain, "Timeout (ms)", features.IsExtraFeatureTwoSupported(), nudTimeout);
-        PanelLayout.AddRow(tlpMain, "Enabled", features.IsExtraFeatureOneSupported(), chkEnabled);
+        PanelLayout.AddRow(tlpMain, "Timeout (ms)", features.HasTimeout(), nudTimeout);
+        PanelLayout.AddRow(tlpMain, "Enabled", features.HasEnableSwitch(), chkEnabled);
         Load += new EventHandler(DispatchPanel_Load);
         Validated += new EventHandler(DispatchPanel_Validated);
     }

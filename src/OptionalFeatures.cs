@@ -4,11 +4,11 @@ public class OptionalFeatures {
     /// <summary>
     /// Every optional feature is off unless a subclass overrides its check.
     /// </summary>
-    public virtual bool IsExtraFeatureOneSupported() {
+    public virtual bool HasEnableSwitch() {
         return false;
     }
 
-    public virtual bool IsExtraFeatureTwoSupported() {
+    public virtual bool HasTimeout() {
         return false;
     }
 

@@ -322,10 +322,10 @@ internal sealed partial class ProjectImporter {
 		try {
 			// A byte prints as plain digits, for example 16 becomes "16".
 			WriteElement(writer, StringDecoder.GetString(1914267235), length.ToString());
-			if (features.IsExtraFeatureTwoSupported()) {
+			if (features.HasTimeout()) {
 				WriteElement(writer, StringDecoder.GetString(1914246013), connection.GetTimeoutMs().ToString());
 			}
-			if (features.IsExtraFeatureOneSupported()) {
+			if (features.HasEnableSwitch()) {
 				WriteElement(writer, StringDecoder.GetString(1914245996), connection.IsEnabled().ToString());
 			}
 			result = true;

@@ -276,8 +276,8 @@ internal sealed partial class ProjectImporter
             XmlNode node = doc.SelectSingleNode(StringDecoder.GetString(1914267202)).SelectSingleNode(StringDecoder.GetString(1914245954));
             if (node == null) return true;
             if (!version.ToString().Equals(node[StringDecoder.GetString(1914267235)].InnerText)) return true;
-            if (features.IsExtraFeatureTwoSupported()) settings.SetTimeoutMs(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246013))));
-            if (features.IsExtraFeatureOneSupported()) settings.SetEnabled(Convert.ToBoolean(GetChildText(node, StringDecoder.GetString(1914245996))));
+            if (features.HasTimeout()) settings.SetTimeoutMs(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246013))));
+            if (features.HasEnableSwitch()) settings.SetEnabled(Convert.ToBoolean(GetChildText(node, StringDecoder.GetString(1914245996))));
             return true;
         }
         catch (Exception ex) { ex.ToString(); }

@@ -1268,12 +1268,12 @@ namespace Pelratix.App.BaseClass.Datas
     /// </summary>
     public sealed class ScanFeatures : OptionalFeatures
     {
-        public override bool IsExtraFeatureOneSupported()
+        public override bool HasEnableSwitch()
         {
             return true;
         }
 
-        public override bool IsExtraFeatureTwoSupported()
+        public override bool HasTimeout()
         {
             return true;
         }
