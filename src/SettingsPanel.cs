@@ -14,7 +14,7 @@ public sealed partial class SettingsPanel : UserControl
     internal SettingsPanel(ref Project handler)
     {
         this.Handler = handler;
-        this.Visibility = handler.MaintenanceManager().GetFieldVisibility();
+        this.Visibility = handler.GetData().GetFieldVisibility();
         this.InitializeComponent();
     }
     #region "창이 생길 때 자동으로 DeviceConfigLoad 메소드 호출 "
@@ -28,7 +28,7 @@ public sealed partial class SettingsPanel : UserControl
         // The same refresh is also queued on the maintenance manager, so it can arrive later on
         // another thread. DeviceConfigRefresh marshals itself back onto the UI thread for that
         // case.
-        Handler.MaintenanceManager().Send(new MethodInvoker(DeviceConfigRefresh));
+        Handler.GetData().Send(new MethodInvoker(DeviceConfigRefresh));
     }
     private void SettingsPanel_Validated(object sender, EventArgs e)
     {
@@ -256,7 +256,7 @@ public sealed partial class SettingsPanel : UserControl
             this.Invoke(invoker);
             return;
         }
-        this.Entity = this.Handler.MaintenanceManager().GetGeneralSettings();
+        this.Entity = this.Handler.GetData().GetGeneralSettings();
         // With no stored settings nothing is shown, and Entity stays null, so a later Update
         // writes nothing back.
         if (this.Entity != null)

@@ -47,11 +47,6 @@ namespace Pelratix.App.BaseClass.Datas
             return data;
         }
 
-        public ImageData MaintenanceManager()
-        {
-            return data;
-        }
-
         public ImageData GetCapabilities()
         {
             return data;
