@@ -300,10 +300,10 @@ public sealed class
     }
 
     /// <summary>
-    /// Получить элемент по порядковому номеру
+    /// Gets the item with the given order number.
     /// </summary>
-    /// <param name="order">Порядковый номер</param>
-    /// <returns>Элемент с таким номером, иначе null</returns>
+    /// <param name="order">The order number</param>
+    /// <returns>The item with that number, otherwise null</returns>
     public SignalItem FindByOrder(int order) {
         foreach (SignalItem item in InnerList) {
             int itemOrder = item.GetOrder();
