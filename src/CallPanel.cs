@@ -42,11 +42,11 @@ public sealed class CallPanel : UserControl
         DefaultFeatureSet features = project.GetData().GetOptions();
         shown = new bool[]
         {
-            features.IsFeatureDisabled13(), features.IsFeatureDisabled11(), features.IsFeatureDisabled10(),
-            features.IsFeatureDisabled09(), features.IsFeatureDisabled12(), features.IsFeatureDisabled07(),
-            features.IsFeatureDisabled16(), features.IsFeatureDisabled04(), features.IsFeatureDisabled14(),
-            features.IsFeatureDisabled17(), features.IsFeatureDisabled08(), features.IsFeatureDisabled05(),
-            features.IsFeatureDisabled06(), features.IsFeatureDisabled15()
+            features.HasField13(), features.HasField11(), features.HasField10(),
+            features.HasField09(), features.HasField12(), features.HasField07(),
+            features.HasField16(), features.HasField04(), features.HasField14(),
+            features.HasField17(), features.HasField08(), features.HasField05(),
+            features.HasField06(), features.HasField15()
         };
         InitializeComponent();
     }

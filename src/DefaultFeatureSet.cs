@@ -1,94 +1,94 @@
 /// <summary>
-/// Every check returns false, so no feature is ever reported as disabled by this set.
+/// Every check returns false, so this set has none of the fields.
 /// </summary>
 public sealed class DefaultFeatureSet
 {
-	public bool IsFeatureDisabled01()
+	public bool HasField01()
 	{
 		return false;
 	}
 
-	public bool IsFeatureDisabled02()
+	public bool HasField02()
 	{
 		return false;
 	}
 
-	public bool IsFeatureDisabled03()
+	public bool HasField03()
 	{
 		return false;
 	}
 
-	public bool IsFeatureDisabled04()
+	public bool HasField04()
 	{
 		return false;
 	}
 
-	public bool IsFeatureDisabled05()
+	public bool HasField05()
 	{
 		return false;
 	}
 
-	public bool IsFeatureDisabled06()
+	public bool HasField06()
 	{
 		return false;
 	}
 
-	public bool IsFeatureDisabled07()
+	public bool HasField07()
 	{
 		return false;
 	}
 
-	public bool IsFeatureDisabled08()
+	public bool HasField08()
 	{
 		return false;
 	}
 
-	public bool IsFeatureDisabled09()
+	public bool HasField09()
 	{
 		return false;
 	}
 
-	public bool IsFeatureDisabled10()
+	public bool HasField10()
 	{
 		return false;
 	}
 
-	public bool IsFeatureDisabled11()
+	public bool HasField11()
 	{
 		return false;
 	}
 
-	public bool IsFeatureDisabled12()
+	public bool HasField12()
 	{
 		return false;
 	}
 
-	public bool IsFeatureDisabled13()
+	public bool HasField13()
 	{
 		return false;
 	}
 
-	public bool IsFeatureDisabled14()
+	public bool HasField14()
 	{
 		return false;
 	}
 
-	public bool IsFeatureDisabled15()
+	public bool HasField15()
 	{
 		return false;
 	}
 
-	public bool IsFeatureDisabled16()
+	public bool HasField16()
 	{
 		return false;
 	}
 
-	public bool IsFeatureDisabled17()
+	public bool HasField17()
 	{
 		return false;
 	}
 
-	public bool IsFeatureDisabled18()
+	public bool HasField18()
 	{
 		return false;
 	}

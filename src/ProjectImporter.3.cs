@@ -347,23 +347,23 @@ internal sealed partial class ProjectImporter
                 // sets.
                 MdcEntry entry = signaling.FindEntry(Convert.ToInt32(value)); if (entry == null) { entry = new MdcEntry(); entry.ID = Convert.ToInt32(value); signaling.Add(entry); }
                 entry.Name = GetChildText(xn, StringDecoder.GetString(1914265475));
-                if (features.IsFeatureDisabled13()) { value = GetChildText(xn, StringDecoder.GetString(1914269191)); entry.SetField13(Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled11()) { value = GetChildText(xn, StringDecoder.GetString(1914269239)); entry.SetField11(Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled10()) { value = GetChildText(xn, StringDecoder.GetString(1914269230)); entry.SetField10(Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled09()) { value = GetChildText(xn, StringDecoder.GetString(1914269659)); entry.SetField09(Convert.ToInt32(value)); }
+                if (features.HasField13()) { value = GetChildText(xn, StringDecoder.GetString(1914269191)); entry.SetField13(Convert.ToInt32(value)); }
+                if (features.HasField11()) { value = GetChildText(xn, StringDecoder.GetString(1914269239)); entry.SetField11(Convert.ToInt32(value)); }
+                if (features.HasField10()) { value = GetChildText(xn, StringDecoder.GetString(1914269230)); entry.SetField10(Convert.ToInt32(value)); }
+                if (features.HasField09()) { value = GetChildText(xn, StringDecoder.GetString(1914269659)); entry.SetField09(Convert.ToInt32(value)); }
                 // The decimal cast decides which SetValue overload is bound. This line and the
                 // later SetValue call are separate writes, made in this order.
-                if (features.IsFeatureDisabled12()) { value = GetChildText(xn, StringDecoder.GetString(1914269687)); entry.SetValue((decimal)Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled07()) { value = GetChildText(xn, StringDecoder.GetString(1914269672)); entry.SetField07(Convert.ToInt32(value)); }
-                features.IsFeatureDisabled18();
-                if (features.IsFeatureDisabled16()) { value = GetChildText(xn, StringDecoder.GetString(1914269598)); entry.SetField16(Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled04()) { value = GetChildText(xn, StringDecoder.GetString(1914269620)); entry.SetValue(Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled14()) { value = GetChildText(xn, StringDecoder.GetString(1914267947)); entry.SetField14(Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled17()) { value = GetChildText(xn, StringDecoder.GetString(1914269625)); entry.SetField17(Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled08()) { value = GetChildText(xn, StringDecoder.GetString(1914269525)); entry.SetField08(Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled05()) { value = GetChildText(xn, StringDecoder.GetString(1914269531)); entry.SetField05(Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled06()) { value = GetChildText(xn, StringDecoder.GetString(1914269515)); entry.SetField06(Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled15()) { value = GetChildText(xn, StringDecoder.GetString(1914269541)); entry.SetField15(Convert.ToInt32(value)); }
+                if (features.HasField12()) { value = GetChildText(xn, StringDecoder.GetString(1914269687)); entry.SetValue((decimal)Convert.ToInt32(value)); }
+                if (features.HasField07()) { value = GetChildText(xn, StringDecoder.GetString(1914269672)); entry.SetField07(Convert.ToInt32(value)); }
+                features.HasField18();
+                if (features.HasField16()) { value = GetChildText(xn, StringDecoder.GetString(1914269598)); entry.SetField16(Convert.ToInt32(value)); }
+                if (features.HasField04()) { value = GetChildText(xn, StringDecoder.GetString(1914269620)); entry.SetValue(Convert.ToInt32(value)); }
+                if (features.HasField14()) { value = GetChildText(xn, StringDecoder.GetString(1914267947)); entry.SetField14(Convert.ToInt32(value)); }
+                if (features.HasField17()) { value = GetChildText(xn, StringDecoder.GetString(1914269625)); entry.SetField17(Convert.ToInt32(value)); }
+                if (features.HasField08()) { value = GetChildText(xn, StringDecoder.GetString(1914269525)); entry.SetField08(Convert.ToInt32(value)); }
+                if (features.HasField05()) { value = GetChildText(xn, StringDecoder.GetString(1914269531)); entry.SetField05(Convert.ToInt32(value)); }
+                if (features.HasField06()) { value = GetChildText(xn, StringDecoder.GetString(1914269515)); entry.SetField06(Convert.ToInt32(value)); }
+                if (features.HasField15()) { value = GetChildText(xn, StringDecoder.GetString(1914269541)); entry.SetField15(Convert.ToInt32(value)); }
             }
             return true;
         }

@@ -557,7 +557,7 @@ sealed partial class ProjectImporter
     /// <summary>
     /// Writes one call-list entry as its own element. Unlike the other sections it carries no
     /// version child. The ID and name are always written; every later value is written only when
-    /// its IsFeatureDisabledNN check returns true.
+    /// its HasFieldNN check returns true.
     /// </summary>
     private static bool WriteNode(XmlWriter writer, MdcEntry entry, DefaultFeatureSet features)
     {
@@ -566,63 +566,63 @@ sealed partial class ProjectImporter
             writer.WriteStartElement(StringDecoder.GetString(1914272532));
             WriteElement(writer, StringDecoder.GetString(1914265526), entry.ID.ToString());
             WriteElement(writer, StringDecoder.GetString(1914265475), entry.Name.ToString());
-            if (features.IsFeatureDisabled13())
+            if (features.HasField13())
             {
                 WriteElement(writer, StringDecoder.GetString(1914269191), entry.GetEntryValue01().ToString());
             }
-            if (features.IsFeatureDisabled11())
+            if (features.HasField11())
             {
                 WriteElement(writer, StringDecoder.GetString(1914269239), entry.GetEntryValue02().ToString());
             }
-            if (features.IsFeatureDisabled10())
+            if (features.HasField10())
             {
                 WriteElement(writer, StringDecoder.GetString(1914269230), entry.GetEntryValue03().ToString());
             }
-            if (features.IsFeatureDisabled09())
+            if (features.HasField09())
             {
                 WriteElement(writer, StringDecoder.GetString(1914269659), entry.GetEntryValue04().ToString());
             }
-            if (features.IsFeatureDisabled12())
+            if (features.HasField12())
             {
                 WriteElement(writer, StringDecoder.GetString(1914269687), entry.GetEntryValue05().ToString());
             }
-            if (features.IsFeatureDisabled07())
+            if (features.HasField07())
             {
                 WriteElement(writer, StringDecoder.GetString(1914269672), entry.GetEntryValue06().ToString());
             }
-            features.IsFeatureDisabled18();
+            features.HasField18();
             // Element order follows the order of these checks, not the numbering of the flags (13,
             // 11, 10, 09, 12, 07, 16, …). Moving a block changes where its element appears in the
             // file.
-            if (features.IsFeatureDisabled16())
+            if (features.HasField16())
             {
                 WriteElement(writer, StringDecoder.GetString(1914269598), entry.GetEntryValue07().ToString());
             }
-            if (features.IsFeatureDisabled04())
+            if (features.HasField04())
             {
                 WriteElement(writer, StringDecoder.GetString(1914269620), entry.GetEntryValue08().ToString());
             }
-            if (features.IsFeatureDisabled14())
+            if (features.HasField14())
             {
                 WriteElement(writer, StringDecoder.GetString(1914267947), entry.GetEntryValue09().ToString());
             }
-            if (features.IsFeatureDisabled17())
+            if (features.HasField17())
             {
                 WriteElement(writer, StringDecoder.GetString(1914269625), entry.GetEntryValue10().ToString());
             }
-            if (features.IsFeatureDisabled08())
+            if (features.HasField08())
             {
                 WriteElement(writer, StringDecoder.GetString(1914269525), entry.GetEntryValue11().ToString());
             }
-            if (features.IsFeatureDisabled05())
+            if (features.HasField05())
             {
                 WriteElement(writer, StringDecoder.GetString(1914269531), entry.GetEntryValue12().ToString());
             }
-            if (features.IsFeatureDisabled06())
+            if (features.HasField06())
             {
                 WriteElement(writer, StringDecoder.GetString(1914269515), entry.GetEntryValue13().ToString());
             }
-            if (features.IsFeatureDisabled15())
+            if (features.HasField15())
             {
                 WriteElement(writer, StringDecoder.GetString(1914269541), entry.GetEntryValue14().ToString());
             }
