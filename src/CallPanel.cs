@@ -9,22 +9,21 @@ using Pelratix.Windows.Forms;
 public sealed class CallPanel : UserControl
 {
     // The values in the order the export writes them, with the flag that shows each and the
-    // setter the reader uses for it (SetFieldNN goes with flag NN; flags 12 and 04 take SetValue's
-    // decimal and int overloads).
+    // setter the reader uses for it (GetFieldNN and SetFieldNN go with flag HasFieldNN).
     private static readonly Func<MdcEntry, decimal>[] Getters =
     {
-        e => e.GetEntryValue01(), e => e.GetEntryValue02(), e => e.GetEntryValue03(),
-        e => e.GetEntryValue04(), e => e.GetEntryValue05(), e => e.GetEntryValue06(),
-        e => e.GetEntryValue07(), e => e.GetEntryValue08(), e => e.GetEntryValue09(),
-        e => e.GetEntryValue10(), e => e.GetEntryValue11(), e => e.GetEntryValue12(),
-        e => e.GetEntryValue13(), e => e.GetEntryValue14()
+        e => e.GetField13(), e => e.GetField11(), e => e.GetField10(),
+        e => e.GetField09(), e => e.GetField12(), e => e.GetField07(),
+        e => e.GetField16(), e => e.GetField04(), e => e.GetField14(),
+        e => e.GetField17(), e => e.GetField08(), e => e.GetField05(),
+        e => e.GetField06(), e => e.GetField15()
     };
 
     private static readonly Action<MdcEntry, decimal>[] Setters =
     {
         (e, v) => e.SetField13((int)v), (e, v) => e.SetField11((int)v), (e, v) => e.SetField10((int)v),
-        (e, v) => e.SetField09((int)v), (e, v) => e.SetValue(v), (e, v) => e.SetField07((int)v),
-        (e, v) => e.SetField16((int)v), (e, v) => e.SetValue((int)v), (e, v) => e.SetField14((int)v),
+        (e, v) => e.SetField09((int)v), (e, v) => e.SetField12(v), (e, v) => e.SetField07((int)v),
+        (e, v) => e.SetField16((int)v), (e, v) => e.SetField04((int)v), (e, v) => e.SetField14((int)v),
         (e, v) => e.SetField17((int)v), (e, v) => e.SetField08((int)v), (e, v) => e.SetField05((int)v),
         (e, v) => e.SetField06((int)v), (e, v) => e.SetField15((int)v)
     };

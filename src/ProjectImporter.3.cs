@@ -351,13 +351,11 @@ internal sealed partial class ProjectImporter
                 if (features.HasField11()) { value = GetChildText(xn, StringDecoder.GetString(1914269239)); entry.SetField11(Convert.ToInt32(value)); }
                 if (features.HasField10()) { value = GetChildText(xn, StringDecoder.GetString(1914269230)); entry.SetField10(Convert.ToInt32(value)); }
                 if (features.HasField09()) { value = GetChildText(xn, StringDecoder.GetString(1914269659)); entry.SetField09(Convert.ToInt32(value)); }
-                // The decimal cast decides which SetValue overload is bound. This line and the
-                // later SetValue call are separate writes, made in this order.
-                if (features.HasField12()) { value = GetChildText(xn, StringDecoder.GetString(1914269687)); entry.SetValue((decimal)Convert.ToInt32(value)); }
+                if (features.HasField12()) { value = GetChildText(xn, StringDecoder.GetString(1914269687)); entry.SetField12(Convert.ToInt32(value)); }
                 if (features.HasField07()) { value = GetChildText(xn, StringDecoder.GetString(1914269672)); entry.SetField07(Convert.ToInt32(value)); }
                 features.HasField18();
                 if (features.HasField16()) { value = GetChildText(xn, StringDecoder.GetString(1914269598)); entry.SetField16(Convert.ToInt32(value)); }
-                if (features.HasField04()) { value = GetChildText(xn, StringDecoder.GetString(1914269620)); entry.SetValue(Convert.ToInt32(value)); }
+                if (features.HasField04()) { value = GetChildText(xn, StringDecoder.GetString(1914269620)); entry.SetField04(Convert.ToInt32(value)); }
                 if (features.HasField14()) { value = GetChildText(xn, StringDecoder.GetString(1914267947)); entry.SetField14(Convert.ToInt32(value)); }
                 if (features.HasField17()) { value = GetChildText(xn, StringDecoder.GetString(1914269625)); entry.SetField17(Convert.ToInt32(value)); }
                 if (features.HasField08()) { value = GetChildText(xn, StringDecoder.GetString(1914269525)); entry.SetField08(Convert.ToInt32(value)); }

@@ -568,27 +568,27 @@ sealed partial class ProjectImporter
             WriteElement(writer, StringDecoder.GetString(1914265475), entry.Name.ToString());
             if (features.HasField13())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269191), entry.GetEntryValue01().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269191), entry.GetField13().ToString());
             }
             if (features.HasField11())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269239), entry.GetEntryValue02().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269239), entry.GetField11().ToString());
             }
             if (features.HasField10())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269230), entry.GetEntryValue03().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269230), entry.GetField10().ToString());
             }
             if (features.HasField09())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269659), entry.GetEntryValue04().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269659), entry.GetField09().ToString());
             }
             if (features.HasField12())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269687), entry.GetEntryValue05().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269687), entry.GetField12().ToString());
             }
             if (features.HasField07())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269672), entry.GetEntryValue06().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269672), entry.GetField07().ToString());
             }
             features.HasField18();
             // Element order follows the order of these checks, not the numbering of the flags (13,
@@ -596,35 +596,35 @@ sealed partial class ProjectImporter
             // file.
             if (features.HasField16())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269598), entry.GetEntryValue07().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269598), entry.GetField16().ToString());
             }
             if (features.HasField04())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269620), entry.GetEntryValue08().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269620), entry.GetField04().ToString());
             }
             if (features.HasField14())
             {
-                WriteElement(writer, StringDecoder.GetString(1914267947), entry.GetEntryValue09().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914267947), entry.GetField14().ToString());
             }
             if (features.HasField17())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269625), entry.GetEntryValue10().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269625), entry.GetField17().ToString());
             }
             if (features.HasField08())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269525), entry.GetEntryValue11().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269525), entry.GetField08().ToString());
             }
             if (features.HasField05())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269531), entry.GetEntryValue12().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269531), entry.GetField05().ToString());
             }
             if (features.HasField06())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269515), entry.GetEntryValue13().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269515), entry.GetField06().ToString());
             }
             if (features.HasField15())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269541), entry.GetEntryValue14().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269541), entry.GetField15().ToString());
             }
             // Closes the entry element. A failure partway leaves it open and the method returns
             // false.

@@ -62,7 +62,7 @@ public class EncodingTests
         a.GetPowerOnPwd().SetPassword("1234");
         a.GetTimeZoneSetting().SetZoneIndex(0);
         a.GetSignaling().SetRepeating(true);
-        a.GetSignaling().GetMdcEntries()[0].SetValue(1.5m);
+        a.GetSignaling().GetMdcEntries()[0].SetField12(1.5m);
         a.GetSignaling().GetRedAlerts()[0].SetPriority(3);
         a.GetSignals().GetAnalogSignals()[0].Name = "A1";
         a.GetPages().GetAll()[0].Name = "RX";

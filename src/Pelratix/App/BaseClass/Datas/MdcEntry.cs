@@ -4,38 +4,38 @@ namespace Pelratix.App.BaseClass.Datas
 {
     /// <summary>
     /// An MDC signaling entry: an ID, a name unique in the signaling system, and its values. The
-    /// reader's SetFieldNN and SetValue set the value the writer's GetEntryValueNN writes under the
-    /// same element. Entries sort by name.
+    /// reader's SetFieldNN sets the value the writer's GetFieldNN writes under the same element;
+    /// the fields stand in the order the writer writes them. Entries sort by name.
     /// </summary>
     public sealed class MdcEntry : IComparable
     {
-        private int entryValue01;
+        private int field13;
 
-        private int entryValue02;
+        private int field11;
 
-        private int entryValue03;
+        private int field10;
 
-        private int entryValue04;
+        private int field09;
 
-        private decimal entryValue05;
+        private decimal field12;
 
-        private int entryValue06;
+        private int field07;
 
-        private int entryValue07;
+        private int field16;
 
-        private int entryValue08;
+        private int field04;
 
-        private int entryValue09;
+        private int field14;
 
-        private int entryValue10;
+        private int field17;
 
-        private int entryValue11;
+        private int field08;
 
-        private int entryValue12;
+        private int field05;
 
-        private int entryValue13;
+        private int field06;
 
-        private int entryValue14;
+        private int field15;
 
         public int ID { get; set; }
 
@@ -49,144 +49,144 @@ namespace Pelratix.App.BaseClass.Datas
             return 65535;
         }
 
-        public int GetEntryValue01()
+        public int GetField13()
         {
-            return entryValue01;
+            return field13;
         }
 
-        public int GetEntryValue02()
+        public int GetField11()
         {
-            return entryValue02;
+            return field11;
         }
 
-        public int GetEntryValue03()
+        public int GetField10()
         {
-            return entryValue03;
+            return field10;
         }
 
-        public int GetEntryValue04()
+        public int GetField09()
         {
-            return entryValue04;
+            return field09;
         }
 
-        public decimal GetEntryValue05()
+        public decimal GetField12()
         {
-            return entryValue05;
+            return field12;
         }
 
-        public int GetEntryValue06()
+        public int GetField07()
         {
-            return entryValue06;
+            return field07;
         }
 
-        public int GetEntryValue07()
+        public int GetField16()
         {
-            return entryValue07;
+            return field16;
         }
 
-        public int GetEntryValue08()
+        public int GetField04()
         {
-            return entryValue08;
+            return field04;
         }
 
-        public int GetEntryValue09()
+        public int GetField14()
         {
-            return entryValue09;
+            return field14;
         }
 
-        public int GetEntryValue10()
+        public int GetField17()
         {
-            return entryValue10;
+            return field17;
         }
 
-        public int GetEntryValue11()
+        public int GetField08()
         {
-            return entryValue11;
+            return field08;
         }
 
-        public int GetEntryValue12()
+        public int GetField05()
         {
-            return entryValue12;
+            return field05;
         }
 
-        public int GetEntryValue13()
+        public int GetField06()
         {
-            return entryValue13;
+            return field06;
         }
 
-        public int GetEntryValue14()
+        public int GetField15()
         {
-            return entryValue14;
+            return field15;
         }
 
-        public void SetValue(int value)
+        public void SetField04(int value)
         {
-            entryValue08 = value;
+            field04 = value;
         }
 
         public void SetField05(int value)
         {
-            entryValue12 = value;
+            field05 = value;
         }
 
         public void SetField06(int value)
         {
-            entryValue13 = value;
+            field06 = value;
         }
 
         public void SetField07(int value)
         {
-            entryValue06 = value;
+            field07 = value;
         }
 
         public void SetField08(int value)
         {
-            entryValue11 = value;
+            field08 = value;
         }
 
         public void SetField09(int value)
         {
-            entryValue04 = value;
+            field09 = value;
         }
 
         public void SetField10(int value)
         {
-            entryValue03 = value;
+            field10 = value;
         }
 
         public void SetField11(int value)
         {
-            entryValue02 = value;
+            field11 = value;
         }
 
         public void SetField13(int value)
         {
-            entryValue01 = value;
+            field13 = value;
         }
 
         public void SetField14(int value)
         {
-            entryValue09 = value;
+            field14 = value;
         }
 
         public void SetField15(int value)
         {
-            entryValue14 = value;
+            field15 = value;
         }
 
         public void SetField16(int value)
         {
-            entryValue07 = value;
+            field16 = value;
         }
 
         public void SetField17(int value)
         {
-            entryValue10 = value;
+            field17 = value;
         }
 
-        public void SetValue(decimal value)
+        public void SetField12(decimal value)
         {
-            entryValue05 = value;
+            field12 = value;
         }
 
         public int CompareTo(object obj)
