@@ -20,9 +20,7 @@ public sealed class
     }
 
     public CallGroup GetOwner() {
-        HierarchicalItems items = this;
-        CallGroup group = items.owner;
-        return group;
+        return owner;
     }
 
     public void SetOwner(CallGroup group) {
@@ -34,8 +32,7 @@ public sealed class
             return null;
         }
 
-        ChannelCollection channels = GetOwner().GetChannels();
-        return channels;
+        return GetOwner().GetChannels();
     }
 
     /// <summary>
@@ -43,14 +40,12 @@ public sealed class
     /// </summary>
     public SignalItem this[int index] {
         get {
-            SignalItem item = FindByIndex(index);
-            return item;
+            return FindByIndex(index);
         }
     }
 
     public SignalItem GetByName(string name) {
-        SignalItem item = FindByName(name);
-        return item;
+        return FindByName(name);
     }
 
     /// <summary>
@@ -238,8 +233,7 @@ public sealed class
                 continue;
             }
 
-            const bool found = true;
-            return found;
+            return true;
         }
 
         return false;
@@ -254,8 +248,7 @@ public sealed class
                 continue;
             }
 
-            const bool found = true;
-            return found;
+            return true;
         }
 
         return false;
@@ -269,8 +262,7 @@ public sealed class
             if (item.GetName()
                     .Equals(
                      name)) {
-                const bool found = true;
-                return found;
+                return true;
             }
         }
 
@@ -278,9 +270,7 @@ public sealed class
     }
 
     public int IndexOfItem(SignalItem item) {
-        int position = InnerList.IndexOf(
-            item);
-        return position;
+        return InnerList.IndexOf(item);
     }
 
     private SignalItem FindByIndex(int index) {
@@ -292,8 +282,7 @@ public sealed class
                 continue;
             }
 
-            var found = item;
-            return found;
+            return item;
         }
 
         return null;
@@ -313,8 +302,7 @@ public sealed class
                 continue;
             }
 
-            var found = item;
-            return found;
+            return item;
         }
 
         return null;
@@ -328,8 +316,7 @@ public sealed class
                 continue;
             }
 
-            SignalItem found = item;
-            return found;
+            return item;
         }
 
         return null;
@@ -453,11 +440,7 @@ public sealed class
     /// the item can be added again.
     /// </summary>
     public void Remove(SignalItem item) {
-        SignalItem target = item;
-
-        if ((target
-             ==
-             null)) {
+        if (item == null) {
             return;
         }
 
