@@ -3,8 +3,7 @@ using System.Collections;
 using System.Text;
 
 // ReSharper disable once CheckNamespace
-public sealed class
-    HierarchicalItems : System.Collections.CollectionBase {
+public sealed class HierarchicalItems : System.Collections.CollectionBase {
     /// <summary>
     /// The owning group; the constructor rejects null, although SetOwner can still replace it.
     /// </summary>
@@ -58,17 +57,13 @@ public sealed class
             return new SignalItem();
         }
 
-        if (GetOwner()
-            .
-                CanAddItems()) {
+        if (GetOwner().CanAddItems()) {
             var item = new SignalItem();
             item.SetIndex(GetFirstFreeIndex());
             item.SetOrder(GetFirstFreeOrder());
-            string name = (item.GetIndex()
-                                            + 1).ToString(GetOwner().GetChannels().GetTitle());
+            string name = (item.GetIndex() + 1).ToString(GetOwner().GetChannels().GetTitle());
 
-            if (GetRootNode()
-                    .ContainsSignalName(name)) {
+            if (GetRootNode().ContainsSignalName(name)) {
                 item.SetName(GenerateUniqueKey(name));
             }
             else {
@@ -86,11 +81,8 @@ public sealed class
     /// taken, which can duplicate an existing number.
     /// </summary>
     public int GetFirstFreeIndex() {
-        for (int index = 0;
-             index < GetOwner().GetChannels().MaxSignalCount();
-             index++) {
-            if (!GetRootNode()
-                     .ContainsSignalNumber(index)) {
+        for (int index = 0; index < GetOwner().GetChannels().MaxSignalCount(); index++) {
+            if (!GetRootNode().ContainsSignalNumber(index)) {
                 return index;
             }
         }
@@ -103,9 +95,7 @@ public sealed class
     /// as "unassigned".
     /// </summary>
     public int GetFirstFreeOrder() {
-        for (int order = 1;
-             order <= GetOwner().GetChannels().MaxCallCount();
-             order++) {
+        for (int order = 1; order <= GetOwner().GetChannels().MaxCallCount(); order++) {
             if (!ContainsOrder(order)) {
                 return order;
             }
@@ -124,13 +114,9 @@ public sealed class
 
         while (true) {
             string suffix = StringDecoder.GetString(1914264140) + number,
-                   key = LocalizedStrings.ShortenLabel(name,
-                       8 -
-                       suffix.Length)
-                       + suffix;
+                   key = LocalizedStrings.ShortenLabel(name, 8 - suffix.Length) + suffix;
 
-            if (!GetRootNode()
-                     .ContainsSignalName(key)) {
+            if (!GetRootNode().ContainsSignalName(key)) {
                 return key;
             }
 
@@ -140,9 +126,7 @@ public sealed class
 
     public bool AddObject(object value) {
         var item = value as SignalItem;
-        return item !=
-               null &&
-               Add(item);
+        return item != null && Add(item);
     }
 
     /// <summary>
@@ -153,25 +137,20 @@ public sealed class
     /// </summary>
     public bool Add(SignalItem item) {
         if (item != null) {
-            if (item.GetItems() ==
-                this) {
+            if (item.GetItems() == this) {
                 return true;
             }
 
-            if (GetRootNode() ==
-                null) {
+            if (GetRootNode() == null) {
                 item.Detach();
                 item.SetIndex(0);
-                item.SetOrder(InnerList.Count +
-                                               1);
+                item.SetOrder(InnerList.Count + 1);
                 item.SetItems(this);
                 InnerList.Add(item);
             }
             else {
                 if (item.GetChannels() == GetRootNode()) {
-                    if
-                    (GetOwner()
-                        .CanAddItems()) {
+                    if (GetOwner().CanAddItems()) {
                         item.Detach();
                         item.SetOrder(GetFirstFreeOrder());
                         item.SetItems(this);
@@ -181,21 +160,14 @@ public sealed class
                         return false;
                     }
                 }
-                else
-                if (GetOwner()
-                    .
-                    CanAddItems()
-                    && GetRootNode()
-                        .HasSpareSignalSlots()) {
+                else if (GetOwner().CanAddItems() && GetRootNode().HasSpareSignalSlots()) {
                     item.Detach();
 
-                    if (GetRootNode()
-                            .ContainsSignalNumber(item.GetIndex())) {
+                    if (GetRootNode().ContainsSignalNumber(item.GetIndex())) {
                         item.SetIndex(GetFirstFreeIndex());
                     }
 
-                    if (item.GetOrder() == 0
-                        || ContainsOrder(item.GetOrder())) {
+                    if (item.GetOrder() == 0 || ContainsOrder(item.GetOrder())) {
                         item.SetOrder(GetFirstFreeOrder());
                     }
 
@@ -228,8 +200,7 @@ public sealed class
         foreach (SignalItem item in InnerList) {
             int itemIndex = item.GetIndex();
 
-            if (!itemIndex.Equals(
-                index)) {
+            if (!itemIndex.Equals(index)) {
                 continue;
             }
 
@@ -243,8 +214,7 @@ public sealed class
         foreach (SignalItem item in InnerList) {
             int itemOrder = item.GetOrder();
 
-            if (!itemOrder.Equals(
-                order)) {
+            if (!itemOrder.Equals(order)) {
                 continue;
             }
 
@@ -259,9 +229,7 @@ public sealed class
     /// </summary>
     public bool ContainsName(string name) {
         foreach (SignalItem item in InnerList) {
-            if (item.GetName()
-                    .Equals(
-                     name)) {
+            if (item.GetName().Equals(name)) {
                 return true;
             }
         }
@@ -277,8 +245,7 @@ public sealed class
         foreach (SignalItem item in InnerList) {
             int itemIndex = item.GetIndex();
 
-            if (!itemIndex.Equals(
-                index)) {
+            if (!itemIndex.Equals(index)) {
                 continue;
             }
 
@@ -297,8 +264,7 @@ public sealed class
         foreach (SignalItem item in InnerList) {
             int itemOrder = item.GetOrder();
 
-            if (!itemOrder.Equals(
-                order)) {
+            if (!itemOrder.Equals(order)) {
                 continue;
             }
 
@@ -310,9 +276,7 @@ public sealed class
 
     private SignalItem FindByName(string name) {
         foreach (SignalItem item in InnerList) {
-            if (!item.GetName()
-                      .Equals(
-                       name)) {
+            if (!item.GetName().Equals(name)) {
                 continue;
             }
 
@@ -326,8 +290,7 @@ public sealed class
     /// Ordering is culture-sensitive, and nulls sort before items.
     /// </summary>
     public void SortByName() {
-        if (Count
-            <= 1) {
+        if (Count <= 1) {
             return;
         }
 
@@ -335,23 +298,15 @@ public sealed class
     }
 
     private sealed class NameComparer : IComparer {
-        public int Compare(
-            object x,
-                        object y) {
+        public int Compare(object x, object y) {
             var first = x as SignalItem;
             var second = y as SignalItem;
 
-            if (first
-                == null
-                || second == null) {
+            if (first == null || second == null) {
                 return first != null ? 1 : -1;
             }
 
-            return first
-                   .GetName()
-                   .CompareTo(second
-                      .
-                       GetName());
+            return first.GetName().CompareTo(second.GetName());
         }
     }
 
@@ -373,8 +328,7 @@ public sealed class
     }
 
     public void SortByOrder() {
-        if (Count
-            <= 1) {
+        if (Count <= 1) {
             return;
         }
 
@@ -386,33 +340,19 @@ public sealed class
     /// runs.
     /// </summary>
     internal sealed class OrderComparer : IComparer {
-        public int Compare(
-            object x,
-                        object y) {
+        public int Compare(object x, object y) {
             var first = x as SignalItem;
             var second = y as SignalItem;
 
-            if ((first == null)
-                || second
-                == null) {
+            if ((first == null) || second == null) {
                 return first != null ? 1 : -1;
             }
 
-            if (first.
-                GetOrder()
-                != second.GetOrder()) {
-                return first
-                       .
-                        GetOrder()
-                       .CompareTo(second.
-                        GetOrder());
+            if (first.GetOrder() != second.GetOrder()) {
+                return first.GetOrder().CompareTo(second.GetOrder());
             }
 
-            return first
-                   .GetName()
-                   .CompareTo(second
-                      .
-                       GetName());
+            return first.GetName().CompareTo(second.GetName());
         }
     }
 
@@ -427,8 +367,7 @@ public sealed class
             return;
         }
 
-        if (GetOwner() ==
-            null) {
+        if (GetOwner() == null) {
             return;
         }
 
@@ -444,8 +383,7 @@ public sealed class
             return;
         }
 
-        InnerList.Remove(
-            item);
+        InnerList.Remove(item);
 
         if (item.GetItems() == this) {
             item.SetItems(null);
