@@ -7,7 +7,7 @@ using System.Windows.Forms;
 public sealed class GroupPanel : UserControl
 {
     private Project project;
-    private BoolSource source;
+    private ProjectOptions source;
     private SignalingSystemData signaling;
     private TableLayoutPanel tlpMain;
     private CheckBox chkRxRule;
@@ -40,9 +40,9 @@ public sealed class GroupPanel : UserControl
             return;
         }
         signaling = project.GetData().GetSignalingSystem();
-        chkRxRule.Checked = signaling.GetSignalingValue01();
-        chkTxRule.Checked = signaling.GetSignalingValue02();
-        chkRepeating.Checked = signaling.GetSignalingValue03();
+        chkRxRule.Checked = signaling.GetRxRuleEnable();
+        chkTxRule.Checked = signaling.GetTxRuleEnable();
+        chkRepeating.Checked = signaling.GetRepeating();
     }
 
     private void SaveData()
@@ -51,11 +51,11 @@ public sealed class GroupPanel : UserControl
         {
             return;
         }
-        if (source.HasValue01())
+        if (source.IsRxRuleEnable())
             signaling.SetRxRuleEnable(chkRxRule.Checked);
-        if (source.HasValue02())
+        if (source.IsTxRuleEnable())
             signaling.SetTxRuleEnable(chkTxRule.Checked);
-        if (source.HasValue03())
+        if (source.IsRepeatingEnable())
             signaling.SetRepeating(chkRepeating.Checked);
     }
 
@@ -65,9 +65,9 @@ public sealed class GroupPanel : UserControl
         chkRxRule = PanelLayout.Check("chkRxRule");
         chkTxRule = PanelLayout.Check("chkTxRule");
         chkRepeating = PanelLayout.Check("chkRepeating");
-        PanelLayout.AddRow(tlpMain, "RX rule", source.HasValue01(), chkRxRule);
-        PanelLayout.AddRow(tlpMain, "TX rule", source.HasValue02(), chkTxRule);
-        PanelLayout.AddRow(tlpMain, "Repeating", source.HasValue03(), chkRepeating);
+        PanelLayout.AddRow(tlpMain, "RX rule", source.IsRxRuleEnable(), chkRxRule);
+        PanelLayout.AddRow(tlpMain, "TX rule", source.IsTxRuleEnable(), chkTxRule);
+        PanelLayout.AddRow(tlpMain, "Repeating", source.IsRepeatingEnable(), chkRepeating);
         Load += new EventHandler(GroupPanel_Load);
         Validated += new EventHandler(GroupPanel_Validated);
     }

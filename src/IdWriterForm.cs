@@ -70,7 +70,7 @@ public sealed class IdWriterForm : Form {
         Pelratix.App.Properties.Settings.Default.Save();
         if (this.GetMode() == WriteMode.Write) {
             if (this.idCurrent != 0) {
-                this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__nf5972adc34c669c59ed43ba9().__n313fdbb0ec97f28d7985ff67(this.idCurrent);
+                this.editor.GetProject().GetData().GetGeneralSettings().RadioId(this.idCurrent);
             }
         }
     }
@@ -125,8 +125,8 @@ public sealed class IdWriterForm : Form {
             this.editor = editorForm;
             this.checkBoxIDSerial.Checked = Pelratix.App.Properties.Settings.Default.IDIncrement;
             if (this.GetMode() == WriteMode.Write) {
-                this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__n0f04c3a95483b64cd76b1a3a();
-                this.idCurrent = this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__nf5972adc34c669c59ed43ba9().__n313fdbb0ec97f28d7985ff67();
+                this.editor.GetProject().GetData().CommitChanges();
+                this.idCurrent = this.editor.GetProject().GetData().GetGeneralSettings().RadioId();
                 this.SetID(this.idCurrent);
                 this.checkBoxIDSerial.Enabled = true;
                 this.ValidateIDReset();
@@ -188,7 +188,7 @@ public sealed class IdWriterForm : Form {
                     if (recordRead == null) {
                         MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5638));
                     }
-                    else if (recordRead.aps().ModelCode == this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__n5907418f6ebb1ce5db75adf1().aps().ModelCode) {
+                    else if (recordRead.GetModel().ModelCode == this.editor.GetProject().GetData().GetDeviceInfo().GetModel().ModelCode) {
                         if (this.GetMode() == WriteMode.Write) {
                             e.Result = this.WriteRecord(recordRead);
                         }
@@ -218,7 +218,7 @@ public sealed class IdWriterForm : Form {
 
     private bool WriteRecord(ArchiveEntryRecord recordRead) {
         try {
-            if (this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__n5907418f6ebb1ce5db75adf1().csm().Equals(recordRead.csm())) {
+            if (this.editor.GetProject().GetData().GetDeviceInfo().GetVersion().Equals(recordRead.GetVersion())) {
                 if (RadioProgrammer.WriteRadioConfig(this, this.editor.GetProject(), recordRead, this.dataChannel)) {
                     return true;
                 }
@@ -237,9 +237,9 @@ public sealed class IdWriterForm : Form {
 
     private bool ReadRecord(ArchiveEntryRecord recordRead) {
         try {
-            if (!this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__n5907418f6ebb1ce5db75adf1().csm().Equals(recordRead.csm())) {
-                if (this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__n5907418f6ebb1ce5db75adf1().aps().HasEntry(recordRead.csm().GetFirst(), recordRead.csm().GetSecond())) {
-                    this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__n5907418f6ebb1ce5db75adf1().aps(recordRead.csm());
+            if (!this.editor.GetProject().GetData().GetDeviceInfo().GetVersion().Equals(recordRead.GetVersion())) {
+                if (this.editor.GetProject().GetData().GetDeviceInfo().GetModel().HasEntry(recordRead.GetVersion().GetFirst(), recordRead.GetVersion().GetSecond())) {
+                    this.editor.GetProject().GetData().GetDeviceInfo().SetVersion(recordRead.GetVersion());
                 }
                 else {
                     RadioProgrammer.SendNak(this.dataChannel);
@@ -247,12 +247,12 @@ public sealed class IdWriterForm : Form {
                     return false;
                 }
             }
-            DeviceConfig deviceConfig = this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__nf5972adc34c669c59ed43ba9(recordRead.csm());
-            deviceConfig.__nf5972adc34c669c59ed43ba9().__n7b8ecf5a47690f268741a5b2(this.passwordCurrent);
-            deviceConfig.__n5907418f6ebb1ce5db75adf1().aps(recordRead.cso());
+            DeviceConfig deviceConfig = this.editor.GetProject().GetData().CreateImage(recordRead.GetVersion());
+            deviceConfig.GetGeneralSettings().SetPassword(this.passwordCurrent);
+            deviceConfig.GetDeviceInfo().SetFirmwareVersion(recordRead.GetFirmwareVersion());
             string identity;
             if (RadioProgrammer.TryReadIdentity(this.dataChannel, out identity)) {
-                deviceConfig.__n5907418f6ebb1ce5db75adf1().aps(identity);
+                deviceConfig.GetDeviceInfo().SetValue(identity);
                 return RadioProgrammer.TryReadRadio(this, this.editor.GetProject(), deviceConfig, this.dataChannel);
             }
             MessageHelper.ShowWarning(this, LocalizedStrings.FindTextByCode(5667));
@@ -287,7 +287,7 @@ public sealed class IdWriterForm : Form {
     private void SetID(System.Int32 idApplied) {
         this.idNext = idApplied;
         this.labelStartID.Text = this.labelStartIDText + this.idNext.ToString();
-        this.editor.GetProject().__n0df7316afe3fff4bdb235b5d().__nf5972adc34c669c59ed43ba9().__n313fdbb0ec97f28d7985ff67(this.idNext);
+        this.editor.GetProject().GetData().GetGeneralSettings().RadioId(this.idNext);
     }
     private void IDIncrement() {
         if (this.checkBoxIDSerial.Checked == false) {

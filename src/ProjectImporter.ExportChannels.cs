@@ -7,7 +7,7 @@ internal sealed partial class ProjectImporter {
 	/// written only when the source reports support for it, so the set of children depends on the
 	/// model while their order stays fixed.
 	/// </summary>
-	private static bool WriteConfigEntry(XmlWriter writer, ProgramConfig config, EntrySource source) {
+	private static bool WriteConfigEntry(XmlWriter writer, ProgramConfig config, ProjectOptions source) {
 		bool result;
 		try {
 			writer.WriteStartElement(StringDecoder.GetString(1914269449));
@@ -322,10 +322,10 @@ internal sealed partial class ProjectImporter {
 		try {
 			// A byte prints as plain digits, for example 16 becomes "16".
 			WriteElement(writer, StringDecoder.GetString(1914267235), length.ToString());
-			if (features.IsExtraFeatureTwoSupported()) {
+			if (features.HasTimeout()) {
 				WriteElement(writer, StringDecoder.GetString(1914246013), connection.GetTimeoutMs().ToString());
 			}
-			if (features.IsExtraFeatureOneSupported()) {
+			if (features.HasEnableSwitch()) {
 				WriteElement(writer, StringDecoder.GetString(1914245996), connection.IsEnabled().ToString());
 			}
 			result = true;
@@ -340,7 +340,7 @@ internal sealed partial class ProjectImporter {
 	/// Writes one item-record element. Optional fields follow the filter, then a child-id list that
 	/// is written even when the count is zero.
 	/// </summary>
-	private static bool WriteScanList(XmlWriter writer, ItemRecord record, GroupFilter filter) {
+	private static bool WriteScanList(XmlWriter writer, ItemRecord record, ProjectOptions filter) {
 		int index;
 		bool result;
 		try {

@@ -10,7 +10,7 @@ sealed partial class ProjectImporter
     /// the visibility object allows. Returns true on success. On any exception it logs the
     /// exception text and returns false, and the section element opened first is left unclosed.
     /// </summary>
-    private static bool WriteGeneralSettings(XmlWriter writer, GeneralSettingsData settings, FieldVisibility2 visibility, byte version)
+    private static bool WriteGeneralSettings(XmlWriter writer, GeneralSettingsData settings, ProjectOptions visibility, byte version)
     {
         try
         {
@@ -170,13 +170,13 @@ sealed partial class ProjectImporter
     /// blocks, and the one-touch list. Each block is gated by the supplied support and options
     /// objects. Returns true only if every write completes.
     /// </summary>
-    private static bool WriteButtonSettings(XmlWriter writer, ButtonSettingsData settings, FeatureSupport support, GeometryOptions options, byte version)
+    private static bool WriteButtonSettings(XmlWriter writer, ButtonSettingsData settings, FeatureSupport support, ProjectOptions options, byte version)
     {
         try
         {
             writer.WriteStartElement(StringDecoder.GetString(1914268632));
             WriteElement(writer, StringDecoder.GetString(1914267235), version.ToString());
-            if (support.IsFeatureTwoSupported())
+            if (support.HasMainGroupValue())
             {
                 WriteElement(writer, StringDecoder.GetString(1914268661), settings.GetPrimaryButtons().ToString());
             }
@@ -248,9 +248,9 @@ sealed partial class ProjectImporter
                 writer.WriteEndElement();
             }
             writer.WriteEndElement();
-            // The secondary main block and its container are written only when feature three is
+            // The secondary main block and its container are written only when the alternate group is
             // supported. Without it the section has no secondary button data at all.
-            if (support.IsFeatureThreeSupported())
+            if (support.HasAltGroup())
             {
                 if (options.GetSecondaryMainOption().IsEnabled())
                 {
@@ -299,7 +299,7 @@ sealed partial class ProjectImporter
             }
             // Each item of GetPrimaryButtons() becomes one child element, written by
             // WriteOneTouchCall. An empty collection still yields the empty outer element.
-            if (support.IsFeatureFourSupported())
+            if (support.HasOneTouchCalls())
             {
                 writer.WriteStartElement(StringDecoder.GetString(1914268466));
                 foreach (OneTouchCallConfig config in settings.GetPrimaryButtons())
@@ -352,130 +352,130 @@ sealed partial class ProjectImporter
     /// Writes the menu section. Options in groups 1 to 4 need both their group flag and their own
     /// availability flag. Options 01 and 02 depend only on their own flag.
     /// </summary>
-    private static bool WriteMenuSettings(XmlWriter writer, MenuSettingsData settings, OptionAvailability availability, byte version)
+    private static bool WriteMenuSettings(XmlWriter writer, MenuSettingsData settings, ProjectOptions availability, byte version)
     {
         try
         {
             writer.WriteStartElement(StringDecoder.GetString(1914267734));
             WriteElement(writer, StringDecoder.GetString(1914267235), version.ToString());
-            if (availability.IsOptionAvailable01())
+            if (availability.IsFindFreq())
             {
-                WriteElement(writer, StringDecoder.GetString(1914267713), settings.GetMenuValue01().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914267713), settings.GetFindFreq().ToString());
             }
-            if (availability.IsOptionAvailable02())
+            if (availability.IsSquelchOnOff())
             {
                 // This element name id also names each cell element in WriteShortMessages; the two are
                 // told apart only by their enclosing section.
-                WriteElement(writer, StringDecoder.GetString(1914267835), settings.GetMenuValue02().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914267835), settings.GetSquelchOnOff().ToString());
             }
-            if (availability.HasGroup1())
+            if (availability.HasBdfSettings())
             {
-                if (availability.IsOptionAvailable03())
+                if (availability.IsBdfFilter())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267772), settings.GetMenuValue03().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267772), settings.GetBdfFilter().ToString());
                 }
-                if (availability.IsOptionAvailable04())
+                if (availability.IsBdfAmp())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267756), settings.GetMenuValue04().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267756), settings.GetBdfAmp().ToString());
                 }
-                if (availability.IsOptionAvailable05())
+                if (availability.IsBdfAttn())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267678), settings.GetMenuValue05().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267678), settings.GetBdfAttn().ToString());
                 }
-                if (availability.IsOptionAvailable06())
+                if (availability.IsCompression())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267658), settings.GetMenuValue06().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267658), settings.GetCompression().ToString());
                 }
-                if (availability.IsOptionAvailable07())
+                if (availability.IsAuxFilter())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267685), settings.GetMenuValue07().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267685), settings.GetAuxFilter().ToString());
                 }
-                if (availability.IsOptionAvailable08())
+                if (availability.IsAuxAmp())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267688), settings.GetMenuValue08().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267688), settings.GetAuxAmp().ToString());
                 }
-                if (availability.IsOptionAvailable09())
+                if (availability.IsOverload())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914268121), settings.GetMenuValue09().ToString());
-                }
-            }
-            if (availability.HasGroup2())
-            {
-                if (availability.IsOptionAvailable10())
-                {
-                    WriteElement(writer, StringDecoder.GetString(1914268149), settings.GetMenuValue10().ToString());
-                }
-                if (availability.IsOptionAvailable11())
-                {
-                    WriteElement(writer, StringDecoder.GetString(1914268132), settings.GetMenuValue11().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914268121), settings.GetOverload().ToString());
                 }
             }
-            if (availability.HasGroup3())
+            if (availability.HasHfdSettings())
             {
-                if (availability.IsOptionAvailable12())
+                if (availability.IsHfdAttn())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914268052), settings.GetMenuValue12().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914268149), settings.GetHfdAttn().ToString());
                 }
-                if (availability.IsOptionAvailable13())
+                if (availability.IsHfdAmp())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914268059), settings.GetMenuValue13().ToString());
-                }
-                if (availability.IsOptionAvailable14())
-                {
-                    WriteElement(writer, StringDecoder.GetString(1914268040), settings.GetMenuValue14().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914268132), settings.GetHfdAmp().ToString());
                 }
             }
-            if (availability.HasGroup4())
+            if (availability.HasBoardSettings())
             {
-                if (availability.IsOptionAvailable15())
+                if (availability.IsBoardFilter())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914268095), settings.GetMenuValue15().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914268052), settings.GetBoardFilter().ToString());
                 }
-                if (availability.IsOptionAvailable16())
+                if (availability.IsBoardAmp())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268059), settings.GetBoardAmp().ToString());
+                }
+                if (availability.IsBoardAttn())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268040), settings.GetBoardAttn().ToString());
+                }
+            }
+            if (availability.HasSplbSettings())
+            {
+                if (availability.IsCompassTop())
+                {
+                    WriteElement(writer, StringDecoder.GetString(1914268095), settings.GetCompassTop().ToString());
+                }
+                if (availability.IsSplbExtra())
                 {
                     // This name id also appears in the general-options section; the parent section
                     // keeps the two apart.
-                    WriteElement(writer, StringDecoder.GetString(1914270175), settings.GetMenuValue16().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914270175), settings.GetSplbExtra().ToString());
                 }
-                if (availability.IsOptionAvailable17())
+                if (availability.IsCompassMid())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914268079), settings.GetMenuValue17().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914268079), settings.GetCompassMid().ToString());
                 }
-                if (availability.IsOptionAvailable18())
+                if (availability.IsCompassBottom())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267993), settings.GetMenuValue18().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267993), settings.GetCompassBottom().ToString());
                 }
-                if (availability.IsOptionAvailable19())
+                if (availability.IsSplb())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267978), settings.GetMenuValue19().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267978), settings.GetSplb().ToString());
                 }
-                if (availability.IsOptionAvailable20())
+                if (availability.IsRecSelect())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267061), settings.GetMenuValue20().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267061), settings.GetRecSelect().ToString());
                 }
-                if (availability.IsOptionAvailable21())
+                if (availability.IsLinearExtDischarge())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914268005), settings.GetMenuValue21().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914268005), settings.GetLinearExtDischarge().ToString());
                 }
-                if (availability.IsOptionAvailable22())
+                if (availability.IsSimulator())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914266977), settings.GetMenuValue22().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914266977), settings.GetSimulator().ToString());
                 }
-                if (availability.IsOptionAvailable23())
+                if (availability.IsExternAt2506())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914268009), settings.GetMenuValue23().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914268009), settings.GetExternAt2506().ToString());
                 }
-                if (availability.IsOptionAvailable24())
+                if (availability.IsExtAnt())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267935), settings.GetMenuValue24().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267935), settings.GetExtAnt().ToString());
                 }
-                if (availability.IsOptionAvailable25())
+                if (availability.IsBypass())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914267912), settings.GetMenuValue25().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914267912), settings.GetBypass().ToString());
                 }
-                if (availability.IsOptionAvailable26())
+                if (availability.IsSplbAmp())
                 {
-                    WriteElement(writer, StringDecoder.GetString(1914268299), settings.GetMenuValue26().ToString());
+                    WriteElement(writer, StringDecoder.GetString(1914268299), settings.GetSplbAmp().ToString());
                 }
             }
             writer.WriteEndElement();
@@ -492,7 +492,7 @@ sealed partial class ProjectImporter
     /// Writes the clock section. Every value is written unconditionally, so all of its children are
     /// always present for every model.
     /// </summary>
-    private static bool WriteGpsSettings(XmlWriter writer, TimeZoneSetting setting, LineSource source, byte version)
+    private static bool WriteGpsSettings(XmlWriter writer, TimeZoneSetting setting, ProjectOptions source, byte version)
     {
         try
         {
@@ -521,28 +521,28 @@ sealed partial class ProjectImporter
     /// Writes the signalling values as flat children of the caller's element. Each value after the
     /// version depends on its own HasValueNN check, with no group check.
     /// </summary>
-    private static bool WriteSignalingValues(XmlWriter writer, SignalingSystemData data, BoolSource source, byte version)
+    private static bool WriteSignalingValues(XmlWriter writer, SignalingSystemData data, ProjectOptions source, byte version)
     {
         try
         {
             // No element is opened here, so these values land inside whatever element the caller
             // has open. The caller must start and end the enclosing section around this call.
             WriteElement(writer, StringDecoder.GetString(1914267235), version.ToString());
-            if (source.HasValue01())
+            if (source.IsRxRuleEnable())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269365), data.GetSignalingValue01().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269365), data.GetRxRuleEnable().ToString());
             }
-            if (source.HasValue02())
+            if (source.IsTxRuleEnable())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269350), data.GetSignalingValue02().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269350), data.GetTxRuleEnable().ToString());
             }
-            if (source.HasValue03())
+            if (source.IsRepeatingEnable())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269277), data.GetSignalingValue03().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269277), data.GetRepeating().ToString());
             }
-            if (source.HasValue04())
+            if (source.IsRepeatingCount())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269303), data.GetSignalingValue04().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269303), data.GetRepeatingCount().ToString());
             }
             return true;
         }
@@ -556,7 +556,7 @@ sealed partial class ProjectImporter
     /// <summary>
     /// Writes one call-list entry as its own element. Unlike the other sections it carries no
     /// version child. The ID and name are always written; every later value is written only when
-    /// its IsFeatureDisabledNN check returns true.
+    /// its HasFieldNN check returns true.
     /// </summary>
     private static bool WriteMdcEntry(XmlWriter writer, MdcEntry entry, DefaultFeatureSet features)
     {
@@ -565,65 +565,65 @@ sealed partial class ProjectImporter
             writer.WriteStartElement(StringDecoder.GetString(1914272532));
             WriteElement(writer, StringDecoder.GetString(1914265526), entry.ID.ToString());
             WriteElement(writer, StringDecoder.GetString(1914265475), entry.Name.ToString());
-            if (features.IsFeatureDisabled13())
+            if (features.HasField13())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269191), entry.GetEntryValue01().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269191), entry.GetField13().ToString());
             }
-            if (features.IsFeatureDisabled11())
+            if (features.HasField11())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269239), entry.GetEntryValue02().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269239), entry.GetField11().ToString());
             }
-            if (features.IsFeatureDisabled10())
+            if (features.HasField10())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269230), entry.GetEntryValue03().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269230), entry.GetField10().ToString());
             }
-            if (features.IsFeatureDisabled09())
+            if (features.HasField09())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269659), entry.GetEntryValue04().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269659), entry.GetField09().ToString());
             }
-            if (features.IsFeatureDisabled12())
+            if (features.HasField12())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269687), entry.GetEntryValue05().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269687), entry.GetField12().ToString());
             }
-            if (features.IsFeatureDisabled07())
+            if (features.HasField07())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269672), entry.GetEntryValue06().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269672), entry.GetField07().ToString());
             }
-            features.IsFeatureDisabled18();
+            features.HasField18();
             // Element order follows the order of these checks, not the numbering of the flags (13,
             // 11, 10, 09, 12, 07, 16, …). Moving a block changes where its element appears in the
             // file.
-            if (features.IsFeatureDisabled16())
+            if (features.HasField16())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269598), entry.GetEntryValue07().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269598), entry.GetField16().ToString());
             }
-            if (features.IsFeatureDisabled04())
+            if (features.HasField04())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269620), entry.GetEntryValue08().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269620), entry.GetField04().ToString());
             }
-            if (features.IsFeatureDisabled14())
+            if (features.HasField14())
             {
-                WriteElement(writer, StringDecoder.GetString(1914267947), entry.GetEntryValue09().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914267947), entry.GetField14().ToString());
             }
-            if (features.IsFeatureDisabled17())
+            if (features.HasField17())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269625), entry.GetEntryValue10().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269625), entry.GetField17().ToString());
             }
-            if (features.IsFeatureDisabled08())
+            if (features.HasField08())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269525), entry.GetEntryValue11().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269525), entry.GetField08().ToString());
             }
-            if (features.IsFeatureDisabled05())
+            if (features.HasField05())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269531), entry.GetEntryValue12().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269531), entry.GetField05().ToString());
             }
-            if (features.IsFeatureDisabled06())
+            if (features.HasField06())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269515), entry.GetEntryValue13().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269515), entry.GetField06().ToString());
             }
-            if (features.IsFeatureDisabled15())
+            if (features.HasField15())
             {
-                WriteElement(writer, StringDecoder.GetString(1914269541), entry.GetEntryValue14().ToString());
+                WriteElement(writer, StringDecoder.GetString(1914269541), entry.GetField15().ToString());
             }
             // Closes the entry element. A failure partway leaves it open and the method returns
             // false.

@@ -15,7 +15,7 @@ internal sealed partial class ProjectImporter
     /// The general settings as WriteGeneralSettings writes them; each setting is read at its first
     /// position, as later positions repeat it or write it altered.
     /// </summary>
-    private static bool ReadGeneralSettings(ref XmlDocument doc, GeneralSettingsData settings, FieldVisibility2 visibility, byte version)
+    private static bool ReadGeneralSettings(ref XmlDocument doc, GeneralSettingsData settings, ProjectOptions visibility, byte version)
     {
         try
         {
@@ -53,7 +53,7 @@ internal sealed partial class ProjectImporter
     /// One contact list as WriteProject and WriteAddress write it: the first list holds the analog
     /// contacts, the second the digital ones. Contacts are matched by ID, or created.
     /// </summary>
-    private static bool ReadAddresses(XmlNode node, GeneralSettingsData settings, FieldVisibility2 options, byte version, bool second)
+    private static bool ReadAddresses(XmlNode node, GeneralSettingsData settings, ProjectOptions options, byte version, bool second)
     {
         try
         {
@@ -110,7 +110,7 @@ internal sealed partial class ProjectImporter
     /// member channel that no zone holds yet is created in the zone, and the channel section fills
     /// it.
     /// </summary>
-    private static bool ReadZones(XmlNode node, int version, ChannelCollection groups, FieldVisibility2 options)
+    private static bool ReadZones(XmlNode node, int version, ChannelCollection groups, ProjectOptions options)
     {
         try
         {
@@ -277,8 +277,8 @@ internal sealed partial class ProjectImporter
             XmlNode node = doc.SelectSingleNode(StringDecoder.GetString(1914267202)).SelectSingleNode(StringDecoder.GetString(1914245954));
             if (node == null) return true;
             if (!version.ToString().Equals(node[StringDecoder.GetString(1914267235)].InnerText)) return true;
-            if (features.IsExtraFeatureTwoSupported()) settings.SetTimeoutMs(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246013))));
-            if (features.IsExtraFeatureOneSupported()) settings.SetEnabled(Convert.ToBoolean(GetChildText(node, StringDecoder.GetString(1914245996))));
+            if (features.HasTimeout()) settings.SetTimeoutMs(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246013))));
+            if (features.HasEnableSwitch()) settings.SetEnabled(Convert.ToBoolean(GetChildText(node, StringDecoder.GetString(1914245996))));
             return true;
         }
         catch (Exception ex) { ex.ToString(); }
@@ -289,7 +289,7 @@ internal sealed partial class ProjectImporter
     /// One scan list as WriteScanList writes it; the caller has matched it by ID or created it,
     /// and the ID is set from the entry's number.
     /// </summary>
-    private static bool ReadScanList(XmlNode node, ItemRecord record, FieldVisibility2 filter)
+    private static bool ReadScanList(XmlNode node, ItemRecord record, ProjectOptions filter)
     {
         try
         {

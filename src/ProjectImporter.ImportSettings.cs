@@ -4,7 +4,7 @@ using Pelratix.App.BaseClass.Datas;
 
 internal sealed partial class ProjectImporter
 {
-    private static bool ReadButtonSettings(ref XmlDocument doc, ButtonSettingsData buttons, FeatureSupport support, GeometryOptions options, byte version)
+    private static bool ReadButtonSettings(ref XmlDocument doc, ButtonSettingsData buttons, FeatureSupport support, ProjectOptions options, byte version)
     {
         // Any exception aborts the section part-way and returns false. Setters that already ran
         // are not rolled back, so the button data can be left half updated.
@@ -26,7 +26,7 @@ internal sealed partial class ProjectImporter
             if (!version.ToString().Equals(versionText)) return true;
             string value = null;
 
-            if (support.IsFeatureTwoSupported())
+            if (support.HasMainGroupValue())
             {
                 value = GetChildText(node, StringDecoder.GetString(1914268661));
                 // Convert.ToInt32 returns 0 for a null string but throws FormatException for an
@@ -112,9 +112,9 @@ internal sealed partial class ProjectImporter
                 }
             }
 
-            // The alternate group node and all of its options are touched only when feature three
+            // The alternate group node and all of its options are touched only when the alternate group
             // is supported. Files without that group then load cleanly on devices lacking it.
-            if (support.IsFeatureThreeSupported())
+            if (support.HasAltGroup())
             {
                 if (options.GetAltMainOption().IsEnabled())
                 {
@@ -166,9 +166,9 @@ internal sealed partial class ProjectImporter
                 }
             }
 
-            // The one-touch list is read only when feature four is supported. If the list node is
+            // The one-touch list is read only when HasOneTouchCalls. If the list node is
             // absent, SelectNodes on null throws and the method returns false.
-            if (support.IsFeatureFourSupported())
+            if (support.HasOneTouchCalls())
             {
                 groupNode = node.SelectSingleNode(StringDecoder.GetString(1914268466));
                 XmlNodeList items = groupNode.SelectNodes(StringDecoder.GetString(1914267863));
@@ -194,7 +194,7 @@ internal sealed partial class ProjectImporter
         return false;
     }
 
-    private static bool ReadShortMessages(ref XmlDocument doc, Board board, TextSource source, byte version)
+    private static bool ReadShortMessages(ref XmlDocument doc, Board board, ProjectOptions source, byte version)
     {
         try
         {
@@ -219,7 +219,7 @@ internal sealed partial class ProjectImporter
         return false;
     }
 
-    private static bool ReadMenuSettings(ref XmlDocument doc, MenuSettingsData menu, OptionAvailability availability, byte version)
+    private static bool ReadMenuSettings(ref XmlDocument doc, MenuSettingsData menu, ProjectOptions availability, byte version)
     {
         // The value variable is declared outside the try block but is only used inside it.
         string value = null;
@@ -284,7 +284,7 @@ internal sealed partial class ProjectImporter
         catch (Exception ex) { ex.ToString(); } return false;
     }
 
-    private static bool ReadGpsSettings(ref XmlDocument doc, TimeZoneSetting zone, LineSource lines, byte version)
+    private static bool ReadGpsSettings(ref XmlDocument doc, TimeZoneSetting zone, ProjectOptions lines, byte version)
     {
         try
         {
@@ -312,17 +312,15 @@ internal sealed partial class ProjectImporter
     /// This method has no version check of its own. It trusts that the caller has already selected
     /// and validated the node.
     /// </summary>
-    private static bool ReadSignalingValues(XmlNode node, SignalingSystemData signaling, BoolSource flags)
+    private static bool ReadSignalingValues(XmlNode node, SignalingSystemData signaling, ProjectOptions flags)
     {
         try
         {
             string value = null;
             if (flags.IsRxRuleEnable()) { value = GetChildText(node, StringDecoder.GetString(1914269365)); signaling.SetRxRuleEnable(Convert.ToBoolean(value)); }
             if (flags.IsTxRuleEnable()) { value = GetChildText(node, StringDecoder.GetString(1914269350)); signaling.SetTxRuleEnable(Convert.ToBoolean(value)); }
-            // Both lines call SetRepeating, but the argument type picks a different overload. The
-            // flag comes from a boolean and the count from an integer.
             if (flags.IsRepeatingEnable()) { value = GetChildText(node, StringDecoder.GetString(1914269277)); signaling.SetRepeating(Convert.ToBoolean(value)); }
-            if (flags.IsRepeatingCount()) { value = GetChildText(node, StringDecoder.GetString(1914269303)); signaling.SetRepeating(Convert.ToInt32(value)); }
+            if (flags.IsRepeatingCount()) { value = GetChildText(node, StringDecoder.GetString(1914269303)); signaling.SetRepeatingCount(Convert.ToInt32(value)); }
             return true;
 
         }
@@ -349,30 +347,28 @@ internal sealed partial class ProjectImporter
                 // sets.
                 MdcEntry entry = signaling.FindEntry(Convert.ToInt32(value)); if (entry == null) { entry = new MdcEntry(); entry.ID = Convert.ToInt32(value); signaling.Add(entry); }
                 entry.Name = GetChildText(xn, StringDecoder.GetString(1914265475));
-                if (features.IsFeatureDisabled13()) { value = GetChildText(xn, StringDecoder.GetString(1914269191)); entry.SetField13(Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled11()) { value = GetChildText(xn, StringDecoder.GetString(1914269239)); entry.SetField11(Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled10()) { value = GetChildText(xn, StringDecoder.GetString(1914269230)); entry.SetField10(Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled09()) { value = GetChildText(xn, StringDecoder.GetString(1914269659)); entry.SetField09(Convert.ToInt32(value)); }
-                // The decimal cast decides which SetValue overload is bound. This line and the
-                // later SetValue call are separate writes, made in this order.
-                if (features.IsFeatureDisabled12()) { value = GetChildText(xn, StringDecoder.GetString(1914269687)); entry.SetValue((decimal)Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled07()) { value = GetChildText(xn, StringDecoder.GetString(1914269672)); entry.SetField07(Convert.ToInt32(value)); }
-                features.IsFeatureDisabled18();
-                if (features.IsFeatureDisabled16()) { value = GetChildText(xn, StringDecoder.GetString(1914269598)); entry.SetField16(Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled04()) { value = GetChildText(xn, StringDecoder.GetString(1914269620)); entry.SetValue(Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled14()) { value = GetChildText(xn, StringDecoder.GetString(1914267947)); entry.SetField14(Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled17()) { value = GetChildText(xn, StringDecoder.GetString(1914269625)); entry.SetField17(Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled08()) { value = GetChildText(xn, StringDecoder.GetString(1914269525)); entry.SetField08(Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled05()) { value = GetChildText(xn, StringDecoder.GetString(1914269531)); entry.SetField05(Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled06()) { value = GetChildText(xn, StringDecoder.GetString(1914269515)); entry.SetField06(Convert.ToInt32(value)); }
-                if (features.IsFeatureDisabled15()) { value = GetChildText(xn, StringDecoder.GetString(1914269541)); entry.SetField15(Convert.ToInt32(value)); }
+                if (features.HasField13()) { value = GetChildText(xn, StringDecoder.GetString(1914269191)); entry.SetField13(Convert.ToInt32(value)); }
+                if (features.HasField11()) { value = GetChildText(xn, StringDecoder.GetString(1914269239)); entry.SetField11(Convert.ToInt32(value)); }
+                if (features.HasField10()) { value = GetChildText(xn, StringDecoder.GetString(1914269230)); entry.SetField10(Convert.ToInt32(value)); }
+                if (features.HasField09()) { value = GetChildText(xn, StringDecoder.GetString(1914269659)); entry.SetField09(Convert.ToInt32(value)); }
+                if (features.HasField12()) { value = GetChildText(xn, StringDecoder.GetString(1914269687)); entry.SetField12(Convert.ToInt32(value)); }
+                if (features.HasField07()) { value = GetChildText(xn, StringDecoder.GetString(1914269672)); entry.SetField07(Convert.ToInt32(value)); }
+                features.HasField18();
+                if (features.HasField16()) { value = GetChildText(xn, StringDecoder.GetString(1914269598)); entry.SetField16(Convert.ToInt32(value)); }
+                if (features.HasField04()) { value = GetChildText(xn, StringDecoder.GetString(1914269620)); entry.SetField04(Convert.ToInt32(value)); }
+                if (features.HasField14()) { value = GetChildText(xn, StringDecoder.GetString(1914267947)); entry.SetField14(Convert.ToInt32(value)); }
+                if (features.HasField17()) { value = GetChildText(xn, StringDecoder.GetString(1914269625)); entry.SetField17(Convert.ToInt32(value)); }
+                if (features.HasField08()) { value = GetChildText(xn, StringDecoder.GetString(1914269525)); entry.SetField08(Convert.ToInt32(value)); }
+                if (features.HasField05()) { value = GetChildText(xn, StringDecoder.GetString(1914269531)); entry.SetField05(Convert.ToInt32(value)); }
+                if (features.HasField06()) { value = GetChildText(xn, StringDecoder.GetString(1914269515)); entry.SetField06(Convert.ToInt32(value)); }
+                if (features.HasField15()) { value = GetChildText(xn, StringDecoder.GetString(1914269541)); entry.SetField15(Convert.ToInt32(value)); }
             }
             return true;
         }
         catch (Exception ex) { ex.ToString(); } return false;
     }
 
-    private static bool ReadConfigEntries(XmlNode parent, SignalingSystemData signaling, EntrySource entries, byte version)
+    private static bool ReadConfigEntries(XmlNode parent, SignalingSystemData signaling, ProjectOptions entries, byte version)
     {
         try {
             string value = null;

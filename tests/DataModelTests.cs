@@ -154,7 +154,7 @@ public class DataModelTests
         data.AddReloadedHandler(new MethodInvoker(() => reloads++));
         Assert.True(data.Apply((DeviceConfig)null));
 
-        DeviceConfig read = data.__nf5972adc34c669c59ed43ba9(new Dimensions(1, 0));
+        DeviceConfig read = data.CreateImage(new Dimensions(1, 0));
         read.GetGeneralSettings().GateIdx(42);
         read.GetIdentity().SetValue("ID");
         CallGroup zone = read.GetZones().AddNewChannel();
@@ -164,7 +164,7 @@ public class DataModelTests
 
         Assert.True(data.ApplyConfig(read));
         Assert.Equal(2, reloads);
-        Assert.Equal(42, data.GetConfig().__n313fdbb0ec97f28d7985ff67());
+        Assert.Equal(42, data.GetConfig().RadioId());
         Assert.Equal("ID", data.GetDeviceInfo().GetValue());
         Assert.Single(data.GetCallGroups());
         Assert.Same(data.GetCallGroups(), data.GetCallGroups()["1"].GetOwner());

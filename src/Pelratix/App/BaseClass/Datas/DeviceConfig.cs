@@ -47,7 +47,7 @@ namespace Pelratix.App.BaseClass.Datas
 
         private readonly ProjectFeatures features = new ProjectFeatures();
 
-        private readonly FieldVisibility2 options = new FieldVisibility2();
+        private readonly ProjectOptions options = new ProjectOptions();
 
         private readonly ChannelCollection zones;
 
@@ -162,11 +162,6 @@ namespace Pelratix.App.BaseClass.Datas
         }
 
         public ArchiveEntryRecord GetDevice()
-        {
-            return deviceInfo;
-        }
-
-        public ArchiveEntryRecord __n5907418f6ebb1ce5db75adf1()
         {
             return deviceInfo;
         }
@@ -380,17 +375,17 @@ namespace Pelratix.App.BaseClass.Datas
             return features;
         }
 
-        public FieldVisibility2 GetOptions()
+        public ProjectOptions GetOptions()
         {
             return options;
         }
 
-        public FieldVisibility2 GetFieldVisibility()
+        public ProjectOptions GetFieldVisibility()
         {
             return options;
         }
 
-        public FieldVisibility2 GetOptionAvailability()
+        public ProjectOptions GetOptionAvailability()
         {
             return options;
         }
@@ -426,11 +421,6 @@ namespace Pelratix.App.BaseClass.Datas
         }
 
         public GeneralSettingsData GetBuffer()
-        {
-            return generalSettings;
-        }
-
-        public GeneralSettingsData __nf5972adc34c669c59ed43ba9()
         {
             return generalSettings;
         }
@@ -604,7 +594,7 @@ namespace Pelratix.App.BaseClass.Datas
         /// <summary>
         /// A new, empty image of this project for the radio's read result.
         /// </summary>
-        public DeviceConfig __nf5972adc34c669c59ed43ba9(Dimensions version)
+        public DeviceConfig CreateImage(Dimensions version)
         {
             return new DeviceConfig(project, deviceInfo.GetModel(), version);
         }
@@ -676,11 +666,6 @@ namespace Pelratix.App.BaseClass.Datas
         }
 
         public void CommitChanges()
-        {
-            Commit(null);
-        }
-
-        public void __n0f04c3a95483b64cd76b1a3a()
         {
             Commit(null);
         }

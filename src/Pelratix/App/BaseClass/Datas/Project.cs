@@ -37,22 +37,12 @@ namespace Pelratix.App.BaseClass.Datas
             return data;
         }
 
-        public ImageData __n0df7316afe3fff4bdb235b5d()
-        {
-            return data;
-        }
-
         public ImageData GetRepository()
         {
             return data;
         }
 
         public ImageData GetSettings()
-        {
-            return data;
-        }
-
-        public ImageData MaintenanceManager()
         {
             return data;
         }

@@ -3,27 +3,26 @@ namespace Pelratix.App.BaseClass.Datas
     /// <summary>
     /// What a project has and shows: the sections the file export includes, the fields the
     /// settings, options and button panels show, and the fields of each list item. One object
-    /// serves all these, under the names the global usings give it (OptionAvailability,
-    /// GeometryOptions, ...). Every section and field is on but jump mode.
+    /// serves all these. Every section and field is on but jump mode.
     /// </summary>
-    public sealed class FieldVisibility2 : FieldVisibility
+    public sealed class ProjectOptions : FieldVisibility
     {
         private readonly ButtonOption buttonOption = new ButtonOption();
 
         /// <summary>
         /// The button and scan sets have every feature their pages and the XML ask about.
         /// </summary>
-        public static implicit operator FeatureSupport(FieldVisibility2 options)
+        public static implicit operator FeatureSupport(ProjectOptions options)
         {
             return new ButtonFeatures();
         }
 
-        public static implicit operator OptionalFeatures(FieldVisibility2 options)
+        public static implicit operator OptionalFeatures(ProjectOptions options)
         {
             return new ScanFeatures();
         }
 
-        public static implicit operator DefaultFeatureSet(FieldVisibility2 options)
+        public static implicit operator DefaultFeatureSet(ProjectOptions options)
         {
             return new DefaultFeatureSet();
         }
@@ -247,26 +246,6 @@ namespace Pelratix.App.BaseClass.Datas
         }
 
         public bool HasFirstReserved()
-        {
-            return true;
-        }
-
-        public bool HasGroup1()
-        {
-            return true;
-        }
-
-        public bool HasGroup2()
-        {
-            return true;
-        }
-
-        public bool HasGroup3()
-        {
-            return true;
-        }
-
-        public bool HasGroup4()
         {
             return true;
         }
@@ -511,26 +490,6 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public bool HasValue01()
-        {
-            return true;
-        }
-
-        public bool HasValue02()
-        {
-            return true;
-        }
-
-        public bool HasValue03()
-        {
-            return true;
-        }
-
-        public bool HasValue04()
-        {
-            return true;
-        }
-
         public bool HasWidth()
         {
             return true;
@@ -712,136 +671,6 @@ namespace Pelratix.App.BaseClass.Datas
         }
 
         public bool IsLinearExtDischarge()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable01()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable02()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable03()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable04()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable05()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable06()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable07()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable08()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable09()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable10()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable11()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable12()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable13()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable14()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable15()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable16()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable17()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable18()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable19()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable20()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable21()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable22()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable23()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable24()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable25()
-        {
-            return true;
-        }
-
-        public bool IsOptionAvailable26()
         {
             return true;
         }
@@ -1418,17 +1247,17 @@ namespace Pelratix.App.BaseClass.Datas
     /// </summary>
     public sealed class ButtonFeatures : FeatureSupport
     {
-        public override bool IsFeatureTwoSupported()
+        public override bool HasMainGroupValue()
         {
             return true;
         }
 
-        public override bool IsFeatureThreeSupported()
+        public override bool HasAltGroup()
         {
             return true;
         }
 
-        public override bool IsFeatureFourSupported()
+        public override bool HasOneTouchCalls()
         {
             return true;
         }
@@ -1439,12 +1268,12 @@ namespace Pelratix.App.BaseClass.Datas
     /// </summary>
     public sealed class ScanFeatures : OptionalFeatures
     {
-        public override bool IsExtraFeatureOneSupported()
+        public override bool HasEnableSwitch()
         {
             return true;
         }
 
-        public override bool IsExtraFeatureTwoSupported()
+        public override bool HasTimeout()
         {
             return true;
         }
