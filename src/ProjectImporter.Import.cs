@@ -97,7 +97,7 @@ internal sealed partial class ProjectImporter
                             // The password is stored in the buffer before any section is read. It
                             // must be set first so that the buffer carries it when the project is
                             // committed.
-                            if (project.GetData().GetOptions().HasPassword())
+                            if (project.GetData().GetOptions().IncludeGeneralSettings())
                             {
                                 project.GetData().GetBuffer().SetPassword(pass);
                                 if (!ReadGeneralSettings(ref doc, project.GetData().GetBuffer(), project.GetData().GetOptions(), project.GetData().GetGeneralSettingsVersion()))
@@ -107,7 +107,7 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            if (project.GetData().GetOptions().HasPeriod())
+                            if (project.GetData().GetOptions().IncludeButtonSettings())
                             {
                                 // Each optional section is read only when the options flag for it
                                 // is set. A failed read logs a code and abandons the whole import,
@@ -121,7 +121,7 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            if (project.GetData().GetOptions().HasChannels())
+                            if (project.GetData().GetOptions().IncludeShortMessages())
                             {
                                 if (!ReadShortMessages(ref doc, project.GetData().GetShortMessages(),
                                     project.GetData().GetOptions(), project.GetData().GetShortMessagesVersion()))
@@ -131,7 +131,7 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            if (project.GetData().GetOptions().HasCursors())
+                            if (project.GetData().GetOptions().IncludeMenuSettings())
                             {
                                 if (!ReadMenuSettings(ref doc, project.GetData().GetMenuSettings(),
                                     project.GetData().GetOptions(), project.GetData().GetMenuSettingsVersion()))
@@ -141,7 +141,7 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            if (project.GetData().GetOptions().HasMarkers())
+                            if (project.GetData().GetOptions().IncludeGpsSettings())
                             {
                                 if (!ReadGpsSettings(ref doc, project.GetData().GetGpsSettings(),
                                     project.GetData().GetOptions(), project.GetData().GetGpsSettingsVersion()))
@@ -151,7 +151,7 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            if (project.GetData().GetOptions().HasTimeCursor())
+                            if (project.GetData().GetOptions().IncludeSignalingSystem())
                             {
                                 // The "section" root is assumed to exist here. Header reading
                                 // above has already required it.
@@ -169,7 +169,7 @@ internal sealed partial class ProjectImporter
                                     if (project.GetData().GetSignalingSystemVersion().ToString() == value)
                                     {
                                         ReadSignalingValues(node2, project.GetData().GetSignalingSystem(), project.GetData().GetOptions());
-                                        if (project.GetData().GetOptions().HasTimeCursorStart())
+                                        if (project.GetData().GetOptions().IncludeMdcEntries())
                                         {
                                             if (!ReadMdcEntries(node2, project.GetData().GetSignalingSystem(), project.GetData().GetOptions(), project.GetData().GetMdcVersion()))
                                             {
@@ -177,7 +177,7 @@ internal sealed partial class ProjectImporter
                                                 return false;
                                             }
                                         }
-                                        if (project.GetData().GetOptions().HasTimeCursorEnd())
+                                        if (project.GetData().GetOptions().IncludeConfigEntries())
                                         {
                                             if (!ReadConfigEntries(node2, project.GetData().GetSignalingSystem(), project.GetData().GetOptions(), project.GetData().GetConfigVersion()))
                                             {
@@ -189,7 +189,7 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            if (project.GetData().GetOptions().HasAnalysis())
+                            if (project.GetData().GetOptions().IncludeChannels())
                             {
                                 XmlNode node =
                                     doc.SelectSingleNode(StringDecoder.GetString(1914267202));
@@ -197,7 +197,7 @@ internal sealed partial class ProjectImporter
                                     node.SelectSingleNode(StringDecoder.GetString(1914267193));
                                 if (node2 != null)
                                 {
-                                    if (project.GetData().GetOptions().HasAnalysisParams())
+                                    if (project.GetData().GetOptions().IncludeFirstChannelList())
                                     {
                                         XmlNode node4 =
                                             node2.SelectSingleNode(StringDecoder.GetString(1914267601));
@@ -210,7 +210,7 @@ internal sealed partial class ProjectImporter
                                             return false;
                                         }
                                     }
-                                    if (project.GetData().GetOptions().HasAnalysisPosition())
+                                    if (project.GetData().GetOptions().IncludeSecondChannelList())
                                     {
                                         XmlNode node4 =
                                             node2.SelectSingleNode(StringDecoder.GetString(1914267617));
@@ -222,7 +222,7 @@ internal sealed partial class ProjectImporter
                                     }
                                 }
                             }
-                            if (project.GetData().GetOptions().HasOpenSettings())
+                            if (project.GetData().GetOptions().IncludeChannelOptions())
                             {
                                 if (!ReadRxGroups(ref doc, project.GetData().GetChannelOptionSet(), project.GetData().GetChannelOptionVersion()))
                                 {
@@ -238,7 +238,7 @@ internal sealed partial class ProjectImporter
 
                             // The version, the zones' layout version, comes from the project data, not from the file.
                             // It is passed to the reader together with the zones node.
-                            if (project.GetData().GetOptions().HasParameters())
+                            if (project.GetData().GetOptions().IncludeCallGroups())
                             {
                                 zonesVersion = project.GetData().GetCallGroupCount();
                                 root = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
@@ -256,7 +256,7 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            if (project.GetData().GetOptions().HasParameters())
+                            if (project.GetData().GetOptions().IncludeCallGroups())
                             {
                                 root = doc.SelectSingleNode(StringDecoder.GetString(1914267202));
                                 XmlNode channelsNode = root.SelectSingleNode(StringDecoder.GetString(1914267507));
@@ -284,7 +284,7 @@ internal sealed partial class ProjectImporter
                                             // otherwise.
                                             if (channel.SignalSource() == 0)
                                             {
-                                                if (project.GetData().GetOptions().HasSignalSettings())
+                                                if (project.GetData().GetOptions().IncludeSignals())
                                                 {
                                                     ReadDigitalChannel(channelNode, channel, project.GetData().GetDigitalSettings());
                                                 }
@@ -295,7 +295,7 @@ internal sealed partial class ProjectImporter
                                             }
                                             else if (channel.SignalSource() == SignalTypes.Analog)
                                             {
-                                                if (project.GetData().GetOptions().HasSignalSettings())
+                                                if (project.GetData().GetOptions().IncludeSignals())
                                                 {
                                                     ReadAnalogChannel(channelNode, channel, project.GetData().GetAnalogSettings());
                                                 }
@@ -306,7 +306,7 @@ internal sealed partial class ProjectImporter
                                             }
                                             else
                                             {
-                                                if (project.GetData().GetOptions().HasSignalSettings())
+                                                if (project.GetData().GetOptions().IncludeSignals())
                                                 {
                                                     ReadMixedChannel(channelNode, channel, project.GetData().GetMixedSettings());
                                                 }
@@ -320,7 +320,7 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            if (project.GetData().GetOptions().HasPasses())
+                            if (project.GetData().GetOptions().IncludeScanSettings())
                             {
                                 if (!ReadScanSettings(ref doc, project.GetData().GetScanSettings(),
                                     project.GetData().GetOptions(), project.GetData().GetScanSettingsVersion()))
@@ -330,7 +330,7 @@ internal sealed partial class ProjectImporter
                                 }
                             }
 
-                            if (project.GetData().GetOptions().HasParamsView())
+                            if (project.GetData().GetOptions().IncludeItemRecords())
                             {
                                 XmlNode node =
                                     doc.SelectSingleNode(StringDecoder.GetString(1914267202));
@@ -370,7 +370,7 @@ internal sealed partial class ProjectImporter
                                     }
                                 }
                             }
-                            if (project.GetData().GetOptions().HasExtra())
+                            if (project.GetData().GetOptions().IncludePowerOnPassword())
                             {
                                 if (!ReadPowerOnPassword(ref doc, project.GetData().GetPowerOnPassword(),
                                         project.GetData().GetPowerOnPasswordVersion()))
