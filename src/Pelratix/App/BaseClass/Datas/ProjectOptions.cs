@@ -195,21 +195,6 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public bool HasAnalysis()
-        {
-            return true;
-        }
-
-        public bool HasAnalysisParams()
-        {
-            return true;
-        }
-
-        public bool HasAnalysisPosition()
-        {
-            return true;
-        }
-
         public bool HasBdfSettings()
         {
             return true;
@@ -221,16 +206,6 @@ namespace Pelratix.App.BaseClass.Datas
         }
 
         public bool HasCapacity()
-        {
-            return true;
-        }
-
-        public bool HasChannels()
-        {
-            return true;
-        }
-
-        public bool HasCursors()
         {
             return true;
         }
@@ -261,16 +236,6 @@ namespace Pelratix.App.BaseClass.Datas
         }
 
         public bool HasLimit()
-        {
-            return true;
-        }
-
-        public bool HasMarkers()
-        {
-            return true;
-        }
-
-        public bool HasOpenSettings()
         {
             return true;
         }
@@ -400,31 +365,6 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public bool HasParameters()
-        {
-            return true;
-        }
-
-        public bool HasParamsView()
-        {
-            return true;
-        }
-
-        public bool HasPasses()
-        {
-            return true;
-        }
-
-        public bool HasPassword()
-        {
-            return true;
-        }
-
-        public bool HasPeriod()
-        {
-            return true;
-        }
-
         public bool HasPriority()
         {
             return true;
@@ -455,32 +395,12 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public bool HasSignalSettings()
-        {
-            return true;
-        }
-
         public bool HasSplbSettings()
         {
             return true;
         }
 
         public bool HasThreshold()
-        {
-            return true;
-        }
-
-        public bool HasTimeCursor()
-        {
-            return true;
-        }
-
-        public bool HasTimeCursorEnd()
-        {
-            return true;
-        }
-
-        public bool HasTimeCursorStart()
         {
             return true;
         }
