@@ -236,7 +236,7 @@ internal sealed partial class ProjectImporter {
 			if (flags.IsNullable()) WriteElement(writer, StringDecoder.GetString(1914246115), item.GetBorderColor().ToString());
 			if (flags.IsEnum()) WriteElement(writer, StringDecoder.GetString(1914246035), item.GetCode().ToString());
 			if (flags.HasEncoding()) WriteElement(writer, StringDecoder.GetString(1914246024), item.GetEncoding().ToString());
-			if (flags.IsReadOnly())
+			if (flags.ShowDelay())
 				WriteElement(writer, StringDecoder.GetString(1914246053), item.GetFrontShape().ToString());
 			if (flags.IsSigned()) WriteElement(writer, StringDecoder.GetString(1914245968), item.GetBackShape().ToString());
 		} catch (Exception ex) {

@@ -206,7 +206,7 @@ internal sealed partial class ProjectImporter
             if (flags.IsNullable()) item.SetBorderColor(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246115))));
             if (flags.IsEnum()) item.SetCode(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246035))));
             if (flags.HasEncoding()) item.SetEncoding(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246024))));
-            if (flags.IsReadOnly()) item.SetFrontShape(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246053))));
+            if (flags.ShowDelay()) item.SetFrontShape(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246053))));
             if (flags.IsSigned()) item.SetBackShape(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245968))));
             return true;
         }

@@ -534,7 +534,7 @@ public sealed class SignalConfigControl : UserControl
     {
         bool isDigital = SignalType == SignalTypes.Digital;
         label4.Visible = numericUpDown1.Visible = m_DigitalSettings.ShowSample() & isDigital;
-        label5.Visible = comboBox3.Visible = m_DigitalSettings.IsReadOnly() & isDigital;
+        label5.Visible = comboBox3.Visible = m_DigitalSettings.ShowDelay() & isDigital;
         checkBox16.Visible = m_DigitalSettings.IsFixedSize() & isDigital;
         checkBox2.Visible = m_DigitalSettings.ShowFullScale() & isDigital;
         label36.Visible = comboBox32.Visible = m_DigitalSettings.ShowSampling() & isDigital;
@@ -801,7 +801,7 @@ public sealed class SignalConfigControl : UserControl
 
         if (m_DigitalSettings.ShowSample())
             numericUpDown1.Value = m_Signal.GetSample();
-        if (m_DigitalSettings.IsReadOnly())
+        if (m_DigitalSettings.ShowDelay())
             comboBox3.SelectedIndex = m_Signal.GetDelay();
         if (m_DigitalSettings.IsFixedSize())
         {
@@ -1185,7 +1185,7 @@ public sealed class SignalConfigControl : UserControl
 
         if (m_DigitalSettings.ShowSample())
             m_Signal.SetSample((int)numericUpDown1.Value);
-        if (m_DigitalSettings.IsReadOnly())
+        if (m_DigitalSettings.ShowDelay())
             m_Signal.SetDelay(comboBox3.SelectedIndex);
         if (m_DigitalSettings.IsFixedSize())
             m_Signal.SetNovrd(checkBox16.Checked);

@@ -56,7 +56,7 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public override bool IsReadOnly()
+        public override bool ShowDelay()
         {
             return true;
         }
