@@ -9,11 +9,6 @@ public class FeatureFlags : FieldVisibility
         return false;
     }
 
-    public virtual bool IsFixedSize()
-    {
-        return false;
-    }
-
     public virtual bool IsInteger()
     {
         return false;

@@ -229,7 +229,7 @@ internal sealed partial class ProjectImporter {
 			WriteChannelCommon(writer, item, flags);
 			// The value under this element name is GetLinkId here, while WriteMixedChannel writes
 			// IsLinked under the same name.
-			if (flags.IsFixedSize()) WriteElement(writer, StringDecoder.GetString(1914260012), item.GetLinkId().ToString());
+			if (flags.ShowNovrd()) WriteElement(writer, StringDecoder.GetString(1914260012), item.GetLinkId().ToString());
 			if (flags.IsPositioned()) WriteElement(writer, StringDecoder.GetString(1914246086), item.GetFrontRow().ToString());
 			if (flags.IsString()) WriteElement(writer, StringDecoder.GetString(1914246134), item.GetStyle().ToString());
 			if (flags.HasOption()) WriteElement(writer, StringDecoder.GetString(1914267077), item.GetOption().ToString());

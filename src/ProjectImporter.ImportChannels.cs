@@ -199,7 +199,7 @@ internal sealed partial class ProjectImporter
         try
         {
             ReadChannelCommon(node, item, flags);
-            if (flags.IsFixedSize()) item.SetLinkId(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914260012))));
+            if (flags.ShowNovrd()) item.SetLinkId(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914260012))));
             if (flags.IsPositioned()) item.SetFrontRow(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246086))));
             if (flags.IsString()) item.SetStyle(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246134))));
             if (flags.HasOption()) item.SetOption(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914267077))));

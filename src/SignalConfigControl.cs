@@ -535,7 +535,7 @@ public sealed class SignalConfigControl : UserControl
         bool isDigital = SignalType == SignalTypes.Digital;
         label4.Visible = numericUpDown1.Visible = m_DigitalSettings.ShowSample() & isDigital;
         label5.Visible = comboBox3.Visible = m_DigitalSettings.ShowDelay() & isDigital;
-        checkBox16.Visible = m_DigitalSettings.IsFixedSize() & isDigital;
+        checkBox16.Visible = m_DigitalSettings.ShowNovrd() & isDigital;
         checkBox2.Visible = m_DigitalSettings.ShowFullScale() & isDigital;
         label36.Visible = comboBox32.Visible = m_DigitalSettings.ShowSampling() & isDigital;
         label21.Visible = comboBox20.Visible = m_DigitalSettings.IsSigned() & isDigital;
@@ -803,7 +803,7 @@ public sealed class SignalConfigControl : UserControl
             numericUpDown1.Value = m_Signal.GetSample();
         if (m_DigitalSettings.ShowDelay())
             comboBox3.SelectedIndex = m_Signal.GetDelay();
-        if (m_DigitalSettings.IsFixedSize())
+        if (m_DigitalSettings.ShowNovrd())
         {
             checkBox16.Checked = m_Signal.GetNovrd();
             // Setting Checked to its current value raises no CheckedChanged, so the handler is
@@ -1187,7 +1187,7 @@ public sealed class SignalConfigControl : UserControl
             m_Signal.SetSample((int)numericUpDown1.Value);
         if (m_DigitalSettings.ShowDelay())
             m_Signal.SetDelay(comboBox3.SelectedIndex);
-        if (m_DigitalSettings.IsFixedSize())
+        if (m_DigitalSettings.ShowNovrd())
             m_Signal.SetNovrd(checkBox16.Checked);
         if (m_DigitalSettings.ShowFullScale())
             m_Signal.SetFullScale(checkBox2.Checked);

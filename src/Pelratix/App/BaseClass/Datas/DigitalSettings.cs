@@ -36,7 +36,7 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public override bool IsFixedSize()
+        public override bool ShowNovrd()
         {
             return true;
         }
