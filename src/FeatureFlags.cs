@@ -19,11 +19,6 @@ public class FeatureFlags : FieldVisibility
         return false;
     }
 
-    public virtual bool IsSigned()
-    {
-        return false;
-    }
-
     public virtual bool IsFloatingPoint()
     {
         return false;

@@ -238,7 +238,7 @@ internal sealed partial class ProjectImporter {
 			if (flags.HasEncoding()) WriteElement(writer, StringDecoder.GetString(1914246024), item.GetEncoding().ToString());
 			if (flags.ShowDelay())
 				WriteElement(writer, StringDecoder.GetString(1914246053), item.GetFrontShape().ToString());
-			if (flags.IsSigned()) WriteElement(writer, StringDecoder.GetString(1914245968), item.GetBackShape().ToString());
+			if (flags.ShowCheckType()) WriteElement(writer, StringDecoder.GetString(1914245968), item.GetBackShape().ToString());
 		} catch (Exception ex) {
 			ex.ToString();
 			return false;

@@ -207,7 +207,7 @@ internal sealed partial class ProjectImporter
             if (flags.IsEnum()) item.SetCode(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246035))));
             if (flags.HasEncoding()) item.SetEncoding(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246024))));
             if (flags.ShowDelay()) item.SetFrontShape(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246053))));
-            if (flags.IsSigned()) item.SetBackShape(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245968))));
+            if (flags.ShowCheckType()) item.SetBackShape(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245968))));
             return true;
         }
         catch (Exception ex) { ex.ToString(); }

@@ -538,7 +538,7 @@ public sealed class SignalConfigControl : UserControl
         checkBox16.Visible = m_DigitalSettings.ShowNovrd() & isDigital;
         checkBox2.Visible = m_DigitalSettings.ShowFullScale() & isDigital;
         label36.Visible = comboBox32.Visible = m_DigitalSettings.ShowSampling() & isDigital;
-        label21.Visible = comboBox20.Visible = m_DigitalSettings.IsSigned() & isDigital;
+        label21.Visible = comboBox20.Visible = m_DigitalSettings.ShowCheckType() & isDigital;
         checkBox9.Visible = m_DigitalSettings.IsFloatingPoint() & isDigital;
         checkBox8.Visible = m_DigitalSettings.IsDateTime() & isDigital;
         checkBox7.Visible = m_DigitalSettings.IsBoolean() & isDigital;
@@ -764,7 +764,7 @@ public sealed class SignalConfigControl : UserControl
 
     private void ShowDigitalValues()
     {
-        if (m_DigitalSettings.IsSigned())
+        if (m_DigitalSettings.ShowCheckType())
         {
             m_ChannelOptions.Clear();
             m_ChannelOptions.Add(m_EmptyChannelOption);
@@ -1151,7 +1151,7 @@ public sealed class SignalConfigControl : UserControl
 
     private void SaveDigitalValues()
     {
-        if (m_DigitalSettings.IsSigned())
+        if (m_DigitalSettings.ShowCheckType())
         {
             if (comboBox20.SelectedValue is int)
                 m_Signal.SetCheckTypeId((int)comboBox20.SelectedValue);

@@ -61,7 +61,7 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public override bool IsSigned()
+        public override bool ShowCheckType()
         {
             return true;
         }
