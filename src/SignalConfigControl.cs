@@ -539,7 +539,7 @@ public sealed class SignalConfigControl : UserControl
         checkBox2.Visible = m_DigitalSettings.ShowFullScale() & isDigital;
         label36.Visible = comboBox32.Visible = m_DigitalSettings.ShowSampling() & isDigital;
         label21.Visible = comboBox20.Visible = m_DigitalSettings.ShowCheckType() & isDigital;
-        checkBox9.Visible = m_DigitalSettings.IsFloatingPoint() & isDigital;
+        checkBox9.Visible = m_DigitalSettings.ShowPnivEvent() & isDigital;
         checkBox8.Visible = m_DigitalSettings.IsDateTime() & isDigital;
         checkBox7.Visible = m_DigitalSettings.IsBoolean() & isDigital;
         label18.Visible = comboBox30.Visible = m_DigitalSettings.IsString() & isDigital;
@@ -822,7 +822,7 @@ public sealed class SignalConfigControl : UserControl
             checkBox1.Checked = m_Signal.GetNoLog();
         if (m_DigitalSettings.ShowSampling())
             comboBox32.SelectedIndex = m_Signal.GetSampling();
-        if (m_DigitalSettings.IsFloatingPoint())
+        if (m_DigitalSettings.ShowPnivEvent())
         {
             checkBox9.Checked = m_Signal.GetPnivEvent();
             // The LO event follows PNIV: it is disabled while PNIV is off.
@@ -1193,7 +1193,7 @@ public sealed class SignalConfigControl : UserControl
             m_Signal.SetFullScale(checkBox2.Checked);
         if (m_DigitalSettings.ShowSampling())
             m_Signal.SetSampling(comboBox32.SelectedIndex);
-        if (m_DigitalSettings.IsFloatingPoint())
+        if (m_DigitalSettings.ShowPnivEvent())
             m_Signal.SetPnivEvent(checkBox9.Checked);
         if (m_DigitalSettings.IsDateTime())
             m_Signal.SetLoEvent(checkBox8.Checked);

@@ -41,7 +41,7 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public override bool IsFloatingPoint()
+        public override bool ShowPnivEvent()
         {
             return true;
         }
