@@ -540,7 +540,7 @@ public sealed class SignalConfigControl : UserControl
         label36.Visible = comboBox32.Visible = m_DigitalSettings.ShowSampling() & isDigital;
         label21.Visible = comboBox20.Visible = m_DigitalSettings.ShowCheckType() & isDigital;
         checkBox9.Visible = m_DigitalSettings.ShowPnivEvent() & isDigital;
-        checkBox8.Visible = m_DigitalSettings.IsDateTime() & isDigital;
+        checkBox8.Visible = m_DigitalSettings.ShowLoEvent() & isDigital;
         checkBox7.Visible = m_DigitalSettings.IsBoolean() & isDigital;
         label18.Visible = comboBox30.Visible = m_DigitalSettings.IsString() & isDigital;
         label19.Visible = comboBox21.Visible = m_DigitalSettings.ShowOpenNcPath() & isDigital;
@@ -830,7 +830,7 @@ public sealed class SignalConfigControl : UserControl
                 checkBox8.Enabled = false;
         }
 
-        if (m_DigitalSettings.IsDateTime())
+        if (m_DigitalSettings.ShowLoEvent())
             checkBox8.Checked = m_Signal.GetLoEvent();
         if (m_DigitalSettings.IsBoolean())
             checkBox7.Checked = m_Signal.GetHiEvent();
@@ -1195,7 +1195,7 @@ public sealed class SignalConfigControl : UserControl
             m_Signal.SetSampling(comboBox32.SelectedIndex);
         if (m_DigitalSettings.ShowPnivEvent())
             m_Signal.SetPnivEvent(checkBox9.Checked);
-        if (m_DigitalSettings.IsDateTime())
+        if (m_DigitalSettings.ShowLoEvent())
             m_Signal.SetLoEvent(checkBox8.Checked);
         if (m_DigitalSettings.IsBoolean())
             m_Signal.SetHiEvent(checkBox7.Checked);

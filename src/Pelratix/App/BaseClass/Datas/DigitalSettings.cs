@@ -21,7 +21,7 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public override bool IsDateTime()
+        public override bool ShowLoEvent()
         {
             return true;
         }
