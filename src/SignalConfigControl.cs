@@ -541,7 +541,7 @@ public sealed class SignalConfigControl : UserControl
         label21.Visible = comboBox20.Visible = m_DigitalSettings.ShowCheckType() & isDigital;
         checkBox9.Visible = m_DigitalSettings.ShowPnivEvent() & isDigital;
         checkBox8.Visible = m_DigitalSettings.ShowLoEvent() & isDigital;
-        checkBox7.Visible = m_DigitalSettings.IsBoolean() & isDigital;
+        checkBox7.Visible = m_DigitalSettings.ShowHiEvent() & isDigital;
         label18.Visible = comboBox30.Visible = m_DigitalSettings.IsString() & isDigital;
         label19.Visible = comboBox21.Visible = m_DigitalSettings.ShowOpenNcPath() & isDigital;
         label34.Visible = comboBox18.Visible = m_DigitalSettings.IsNullable() & isDigital;
@@ -832,7 +832,7 @@ public sealed class SignalConfigControl : UserControl
 
         if (m_DigitalSettings.ShowLoEvent())
             checkBox8.Checked = m_Signal.GetLoEvent();
-        if (m_DigitalSettings.IsBoolean())
+        if (m_DigitalSettings.ShowHiEvent())
             checkBox7.Checked = m_Signal.GetHiEvent();
         if (m_DigitalSettings.IsEnum())
             checkBox23.Checked = m_Signal.GetAccumulate();
@@ -1197,7 +1197,7 @@ public sealed class SignalConfigControl : UserControl
             m_Signal.SetPnivEvent(checkBox9.Checked);
         if (m_DigitalSettings.ShowLoEvent())
             m_Signal.SetLoEvent(checkBox8.Checked);
-        if (m_DigitalSettings.IsBoolean())
+        if (m_DigitalSettings.ShowHiEvent())
             m_Signal.SetHiEvent(checkBox7.Checked);
         if (m_DigitalSettings.IsEnum())
             m_Signal.SetAccumulate(checkBox23.Checked);

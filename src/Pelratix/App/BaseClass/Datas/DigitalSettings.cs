@@ -16,7 +16,7 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public override bool IsBoolean()
+        public override bool ShowHiEvent()
         {
             return true;
         }
