@@ -19,11 +19,6 @@ public class FeatureFlags : FieldVisibility
         return false;
     }
 
-    public virtual bool IsString()
-    {
-        return false;
-    }
-
     public virtual bool IsCollection()
     {
         return false;

@@ -231,7 +231,7 @@ internal sealed partial class ProjectImporter {
 			// IsLinked under the same name.
 			if (flags.ShowNovrd()) WriteElement(writer, StringDecoder.GetString(1914260012), item.GetLinkId().ToString());
 			if (flags.IsPositioned()) WriteElement(writer, StringDecoder.GetString(1914246086), item.GetFrontRow().ToString());
-			if (flags.IsString()) WriteElement(writer, StringDecoder.GetString(1914246134), item.GetStyle().ToString());
+			if (flags.ShowCloseNoPath()) WriteElement(writer, StringDecoder.GetString(1914246134), item.GetStyle().ToString());
 			if (flags.HasOption()) WriteElement(writer, StringDecoder.GetString(1914267077), item.GetOption().ToString());
 			if (flags.IsNullable()) WriteElement(writer, StringDecoder.GetString(1914246115), item.GetBorderColor().ToString());
 			if (flags.IsEnum()) WriteElement(writer, StringDecoder.GetString(1914246035), item.GetCode().ToString());

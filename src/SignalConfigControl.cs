@@ -542,7 +542,7 @@ public sealed class SignalConfigControl : UserControl
         checkBox9.Visible = m_DigitalSettings.ShowPnivEvent() & isDigital;
         checkBox8.Visible = m_DigitalSettings.ShowLoEvent() & isDigital;
         checkBox7.Visible = m_DigitalSettings.ShowHiEvent() & isDigital;
-        label18.Visible = comboBox30.Visible = m_DigitalSettings.IsString() & isDigital;
+        label18.Visible = comboBox30.Visible = m_DigitalSettings.ShowCloseNoPath() & isDigital;
         label19.Visible = comboBox21.Visible = m_DigitalSettings.ShowOpenNcPath() & isDigital;
         label34.Visible = comboBox18.Visible = m_DigitalSettings.IsNullable() & isDigital;
         checkBox23.Visible = m_DigitalSettings.IsEnum() & isDigital;
@@ -772,7 +772,7 @@ public sealed class SignalConfigControl : UserControl
             BindComboBox(comboBox20, m_ChannelOptions, m_Signal.GetCheckTypeId());
         }
 
-        if (m_DigitalSettings.IsString())
+        if (m_DigitalSettings.ShowCloseNoPath())
         {
             m_ChannelSettings.Clear();
             m_ChannelSettings.Add(m_EmptyChannelSetting);
@@ -1159,7 +1159,7 @@ public sealed class SignalConfigControl : UserControl
                 m_Signal.SetCheckTypeId(ChannelOption.GetNoneId());
         }
 
-        if (m_DigitalSettings.IsString())
+        if (m_DigitalSettings.ShowCloseNoPath())
         {
             if (comboBox30.SelectedValue is int)
                 m_Signal.SetCloseNoPathId((int)comboBox30.SelectedValue);

@@ -66,7 +66,7 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public override bool IsString()
+        public override bool ShowCloseNoPath()
         {
             return true;
         }
