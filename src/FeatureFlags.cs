@@ -24,11 +24,6 @@ public class FeatureFlags : FieldVisibility
         return false;
     }
 
-    public virtual bool IsNullable()
-    {
-        return false;
-    }
-
     public virtual bool IsEnum()
     {
         return false;

@@ -544,7 +544,7 @@ public sealed class SignalConfigControl : UserControl
         checkBox7.Visible = m_DigitalSettings.ShowHiEvent() & isDigital;
         label18.Visible = comboBox30.Visible = m_DigitalSettings.ShowCloseNoPath() & isDigital;
         label19.Visible = comboBox21.Visible = m_DigitalSettings.ShowOpenNcPath() & isDigital;
-        label34.Visible = comboBox18.Visible = m_DigitalSettings.IsNullable() & isDigital;
+        label34.Visible = comboBox18.Visible = m_DigitalSettings.ShowFailSafe() & isDigital;
         checkBox23.Visible = m_DigitalSettings.IsEnum() & isDigital;
         label35.Visible = comboBox35.Visible = m_DigitalSettings.IsDefault() & isDigital;
     }
@@ -788,7 +788,7 @@ public sealed class SignalConfigControl : UserControl
             BindComboBox(comboBox21, m_ProgramConfigs, m_Signal.GetOpenNcPathId());
         }
 
-        if (m_DigitalSettings.IsNullable())
+        if (m_DigitalSettings.ShowFailSafe())
         {
             m_IdNames.Clear();
             // Two fixed entries come before the project's names. The save fallback uses the first
@@ -1175,7 +1175,7 @@ public sealed class SignalConfigControl : UserControl
                 m_Signal.SetOpenNcPathId(ProgramConfig.MaxByte());
         }
 
-        if (m_DigitalSettings.IsNullable())
+        if (m_DigitalSettings.ShowFailSafe())
         {
             if (comboBox18.SelectedValue is int)
                 m_Signal.SetFailSafeId((int)comboBox18.SelectedValue);

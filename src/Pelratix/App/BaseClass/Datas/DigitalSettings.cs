@@ -46,7 +46,7 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public override bool IsNullable()
+        public override bool ShowFailSafe()
         {
             return true;
         }
