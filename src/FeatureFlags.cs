@@ -24,11 +24,6 @@ public class FeatureFlags : FieldVisibility
         return false;
     }
 
-    public virtual bool IsEnum()
-    {
-        return false;
-    }
-
     public virtual bool IsDefault()
     {
         return false;

@@ -234,7 +234,7 @@ internal sealed partial class ProjectImporter {
 			if (flags.ShowCloseNoPath()) WriteElement(writer, StringDecoder.GetString(1914246134), item.GetStyle().ToString());
 			if (flags.HasOption()) WriteElement(writer, StringDecoder.GetString(1914267077), item.GetOption().ToString());
 			if (flags.ShowFailSafe()) WriteElement(writer, StringDecoder.GetString(1914246115), item.GetBorderColor().ToString());
-			if (flags.IsEnum()) WriteElement(writer, StringDecoder.GetString(1914246035), item.GetCode().ToString());
+			if (flags.ShowAccumulate()) WriteElement(writer, StringDecoder.GetString(1914246035), item.GetCode().ToString());
 			if (flags.HasEncoding()) WriteElement(writer, StringDecoder.GetString(1914246024), item.GetEncoding().ToString());
 			if (flags.ShowDelay())
 				WriteElement(writer, StringDecoder.GetString(1914246053), item.GetFrontShape().ToString());

@@ -204,7 +204,7 @@ internal sealed partial class ProjectImporter
             if (flags.ShowCloseNoPath()) item.SetStyle(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246134))));
             if (flags.HasOption()) item.SetOption(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914267077))));
             if (flags.ShowFailSafe()) item.SetBorderColor(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246115))));
-            if (flags.IsEnum()) item.SetCode(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246035))));
+            if (flags.ShowAccumulate()) item.SetCode(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246035))));
             if (flags.HasEncoding()) item.SetEncoding(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246024))));
             if (flags.ShowDelay()) item.SetFrontShape(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246053))));
             if (flags.ShowCheckType()) item.SetBackShape(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245968))));

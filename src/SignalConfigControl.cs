@@ -545,7 +545,7 @@ public sealed class SignalConfigControl : UserControl
         label18.Visible = comboBox30.Visible = m_DigitalSettings.ShowCloseNoPath() & isDigital;
         label19.Visible = comboBox21.Visible = m_DigitalSettings.ShowOpenNcPath() & isDigital;
         label34.Visible = comboBox18.Visible = m_DigitalSettings.ShowFailSafe() & isDigital;
-        checkBox23.Visible = m_DigitalSettings.IsEnum() & isDigital;
+        checkBox23.Visible = m_DigitalSettings.ShowAccumulate() & isDigital;
         label35.Visible = comboBox35.Visible = m_DigitalSettings.IsDefault() & isDigital;
     }
 
@@ -834,7 +834,7 @@ public sealed class SignalConfigControl : UserControl
             checkBox8.Checked = m_Signal.GetLoEvent();
         if (m_DigitalSettings.ShowHiEvent())
             checkBox7.Checked = m_Signal.GetHiEvent();
-        if (m_DigitalSettings.IsEnum())
+        if (m_DigitalSettings.ShowAccumulate())
             checkBox23.Checked = m_Signal.GetAccumulate();
         if (m_DigitalSettings.IsDefault())
             LoadUnitTypes(m_Signal.GetUnitType());
@@ -1199,7 +1199,7 @@ public sealed class SignalConfigControl : UserControl
             m_Signal.SetLoEvent(checkBox8.Checked);
         if (m_DigitalSettings.ShowHiEvent())
             m_Signal.SetHiEvent(checkBox7.Checked);
-        if (m_DigitalSettings.IsEnum())
+        if (m_DigitalSettings.ShowAccumulate())
             m_Signal.SetAccumulate(checkBox23.Checked);
         // The item value is stored, not the selected index, since full scale leaves value 1 out.
         if (m_DigitalSettings.IsDefault())

@@ -31,7 +31,7 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public override bool IsEnum()
+        public override bool ShowAccumulate()
         {
             return true;
         }
