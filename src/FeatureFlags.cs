@@ -23,9 +23,4 @@ public class FeatureFlags : FieldVisibility
     {
         return false;
     }
-
-    public virtual bool IsDefault()
-    {
-        return false;
-    }
 }

@@ -546,7 +546,7 @@ public sealed class SignalConfigControl : UserControl
         label19.Visible = comboBox21.Visible = m_DigitalSettings.ShowOpenNcPath() & isDigital;
         label34.Visible = comboBox18.Visible = m_DigitalSettings.ShowFailSafe() & isDigital;
         checkBox23.Visible = m_DigitalSettings.ShowAccumulate() & isDigital;
-        label35.Visible = comboBox35.Visible = m_DigitalSettings.IsDefault() & isDigital;
+        label35.Visible = comboBox35.Visible = m_DigitalSettings.ShowUnitType() & isDigital;
     }
 
     private void UpdateAnalogVisibility()
@@ -836,7 +836,7 @@ public sealed class SignalConfigControl : UserControl
             checkBox7.Checked = m_Signal.GetHiEvent();
         if (m_DigitalSettings.ShowAccumulate())
             checkBox23.Checked = m_Signal.GetAccumulate();
-        if (m_DigitalSettings.IsDefault())
+        if (m_DigitalSettings.ShowUnitType())
             LoadUnitTypes(m_Signal.GetUnitType());
     }
 
@@ -1202,7 +1202,7 @@ public sealed class SignalConfigControl : UserControl
         if (m_DigitalSettings.ShowAccumulate())
             m_Signal.SetAccumulate(checkBox23.Checked);
         // The item value is stored, not the selected index, since full scale leaves value 1 out.
-        if (m_DigitalSettings.IsDefault())
+        if (m_DigitalSettings.ShowUnitType())
             m_Signal.SetUnitType(comboBox35.SelectedValue is int ? (int)comboBox35.SelectedValue : 0);
     }
 

@@ -26,7 +26,7 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public override bool IsDefault()
+        public override bool ShowUnitType()
         {
             return true;
         }
