@@ -114,11 +114,6 @@ public class FieldVisibility
         return false;
     }
 
-    public virtual bool IsPositioned()
-    {
-        return false;
-    }
-
     public virtual bool ShowAccumulate()
     {
         return false;

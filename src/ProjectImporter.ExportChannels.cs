@@ -230,7 +230,7 @@ internal sealed partial class ProjectImporter {
 			// The value under this element name is GetLinkId here, while WriteMixedChannel writes
 			// IsLinked under the same name.
 			if (flags.ShowNovrd()) WriteElement(writer, StringDecoder.GetString(1914260012), item.GetLinkId().ToString());
-			if (flags.IsPositioned()) WriteElement(writer, StringDecoder.GetString(1914246086), item.GetFrontRow().ToString());
+			if (flags.HasFrontRow()) WriteElement(writer, StringDecoder.GetString(1914246086), item.GetFrontRow().ToString());
 			if (flags.ShowCloseNoPath()) WriteElement(writer, StringDecoder.GetString(1914246134), item.GetStyle().ToString());
 			if (flags.HasOption()) WriteElement(writer, StringDecoder.GetString(1914267077), item.GetOption().ToString());
 			if (flags.ShowFailSafe()) WriteElement(writer, StringDecoder.GetString(1914246115), item.GetBorderColor().ToString());

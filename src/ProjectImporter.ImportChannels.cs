@@ -200,7 +200,7 @@ internal sealed partial class ProjectImporter
         {
             ReadChannelCommon(node, item, flags);
             if (flags.ShowNovrd()) item.SetLinkId(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914260012))));
-            if (flags.IsPositioned()) item.SetFrontRow(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246086))));
+            if (flags.HasFrontRow()) item.SetFrontRow(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246086))));
             if (flags.ShowCloseNoPath()) item.SetStyle(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246134))));
             if (flags.HasOption()) item.SetOption(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914267077))));
             if (flags.ShowFailSafe()) item.SetBorderColor(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246115))));

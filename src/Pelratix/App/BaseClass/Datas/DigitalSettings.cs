@@ -51,7 +51,7 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public override bool IsPositioned()
+        public override bool HasFrontRow()
         {
             return true;
         }
