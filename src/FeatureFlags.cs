@@ -9,16 +9,6 @@ public class FeatureFlags : FieldVisibility
         return false;
     }
 
-    public virtual bool IsReadOnly()
-    {
-        return false;
-    }
-
-    public virtual bool IsFixedSize()
-    {
-        return false;
-    }
-
     public virtual bool IsInteger()
     {
         return false;
@@ -29,47 +19,7 @@ public class FeatureFlags : FieldVisibility
         return false;
     }
 
-    public virtual bool IsSigned()
-    {
-        return false;
-    }
-
-    public virtual bool IsFloatingPoint()
-    {
-        return false;
-    }
-
-    public virtual bool IsDateTime()
-    {
-        return false;
-    }
-
-    public virtual bool IsBoolean()
-    {
-        return false;
-    }
-
-    public virtual bool IsString()
-    {
-        return false;
-    }
-
     public virtual bool IsCollection()
-    {
-        return false;
-    }
-
-    public virtual bool IsNullable()
-    {
-        return false;
-    }
-
-    public virtual bool IsEnum()
-    {
-        return false;
-    }
-
-    public virtual bool IsDefault()
     {
         return false;
     }

@@ -229,16 +229,16 @@ internal sealed partial class ProjectImporter {
 			WriteChannelCommon(writer, item, flags);
 			// The value under this element name is GetLinkId here, while WriteMixedChannel writes
 			// IsLinked under the same name.
-			if (flags.IsFixedSize()) WriteElement(writer, StringDecoder.GetString(1914260012), item.GetLinkId().ToString());
-			if (flags.IsPositioned()) WriteElement(writer, StringDecoder.GetString(1914246086), item.GetFrontRow().ToString());
-			if (flags.IsString()) WriteElement(writer, StringDecoder.GetString(1914246134), item.GetStyle().ToString());
+			if (flags.ShowNovrd()) WriteElement(writer, StringDecoder.GetString(1914260012), item.GetLinkId().ToString());
+			if (flags.HasFrontRow()) WriteElement(writer, StringDecoder.GetString(1914246086), item.GetFrontRow().ToString());
+			if (flags.ShowCloseNoPath()) WriteElement(writer, StringDecoder.GetString(1914246134), item.GetStyle().ToString());
 			if (flags.HasOption()) WriteElement(writer, StringDecoder.GetString(1914267077), item.GetOption().ToString());
-			if (flags.IsNullable()) WriteElement(writer, StringDecoder.GetString(1914246115), item.GetBorderColor().ToString());
-			if (flags.IsEnum()) WriteElement(writer, StringDecoder.GetString(1914246035), item.GetCode().ToString());
+			if (flags.ShowFailSafe()) WriteElement(writer, StringDecoder.GetString(1914246115), item.GetBorderColor().ToString());
+			if (flags.ShowAccumulate()) WriteElement(writer, StringDecoder.GetString(1914246035), item.GetCode().ToString());
 			if (flags.HasEncoding()) WriteElement(writer, StringDecoder.GetString(1914246024), item.GetEncoding().ToString());
-			if (flags.IsReadOnly())
+			if (flags.ShowDelay())
 				WriteElement(writer, StringDecoder.GetString(1914246053), item.GetFrontShape().ToString());
-			if (flags.IsSigned()) WriteElement(writer, StringDecoder.GetString(1914245968), item.GetBackShape().ToString());
+			if (flags.ShowCheckType()) WriteElement(writer, StringDecoder.GetString(1914245968), item.GetBackShape().ToString());
 		} catch (Exception ex) {
 			ex.ToString();
 			return false;

@@ -199,15 +199,15 @@ internal sealed partial class ProjectImporter
         try
         {
             ReadChannelCommon(node, item, flags);
-            if (flags.IsFixedSize()) item.SetLinkId(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914260012))));
-            if (flags.IsPositioned()) item.SetFrontRow(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246086))));
-            if (flags.IsString()) item.SetStyle(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246134))));
+            if (flags.ShowNovrd()) item.SetLinkId(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914260012))));
+            if (flags.HasFrontRow()) item.SetFrontRow(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246086))));
+            if (flags.ShowCloseNoPath()) item.SetStyle(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246134))));
             if (flags.HasOption()) item.SetOption(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914267077))));
-            if (flags.IsNullable()) item.SetBorderColor(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246115))));
-            if (flags.IsEnum()) item.SetCode(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246035))));
+            if (flags.ShowFailSafe()) item.SetBorderColor(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246115))));
+            if (flags.ShowAccumulate()) item.SetCode(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246035))));
             if (flags.HasEncoding()) item.SetEncoding(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246024))));
-            if (flags.IsReadOnly()) item.SetFrontShape(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246053))));
-            if (flags.IsSigned()) item.SetBackShape(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245968))));
+            if (flags.ShowDelay()) item.SetFrontShape(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914246053))));
+            if (flags.ShowCheckType()) item.SetBackShape(Convert.ToInt32(GetChildText(node, StringDecoder.GetString(1914245968))));
             return true;
         }
         catch (Exception ex) { ex.ToString(); }

@@ -534,19 +534,19 @@ public sealed class SignalConfigControl : UserControl
     {
         bool isDigital = SignalType == SignalTypes.Digital;
         label4.Visible = numericUpDown1.Visible = m_DigitalSettings.ShowSample() & isDigital;
-        label5.Visible = comboBox3.Visible = m_DigitalSettings.IsReadOnly() & isDigital;
-        checkBox16.Visible = m_DigitalSettings.IsFixedSize() & isDigital;
+        label5.Visible = comboBox3.Visible = m_DigitalSettings.ShowDelay() & isDigital;
+        checkBox16.Visible = m_DigitalSettings.ShowNovrd() & isDigital;
         checkBox2.Visible = m_DigitalSettings.ShowFullScale() & isDigital;
         label36.Visible = comboBox32.Visible = m_DigitalSettings.ShowSampling() & isDigital;
-        label21.Visible = comboBox20.Visible = m_DigitalSettings.IsSigned() & isDigital;
-        checkBox9.Visible = m_DigitalSettings.IsFloatingPoint() & isDigital;
-        checkBox8.Visible = m_DigitalSettings.IsDateTime() & isDigital;
-        checkBox7.Visible = m_DigitalSettings.IsBoolean() & isDigital;
-        label18.Visible = comboBox30.Visible = m_DigitalSettings.IsString() & isDigital;
+        label21.Visible = comboBox20.Visible = m_DigitalSettings.ShowCheckType() & isDigital;
+        checkBox9.Visible = m_DigitalSettings.ShowPnivEvent() & isDigital;
+        checkBox8.Visible = m_DigitalSettings.ShowLoEvent() & isDigital;
+        checkBox7.Visible = m_DigitalSettings.ShowHiEvent() & isDigital;
+        label18.Visible = comboBox30.Visible = m_DigitalSettings.ShowCloseNoPath() & isDigital;
         label19.Visible = comboBox21.Visible = m_DigitalSettings.ShowOpenNcPath() & isDigital;
-        label34.Visible = comboBox18.Visible = m_DigitalSettings.IsNullable() & isDigital;
-        checkBox23.Visible = m_DigitalSettings.IsEnum() & isDigital;
-        label35.Visible = comboBox35.Visible = m_DigitalSettings.IsDefault() & isDigital;
+        label34.Visible = comboBox18.Visible = m_DigitalSettings.ShowFailSafe() & isDigital;
+        checkBox23.Visible = m_DigitalSettings.ShowAccumulate() & isDigital;
+        label35.Visible = comboBox35.Visible = m_DigitalSettings.ShowUnitType() & isDigital;
     }
 
     private void UpdateAnalogVisibility()
@@ -764,7 +764,7 @@ public sealed class SignalConfigControl : UserControl
 
     private void ShowDigitalValues()
     {
-        if (m_DigitalSettings.IsSigned())
+        if (m_DigitalSettings.ShowCheckType())
         {
             m_ChannelOptions.Clear();
             m_ChannelOptions.Add(m_EmptyChannelOption);
@@ -772,7 +772,7 @@ public sealed class SignalConfigControl : UserControl
             BindComboBox(comboBox20, m_ChannelOptions, m_Signal.GetCheckTypeId());
         }
 
-        if (m_DigitalSettings.IsString())
+        if (m_DigitalSettings.ShowCloseNoPath())
         {
             m_ChannelSettings.Clear();
             m_ChannelSettings.Add(m_EmptyChannelSetting);
@@ -788,7 +788,7 @@ public sealed class SignalConfigControl : UserControl
             BindComboBox(comboBox21, m_ProgramConfigs, m_Signal.GetOpenNcPathId());
         }
 
-        if (m_DigitalSettings.IsNullable())
+        if (m_DigitalSettings.ShowFailSafe())
         {
             m_IdNames.Clear();
             // Two fixed entries come before the project's names. The save fallback uses the first
@@ -801,9 +801,9 @@ public sealed class SignalConfigControl : UserControl
 
         if (m_DigitalSettings.ShowSample())
             numericUpDown1.Value = m_Signal.GetSample();
-        if (m_DigitalSettings.IsReadOnly())
+        if (m_DigitalSettings.ShowDelay())
             comboBox3.SelectedIndex = m_Signal.GetDelay();
-        if (m_DigitalSettings.IsFixedSize())
+        if (m_DigitalSettings.ShowNovrd())
         {
             checkBox16.Checked = m_Signal.GetNovrd();
             // Setting Checked to its current value raises no CheckedChanged, so the handler is
@@ -822,7 +822,7 @@ public sealed class SignalConfigControl : UserControl
             checkBox1.Checked = m_Signal.GetNoLog();
         if (m_DigitalSettings.ShowSampling())
             comboBox32.SelectedIndex = m_Signal.GetSampling();
-        if (m_DigitalSettings.IsFloatingPoint())
+        if (m_DigitalSettings.ShowPnivEvent())
         {
             checkBox9.Checked = m_Signal.GetPnivEvent();
             // The LO event follows PNIV: it is disabled while PNIV is off.
@@ -830,13 +830,13 @@ public sealed class SignalConfigControl : UserControl
                 checkBox8.Enabled = false;
         }
 
-        if (m_DigitalSettings.IsDateTime())
+        if (m_DigitalSettings.ShowLoEvent())
             checkBox8.Checked = m_Signal.GetLoEvent();
-        if (m_DigitalSettings.IsBoolean())
+        if (m_DigitalSettings.ShowHiEvent())
             checkBox7.Checked = m_Signal.GetHiEvent();
-        if (m_DigitalSettings.IsEnum())
+        if (m_DigitalSettings.ShowAccumulate())
             checkBox23.Checked = m_Signal.GetAccumulate();
-        if (m_DigitalSettings.IsDefault())
+        if (m_DigitalSettings.ShowUnitType())
             LoadUnitTypes(m_Signal.GetUnitType());
     }
 
@@ -1151,7 +1151,7 @@ public sealed class SignalConfigControl : UserControl
 
     private void SaveDigitalValues()
     {
-        if (m_DigitalSettings.IsSigned())
+        if (m_DigitalSettings.ShowCheckType())
         {
             if (comboBox20.SelectedValue is int)
                 m_Signal.SetCheckTypeId((int)comboBox20.SelectedValue);
@@ -1159,7 +1159,7 @@ public sealed class SignalConfigControl : UserControl
                 m_Signal.SetCheckTypeId(ChannelOption.GetNoneId());
         }
 
-        if (m_DigitalSettings.IsString())
+        if (m_DigitalSettings.ShowCloseNoPath())
         {
             if (comboBox30.SelectedValue is int)
                 m_Signal.SetCloseNoPathId((int)comboBox30.SelectedValue);
@@ -1175,7 +1175,7 @@ public sealed class SignalConfigControl : UserControl
                 m_Signal.SetOpenNcPathId(ProgramConfig.MaxByte());
         }
 
-        if (m_DigitalSettings.IsNullable())
+        if (m_DigitalSettings.ShowFailSafe())
         {
             if (comboBox18.SelectedValue is int)
                 m_Signal.SetFailSafeId((int)comboBox18.SelectedValue);
@@ -1185,24 +1185,24 @@ public sealed class SignalConfigControl : UserControl
 
         if (m_DigitalSettings.ShowSample())
             m_Signal.SetSample((int)numericUpDown1.Value);
-        if (m_DigitalSettings.IsReadOnly())
+        if (m_DigitalSettings.ShowDelay())
             m_Signal.SetDelay(comboBox3.SelectedIndex);
-        if (m_DigitalSettings.IsFixedSize())
+        if (m_DigitalSettings.ShowNovrd())
             m_Signal.SetNovrd(checkBox16.Checked);
         if (m_DigitalSettings.ShowFullScale())
             m_Signal.SetFullScale(checkBox2.Checked);
         if (m_DigitalSettings.ShowSampling())
             m_Signal.SetSampling(comboBox32.SelectedIndex);
-        if (m_DigitalSettings.IsFloatingPoint())
+        if (m_DigitalSettings.ShowPnivEvent())
             m_Signal.SetPnivEvent(checkBox9.Checked);
-        if (m_DigitalSettings.IsDateTime())
+        if (m_DigitalSettings.ShowLoEvent())
             m_Signal.SetLoEvent(checkBox8.Checked);
-        if (m_DigitalSettings.IsBoolean())
+        if (m_DigitalSettings.ShowHiEvent())
             m_Signal.SetHiEvent(checkBox7.Checked);
-        if (m_DigitalSettings.IsEnum())
+        if (m_DigitalSettings.ShowAccumulate())
             m_Signal.SetAccumulate(checkBox23.Checked);
         // The item value is stored, not the selected index, since full scale leaves value 1 out.
-        if (m_DigitalSettings.IsDefault())
+        if (m_DigitalSettings.ShowUnitType())
             m_Signal.SetUnitType(comboBox35.SelectedValue is int ? (int)comboBox35.SelectedValue : 0);
     }
 

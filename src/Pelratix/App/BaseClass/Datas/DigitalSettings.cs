@@ -16,57 +16,57 @@ namespace Pelratix.App.BaseClass.Datas
             return true;
         }
 
-        public override bool IsBoolean()
+        public override bool ShowHiEvent()
         {
             return true;
         }
 
-        public override bool IsDateTime()
+        public override bool ShowLoEvent()
         {
             return true;
         }
 
-        public override bool IsDefault()
+        public override bool ShowUnitType()
         {
             return true;
         }
 
-        public override bool IsEnum()
+        public override bool ShowAccumulate()
         {
             return true;
         }
 
-        public override bool IsFixedSize()
+        public override bool ShowNovrd()
         {
             return true;
         }
 
-        public override bool IsFloatingPoint()
+        public override bool ShowPnivEvent()
         {
             return true;
         }
 
-        public override bool IsNullable()
+        public override bool ShowFailSafe()
         {
             return true;
         }
 
-        public override bool IsPositioned()
+        public override bool HasFrontRow()
         {
             return true;
         }
 
-        public override bool IsReadOnly()
+        public override bool ShowDelay()
         {
             return true;
         }
 
-        public override bool IsSigned()
+        public override bool ShowCheckType()
         {
             return true;
         }
 
-        public override bool IsString()
+        public override bool ShowCloseNoPath()
         {
             return true;
         }
