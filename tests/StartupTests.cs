@@ -2,6 +2,9 @@ using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
+// Windows Forms under Mono is not thread-safe: the test classes run one at a time on one display.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 public class StartupTests
 {
     [Fact]
